@@ -1,0 +1,8 @@
+using Dralatia.Avalon.ExtensionFramework.Views;
+
+namespace Dralatia.FDA.Client.ClientBefischung.Applications.Views;
+
+public interface IBeifaengeEditView : IView
+{
+    bool UpdateSources();
+}

@@ -1,0 +1,11 @@
+using Dralatia.Avalon.ExtensionFramework.Views;
+using Dralatia.FDA.Client.MainClient.Common;
+
+namespace Dralatia.FDA.Client.ClientBefischung.Applications.Views;
+
+public interface IHydroakustikDetailsEditView : IView
+{
+    ValidationRuleProvider ValidationRuleProvider { get; }
+
+    void UpdateSources();
+}

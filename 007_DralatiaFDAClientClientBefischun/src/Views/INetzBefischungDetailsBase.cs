@@ -1,0 +1,12 @@
+using Dralatia.Avalon.ExtensionFramework.Views;
+using Dralatia.FDA.Client.MainClient.Common;
+
+namespace Dralatia.FDA.Client.ClientBefischung.Applications.Views
+{
+    public interface INetzBefischungDetailsBase : IView
+    {
+        ValidationRuleProvider ValidationRuleProvider { get; }
+
+        void UpdateSources();
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Data;
+using Dralatia.Avalon.ExtensionFramework;
+using Dralatia.FDA.Common.Validation;
+using Dralatia.Avalon.ExtensionFramework.Services;
+
+namespace Dralatia.FDA.Client.MainClient.Common.Converters
+{
+    public class ErrorTemplateImageConverter:IValueConverter
+    {
+        private readonly ILocalizationService m_localizationService;
+
+        public ErrorTemplateImageConverter()
+        {
+            if (MefContainer.Current != null)
+            {
+                m_localizationService = MefContainer.Current.CompositionHost
+                    .GetExport<ILocalizationService>();
+            }
+        }
+
+
+
+
+
+        #region IValueConverter Members
+
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (value == null) return null;
+
+            CheckResult checkResult = null;
+
+            if (value is System.Collections.ObjectModel.ReadOnlyObservableCollection<System.Windows.Controls.ValidationError>)
+            {
+                var errors
+                    = value as System.Collections.ObjectModel.ReadOnlyObservableCollection<System.Windows.Controls.ValidationError>;
+                if (errors.Count > 0)
+                {
+                    if (errors[0].ErrorContent is CheckResult)
+                    {
+                        checkResult = errors[0].ErrorContent as CheckResult;
+                    }
+                    else if (errors[0].ErrorContent is List<CheckResult>)
+                    {
+                        var checkResults = errors[0].ErrorContent as List<CheckResult>;
+                        checkResult = checkResults.Where(x => x.Level == CheckLevel.Error).FirstOrDefault();
+
+                        if(checkResult == null)
+                        {
+                            checkResult = checkResults.Where(x => x.Level == CheckLevel.Warning)
+                                .FirstOrDefault();
+                        }
+                        
+                        if (checkResult == null)
+                        {
+                            checkResult = checkResults.Where(x => x.Level == CheckLevel.Information)
+                                .FirstOrDefault();
+                        }
+                    }
+                    else
+                    {
+                        return null;
+                    }
+                }
+                else
+                {
+                    return null;
+                }
+            }
+            else if (value is List<CheckResult>)
+            {
+                List<CheckResult> checkResults = value as List<CheckResult>;
+                            
+                checkResult = checkResults.Where(x => x.Level == CheckLevel.Error).FirstOrDefault();
+
+                if(checkResult == null)
+                {
+                    checkResult = checkResults.Where(x => x.Level == CheckLevel.Warning)
+                        .FirstOrDefault();
+                }
+                        
+                if (checkResult == null)
+                {
+                    checkResult = checkResults.Where(x => x.Level == CheckLevel.Information)
+                        .FirstOrDefault();
+                }
+            }
+            else if (value is CheckResult)
+            {
+                checkResult = value as CheckResult;
+            }
+            else if (value is string)
+            {
+                checkResult = new CheckResult(null, CheckLevel.Error, null, "", value as string);
+            }
+            else
+                throw new NotImplementedException();
+
+            if (checkResult == null) return null;
+
+            switch (checkResult.Level)
+            {
+                case CheckLevel.Information:
+                    return m_localizationService.GetObject("Information.ico"); 
+
+                case CheckLevel.Warning:
+                    return m_localizationService.GetObject("Warning.ico"); 
+
+                case CheckLevel.Error:
+                    return m_localizationService.GetObject("Error.ico"); 
+                default:
+                    throw new NotImplementedException();
+            }
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotImplementedException();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Documents;
+using System.Windows.Media;
+using Dralatia.Avalon.ExtensionFramework;
+using Dralatia.FDA.Common.Validation;
+
+namespace Dralatia.FDA.Client.MainClient.Common;
+
+public static class VisualTreeNavigator
+{
+    private static readonly Dictionary<Type, List<DependencyProperty>> PropertiesReflectionChace = new();
+
+    private static List<DependencyProperty> GetDPs(Type t)
+    {
+        if (PropertiesReflectionChace.ContainsKey(t))
+            return PropertiesReflectionChace[t];
+
+        var staticFields = t.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy |
+                                       BindingFlags.GetProperty);
+
+        var dependencyProperties = new List<DependencyProperty>();
+
+        foreach (var item in staticFields)
+            if (item.FieldType == typeof(DependencyProperty))
+                dependencyProperties.Add((DependencyProperty)item.GetValue(null));
+
+        PropertiesReflectionChace.Add(t, dependencyProperties);
+        return dependencyProperties;
+    }
+
+    public static bool Navigate(DependencyObject parent, CheckResult checkResult)
+    {
+        var dataGrids = FindControls<DataGrid>(parent);
+
+        foreach (var dataGrid in dataGrids)
+            if (dataGrid.DataContext is IValidationListViewModel listViewModel)
+            {
+                var viewModel = listViewModel.GetViewModelItemForEntity(checkResult.Entity);
+                if (viewModel != null)
+                {
+                    dataGrid.ScrollIntoView(viewModel);
+
+                    DispatcherHelper.DoEvents();
+                }
+            }
+
+        var exactElementStack = new List<UIElement>();
+        var elementStack = new List<UIElement>();
+
+        var found = FindControlExact(parent, checkResult, ref exactElementStack);
+
+        var foundContext = FindControls(parent, checkResult, ref elementStack);
+
+        if (!found && !foundContext) return false;
+
+        if (found)
+        {
+            AdornerLayer.GetAdornerLayer(exactElementStack.First())
+                .Add(new ValidationAdorner(exactElementStack.First(), checkResult));
+            return true;
+        }
+
+        if (foundContext)
+        {
+            var dataGrid = elementStack.Where(x => x.GetType() == typeof(DataGrid)).FirstOrDefault() as DataGrid;
+            var dataGridRow = elementStack.Where(x => x.GetType() == typeof(DataGridRow)).FirstOrDefault() as DataGridRow;
+            
+            if(dataGrid != null && dataGridRow != null && dataGrid.SelectionUnit == DataGridSelectionUnit.FullRow)
+            {
+                dataGrid.UnselectAll();
+                dataGridRow.IsSelected = true;
+
+                found = FindControlExact(parent, checkResult, ref exactElementStack);
+
+                if (found)
+                {
+                    AdornerLayer.GetAdornerLayer(exactElementStack.First())
+                        .Add(new ValidationAdorner(exactElementStack.First(), checkResult));
+                    return true;
+                }
+                else
+                {
+                    AdornerLayer.GetAdornerLayer(dataGridRow).Add(new ValidationAdorner(dataGridRow, checkResult));
+                    return true;
+                }
+            }
+        }
+
+        return false;
+    }
+
+    private static bool FindControlExact(DependencyObject parent, CheckResult checkResult,
+        ref List<UIElement> selectedElementStack)
+    {
+        foreach (var item in GetDPs(parent.GetType()))
+            if (BindingOperations.IsDataBound(parent, item))
+            {
+                var b = BindingOperations.GetBinding(parent, item);
+
+                if (b is ValBinding valBinding)
+                    if (checkResult.Columns.Contains(valBinding.FDAValidationString))
+                    {
+                        var bexpr = BindingOperations.GetBindingExpression(parent, item);
+
+                        var viewModel = bexpr.DataItem as IValidationViewModel;
+
+                        if (bexpr.DataItem == checkResult.Entity ||
+                            (viewModel != null && viewModel.IsViewModelForObject(checkResult.Entity)))
+                        {
+                            selectedElementStack.Add(parent as UIElement);
+                            return true;
+                        }
+                    }
+            }
+
+        for (var i = 0; i != VisualTreeHelper.GetChildrenCount(parent); ++i)
+            if (FindControlExact(VisualTreeHelper.GetChild(parent, i), checkResult, ref selectedElementStack))
+            {
+                if (parent is DataGridCell)
+                    selectedElementStack.Add(parent as UIElement);
+
+                if (parent is DataGridRow)
+                    selectedElementStack.Add(parent as UIElement);
+
+                if (parent is DataGrid)
+                    selectedElementStack.Add(parent as UIElement);
+                
+                return true;
+            }
+
+        return false;
+    }
+
+    private static bool FindControls(DependencyObject parent, CheckResult checkResult,
+        ref List<UIElement> selectedElementStack)
+    {
+        var found = false;
+
+        foreach (var item in GetDPs(parent.GetType()))
+            if (BindingOperations.IsDataBound(parent, item))
+            {
+                var bexpr = BindingOperations.GetBindingExpression(parent, item);
+
+                if (bexpr != null)
+                {
+                    var viewModel = bexpr.DataItem as IValidationViewModel;
+
+                    if (bexpr.DataItem == checkResult.Entity ||
+                        (viewModel != null && viewModel.IsViewModelForObject(checkResult.Entity)))
+                    {
+                        selectedElementStack.Add(parent as UIElement);
+                        found = true;
+                        break;
+                    }
+                }
+            }
+
+        for (var i = 0; i != VisualTreeHelper.GetChildrenCount(parent); ++i)
+            if (FindControls(VisualTreeHelper.GetChild(parent, i), checkResult, ref selectedElementStack))
+            {
+                if (parent is DataGridRow)
+                    selectedElementStack.Add(parent as UIElement);
+
+                if (parent is DataGrid)
+                    selectedElementStack.Add(parent as UIElement);
+                
+                found = true;
+            }
+
+        return found;
+    }
+
+    private static List<T> FindControls<T>(DependencyObject parent) where T : UIElement
+    {
+        var list = new List<T>();
+
+        if (parent is T)
+            list.Add(parent as T);
+
+        for (var i = 0; i != VisualTreeHelper.GetChildrenCount(parent); ++i)
+        {
+            var child = VisualTreeHelper.GetChild(parent, i);
+            list.AddRange(FindControls<T>(child));
+        }
+
+        return list;
+    }
+
+}

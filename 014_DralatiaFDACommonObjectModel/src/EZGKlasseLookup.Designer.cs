@@ -1,0 +1,114 @@
+namespace Dralatia.FDA.Common.ObjectModel
+{
+	using System;
+	using System.Diagnostics;
+	using System.Threading;
+	using System.Linq.Expressions;
+	using Dralatia.FDA.Common.ObjectModel;
+
+    [DebuggerDisplay("[EZGKlasseLookup] Code={Code}, State={State}")]
+    public class EZGKlasseLookup : EntityBase
+    {
+        public EZGKlasseLookup()
+        {
+			PropertyItem p = new PropertyItem(this, "Code", typeof(byte), true, true, true);
+            p.PropertyChanging += OnPropertyItemValueChanging;
+            p.PropertyChanged += OnPropertyItemValueChanged;
+            m_keys.Add(p);
+            m_properties.Add("Code", p);
+			p = new PropertyItem(this, "TextDE", typeof(System.String), false, true, false);
+            p.PropertyChanging += OnPropertyItemValueChanging;
+            p.PropertyChanged += OnPropertyItemValueChanged;
+			m_properties.Add("TextDE", p);
+			p = new PropertyItem(this, "Text_UBA", typeof(System.String), false, false, false);
+            p.PropertyChanging += OnPropertyItemValueChanging;
+            p.PropertyChanged += OnPropertyItemValueChanged;
+			m_properties.Add("Text_UBA", p);
+			p = new PropertyItem(this, "TextEN", typeof(System.String), false, false, false);
+            p.PropertyChanging += OnPropertyItemValueChanging;
+            p.PropertyChanged += OnPropertyItemValueChanged;
+			m_properties.Add("TextEN", p);
+        }
+
+		#region Properties
+
+		public byte Code
+        {
+            get
+            {
+                return ((byte)(m_properties["Code"].Value));
+            }
+            set
+            {
+                m_properties["Code"].Value = value;
+            }
+        }
+
+		public System.String TextDE
+        {
+            get
+            {
+                return ((System.String)(m_properties["TextDE"].Value));
+            }
+            set
+            {
+                m_properties["TextDE"].Value = value;
+            }
+        }
+
+		public System.String Text_UBA
+        {
+            get
+            {
+                return ((System.String)(m_properties["Text_UBA"].Value));
+            }
+            set
+            {
+                m_properties["Text_UBA"].Value = value;
+            }
+        }
+
+		public System.String TextEN
+        {
+            get
+            {
+                return ((System.String)(m_properties["TextEN"].Value));
+            }
+            set
+            {
+                m_properties["TextEN"].Value = value;
+            }
+        }
+
+		#endregion
+
+		#region Transient Properties
+		[DoNotSerialize]
+		public string Text
+		{
+			get
+			{
+				if (Thread.CurrentThread.CurrentUICulture.IetfLanguageTag == "de" || Thread.CurrentThread.CurrentUICulture.Parent.IetfLanguageTag == "de")
+				{
+					return TextDE;
+				}
+				else
+				{
+					return TextEN;
+				}
+			}
+			set
+			{
+				if (Thread.CurrentThread.CurrentUICulture.IetfLanguageTag == "de" || Thread.CurrentThread.CurrentUICulture.Parent.IetfLanguageTag == "de")
+				{
+					TextDE = value;
+				}
+				else
+				{
+					TextEN = value;
+				}
+			}
+		}
+		#endregion
+    }
+}

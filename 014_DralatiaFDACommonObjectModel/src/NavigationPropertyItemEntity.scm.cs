@@ -1,0 +1,13 @@
+namespace Dralatia.FDA.Common.ObjectModel
+{
+    public abstract class NavigationPropertyItemEntity : NavigationPropertyItemBase
+    {
+        protected NavigationPropertyItemEntity (
+            EntityBase parent,
+            string propertyName,
+            System.Type valueType,
+            bool isForeignKeyOrIdentifyingRelationship) : base(parent, propertyName, valueType, isForeignKeyOrIdentifyingRelationship)
+        {
+        }
+    }
+}

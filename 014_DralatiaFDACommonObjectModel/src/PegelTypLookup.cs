@@ -1,0 +1,86 @@
+using System;
+using System.ComponentModel;
+using System.Threading;
+using System.Diagnostics;
+
+namespace Dralatia.FDA.Common.ObjectModel
+{
+	[DebuggerDisplay("[PegelTypLookup] Code={Code}, State={State}")]
+	public class PegelTypLookup : EntityBase
+	{
+		public PegelTypLookup()
+		{
+			PropertyItem property;
+
+			property = new PropertyItem(this, "Code", typeof(string), true, true, true);
+			property.PropertyChanging += new PropertyChangingEventHandler(OnPropertyItemValueChanging);
+			property.PropertyChanged += new PropertyChangedEventHandler(OnPropertyItemValueChanged);
+
+			m_keys.Add(property);
+			m_properties.Add("Code", property);
+
+			property = new PropertyItem(this, "TextDE", typeof(string), false, true, false);
+			property.PropertyChanging += new PropertyChangingEventHandler(OnPropertyItemValueChanging);
+			property.PropertyChanged += new PropertyChangedEventHandler(OnPropertyItemValueChanged);
+
+			m_properties.Add("TextDE", property);
+
+			property = new PropertyItem(this, "TextEN", typeof(string), false, false, false);
+			property.PropertyChanging += new PropertyChangingEventHandler(OnPropertyItemValueChanging);
+			property.PropertyChanged += new PropertyChangedEventHandler(OnPropertyItemValueChanged);
+
+			m_properties.Add("TextEN", property);
+
+
+		}
+
+		public string Code
+		{
+			get { return (string)m_properties["Code"].Value; }
+			set { m_properties["Code"].Value = value; }
+		}
+
+	
+		public string TextDE
+		{
+			get { return (string)m_properties["TextDE"].Value; }
+			set { m_properties["TextDE"].Value = value; }
+		}
+
+	
+		public string TextEN
+		{
+			get { return (string)m_properties["TextEN"].Value; }
+			set { m_properties["TextEN"].Value = value; }
+		}
+
+		[DoNotSerialize]
+		public String Text
+		{
+			get
+			{
+				if (Thread.CurrentThread.CurrentUICulture.IetfLanguageTag == "de" || Thread.CurrentThread.CurrentUICulture.Parent.IetfLanguageTag == "de")
+				{
+					return TextDE;
+				}
+				else
+				{
+					return TextEN;
+				}
+			}
+			set
+			{
+				if (Thread.CurrentThread.CurrentUICulture.IetfLanguageTag == "de" || Thread.CurrentThread.CurrentUICulture.Parent.IetfLanguageTag == "de")
+				{
+					TextDE = value;
+				}
+				else
+				{
+					TextEN = value;
+				}
+			}
+		}
+
+
+	}
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO.Packaging;
+using System.Xml;
+using Dralatia.FDA.Common.ObjectModel;
+
+
+
+namespace Dralatia.FDA.Common.XmlAPI.Xml.v4
+{
+    internal partial class XmlDataPoolSerializer
+    {
+        private const string FILE_VERSION = "4";
+
+        private const string XML_NAMESPACE = "http://schemas.datapool.example/FDA/2017/01/DataPool";
+
+        private readonly XmlDataProvider m_provider;
+
+        private readonly XmlReaderSettings m_xmlSettings;
+
+        private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList = new Dictionary<EntityBase, XmlNodeList>();
+
+        private readonly CultureInfo m_cultureEn = new CultureInfo("en");
+  }
+}
