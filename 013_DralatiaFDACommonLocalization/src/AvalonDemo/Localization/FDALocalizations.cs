@@ -1,21 +1,22 @@
-using System.ComponentModel.Composition;
-using System.Windows;
+using System.Composition;
+
 
 namespace AvalonDemo.Localization
 {
-    using Dralatia.Avalon.ExtensionFramework.Localization;
+    using Meshmakers.Common.Shared.Localization;
     using Dralatia.FDA.Common.Localization;
 
     /// <summary>
     /// Localization extension.
     /// </summary>
-    [Export(typeof(ILocalizationExtension))]
-    public class FDALocalizations : LocalizationExtensionBase
+    [Export(typeof(ILocalizationProvider))]
+    [Shared]
+    public class FDALocalizations : LocalizationProviderBase
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="FDALocalizations"/> class.
         /// </summary>
-        public FDALocalizations() : base(typeof(Resources).Assembly, "Dralatia.FDA.Common.Localization.g.resources", "images/{0}")
+        public FDALocalizations() : base(typeof(Resources).Assembly, "Dralatia.FDA.Common.Localization.Images.{0}")
         {
         }
 
