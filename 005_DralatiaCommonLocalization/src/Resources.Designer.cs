@@ -1,4 +1,4 @@
-namespace Dralatia.Common.Localization {
+namespace Dralatia.Avalon.Localization {
     using System;
     
     

@@ -1056,5 +1056,41 @@ namespace Dralatia.FDA.Common.Localization {
                 return ResourceManager.GetString("FischeEditView_FischArt_Header", resourceCulture);
             }
         }
+        
+        public static string General_AppName {
+            get {
+                return ResourceManager.GetString("General_AppName", resourceCulture);
+            }
+        }
+        
+        public static string General_Cancel_Header {
+            get {
+                return ResourceManager.GetString("General_Cancel_Header", resourceCulture);
+            }
+        }
+        
+        public static string General_Cancel_ToolTipDescription {
+            get {
+                return ResourceManager.GetString("General_Cancel_ToolTipDescription", resourceCulture);
+            }
+        }
+        
+        public static string General_OK_Header {
+            get {
+                return ResourceManager.GetString("General_OK_Header", resourceCulture);
+            }
+        }
+        
+        public static string General_OK_ToolTipDescription {
+            get {
+                return ResourceManager.GetString("General_OK_ToolTipDescription", resourceCulture);
+            }
+        }
+        
+        public static string General_UnknownError {
+            get {
+                return ResourceManager.GetString("General_UnknownError", resourceCulture);
+            }
+        }
     }
 }
