@@ -3,9 +3,6 @@
 
 using System.Diagnostics;
 using System.ComponentModel;
-using Dralatia.FDA.Common.Utilities;
-using Dralatia.FDA.Common.ObjectModel.Entities;
-using Dralatia.FDA.Common.ObjectModel.Base;
 
 namespace Dralatia.FDA.Common.ObjectModel
 {

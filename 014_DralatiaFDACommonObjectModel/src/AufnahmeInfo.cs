@@ -14,7 +14,6 @@ namespace Dralatia.FDA.Common.ObjectModel
     using System.Collections.Generic;
     using System.Linq;
     using System.ComponentModel;
-    using Dralatia.FDA.Common.ObjectModel.Validation;
 
     /// <summary>
     /// The debugger shows the key and the State value from the base class, rather than expanding

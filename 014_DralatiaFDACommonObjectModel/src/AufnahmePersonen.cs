@@ -34,7 +34,7 @@ namespace Dralatia.FDA.Common.ObjectModel
 	
 			// The key is registered in m_keys and also by name. Each name must match exactly the
 			// string that its accessor and the navigation wiring below use to find the item.
-			property = new PropertyItem(this, "IdAufnahme", typeof(int), isKey: true, isReadOnly: true, isRequired: true);
+			property = new PropertyItem(this, "IdAufnahme", typeof(int), isKey: true, isReadonly: true, isMandatoryField: true);
 			// Every property forwards its changing and changed events to the entity's
 			// OnPropertyItemValueChanging and OnPropertyItemValueChanged handlers. A new property
 			// needs the same two lines, or its edits are not reported through those handlers.
@@ -45,22 +45,22 @@ namespace Dralatia.FDA.Common.ObjectModel
 	
 			// The four contact IDs are int?, so a recording can be stored without a given contact.
 			// The fixups below write null into them when the related Kontakt is cleared.
-			property = new PropertyItem(this, "IdAuftraggeber", typeof(int?), isKey: false, isReadOnly: false, isRequired: true);
+			property = new PropertyItem(this, "IdAuftraggeber", typeof(int?), isKey: false, isReadonly: false, isMandatoryField: true);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("IdAuftraggeber", property);
 	
-			property = new PropertyItem(this, "IdProjektBearbeiter", typeof(int?), isKey: false, isReadOnly: false, isRequired: true);
+			property = new PropertyItem(this, "IdProjektBearbeiter", typeof(int?), isKey: false, isReadonly: false, isMandatoryField: true);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("IdProjektBearbeiter", property);
 	
-			property = new PropertyItem(this, "IdFBerechtigter", typeof(int?), isKey: false, isReadOnly: false, isRequired: true);
+			property = new PropertyItem(this, "IdFBerechtigter", typeof(int?), isKey: false, isReadonly: false, isMandatoryField: true);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("IdFBerechtigter", property);
 	
-			property = new PropertyItem(this, "IdFAusuebungsBer", typeof(int?), isKey: false, isReadOnly: false, isRequired: true);
+			property = new PropertyItem(this, "IdFAusuebungsBer", typeof(int?), isKey: false, isReadonly: false, isMandatoryField: true);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("IdFAusuebungsBer", property);
@@ -74,14 +74,14 @@ namespace Dralatia.FDA.Common.ObjectModel
 			// that are not yet added. Each link is recorded on both sides: the property learns its
 			// navigation item, and the item learns its foreign key. AufnahmeInfo uses the key
 			// IdAufnahme itself as its foreign key.
-			nav = new NavigationPropertyItemEntity< AufnahmeInfo >(this, "AufnahmeInfo", FixupAufnahmeInfo, isRequired: false);
+			nav = new NavigationPropertyItemEntity< AufnahmeInfo >(this, "AufnahmeInfo", FixupAufnahmeInfo, isForeignKeyOrIdentifyingRelationship: false);
 			m_properties["IdAufnahme"].AddNavigationPropertyReference(nav);
 			nav.AddForeignKeyReference(m_properties["IdAufnahme"]);
 			nav.PropertyChanging += new PropertyChangingEventHandler (OnNavigationPropertyChanging);
 			nav.PropertyChanged += new PropertyChangedEventHandler (OnNavigationPropertyChanged);
 			m_navProperties.Add("AufnahmeInfo", nav);
 	
-			nav = new NavigationPropertyItemEntity< Kontakt >(this, "Auftraggeber", FixupAuftraggeber, isRequired: false);
+			nav = new NavigationPropertyItemEntity< Kontakt >(this, "Auftraggeber", FixupAuftraggeber, isForeignKeyOrIdentifyingRelationship: false);
 			m_properties["IdAuftraggeber"].AddNavigationPropertyReference(nav);
 			nav.AddForeignKeyReference(m_properties["IdAuftraggeber"]);
 			nav.PropertyChanging += new PropertyChangingEventHandler (OnNavigationPropertyChanging);
@@ -91,21 +91,21 @@ namespace Dralatia.FDA.Common.ObjectModel
 			// The navigation name FAusuebungsBerechtigter pairs with the shorter property name
 			// IdFAusuebungsBer. Both strings must stay exactly as written for the lookups here and
 			// in the accessors to succeed.
-			nav = new NavigationPropertyItemEntity< Kontakt >(this, "FAusuebungsBerechtigter", FixupFAusuebungsBerechtigter, isRequired: false);
+			nav = new NavigationPropertyItemEntity< Kontakt >(this, "FAusuebungsBerechtigter", FixupFAusuebungsBerechtigter, isForeignKeyOrIdentifyingRelationship: false);
 			m_properties["IdFAusuebungsBer"].AddNavigationPropertyReference(nav);
 			nav.AddForeignKeyReference(m_properties["IdFAusuebungsBer"]);
 			nav.PropertyChanging += new PropertyChangingEventHandler (OnNavigationPropertyChanging);
 			nav.PropertyChanged += new PropertyChangedEventHandler (OnNavigationPropertyChanged);
 			m_navProperties.Add("FAusuebungsBerechtigter", nav);
 	
-			nav = new NavigationPropertyItemEntity< Kontakt >(this, "FBerechtigter", FixupFBerechtigter, isRequired: false);
+			nav = new NavigationPropertyItemEntity< Kontakt >(this, "FBerechtigter", FixupFBerechtigter, isForeignKeyOrIdentifyingRelationship: false);
 			m_properties["IdFBerechtigter"].AddNavigationPropertyReference(nav);
 			nav.AddForeignKeyReference(m_properties["IdFBerechtigter"]);
 			nav.PropertyChanging += new PropertyChangingEventHandler (OnNavigationPropertyChanging);
 			nav.PropertyChanged += new PropertyChangedEventHandler (OnNavigationPropertyChanged);
 			m_navProperties.Add("FBerechtigter", nav);
 	
-			nav = new NavigationPropertyItemEntity< Kontakt >(this, "ProjektBearbeiter", FixupProjektBearbeiter, isRequired: false);
+			nav = new NavigationPropertyItemEntity< Kontakt >(this, "ProjektBearbeiter", FixupProjektBearbeiter, isForeignKeyOrIdentifyingRelationship: false);
 			m_properties["IdProjektBearbeiter"].AddNavigationPropertyReference(nav);
 			nav.AddForeignKeyReference(m_properties["IdProjektBearbeiter"]);
 			nav.PropertyChanging += new PropertyChangingEventHandler (OnNavigationPropertyChanging);

@@ -33,7 +33,7 @@ namespace Dralatia.FDA.Common.ObjectModel
 			#region Properties
 	
 			// IdAufnahme is the only column in m_keys, and it is registered as read-only.
-			property = new PropertyItem(this, "IdAufnahme", typeof(int), isKey: true, isReadOnly: true, isRequired: true);
+			property = new PropertyItem(this, "IdAufnahme", typeof(int), isKey: true, isReadonly: true, isMandatoryField: true);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_keys.Add(property);
@@ -41,58 +41,58 @@ namespace Dralatia.FDA.Common.ObjectModel
 	
 			// IdStrecke is a plain int although it is not required. Its getter unboxes to int, so
 			// reading it while the stored value is null throws NullReferenceException.
-			property = new PropertyItem(this, "IdStrecke", typeof(int), isKey: false, isReadOnly: true, isRequired: false);
+			property = new PropertyItem(this, "IdStrecke", typeof(int), isKey: false, isReadonly: true, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("IdStrecke", property);
 	
-			property = new PropertyItem(this, "Name", typeof(string), isKey: false, isReadOnly: true, isRequired: false);
+			property = new PropertyItem(this, "Name", typeof(string), isKey: false, isReadonly: true, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("Name", property);
 	
-			property = new PropertyItem(this, "StreckenName", typeof(string), isKey: false, isReadOnly: true, isRequired: false);
+			property = new PropertyItem(this, "StreckenName", typeof(string), isKey: false, isReadonly: true, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("StreckenName", property);
 	
 			// Datum and Importdatum are non-nullable DateTime columns. An absent date cannot come
 			// back as null from these accessors.
-			property = new PropertyItem(this, "Datum", typeof(DateTime), isKey: false, isReadOnly: true, isRequired: false);
+			property = new PropertyItem(this, "Datum", typeof(DateTime), isKey: false, isReadonly: true, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("Datum", property);
 	
-			property = new PropertyItem(this, "Importdatum", typeof(DateTime), isKey: false, isReadOnly: true, isRequired: false);
+			property = new PropertyItem(this, "Importdatum", typeof(DateTime), isKey: false, isReadonly: true, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("Importdatum", property);
 	
 			// DSKontrolliert, Berechnet and Bewertet are plain bool columns. Their getters unbox
 			// directly, so each one needs a stored bool before it is read.
-			property = new PropertyItem(this, "DSKontrolliert", typeof(bool), isKey: false, isReadOnly: true, isRequired: false);
+			property = new PropertyItem(this, "DSKontrolliert", typeof(bool), isKey: false, isReadonly: true, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("DSKontrolliert", property);
 	
-			property = new PropertyItem(this, "Berechnet", typeof(bool), isKey: false, isReadOnly: true, isRequired: false);
+			property = new PropertyItem(this, "Berechnet", typeof(bool), isKey: false, isReadonly: true, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("Berechnet", property);
 	
-			property = new PropertyItem(this, "Bewertet", typeof(bool), isKey: false, isReadOnly: true, isRequired: false);
+			property = new PropertyItem(this, "Bewertet", typeof(bool), isKey: false, isReadonly: true, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("Bewertet", property);
 	
 			// Anzeigebild, Kartenausschnitt and StatusText are the only columns registered with
 			// isReadOnly false; every other column is flagged read-only.
-			property = new PropertyItem(this, "Anzeigebild", typeof(int?), isKey: false, isReadOnly: false, isRequired: false);
+			property = new PropertyItem(this, "Anzeigebild", typeof(int?), isKey: false, isReadonly: false, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("Anzeigebild", property);
 	
-			property = new PropertyItem(this, "Kartenausschnitt", typeof(int?), isKey: false, isReadOnly: false, isRequired: false);
+			property = new PropertyItem(this, "Kartenausschnitt", typeof(int?), isKey: false, isReadonly: false, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("Kartenausschnitt", property);
@@ -100,26 +100,26 @@ namespace Dralatia.FDA.Common.ObjectModel
 			// LetzterStatus is declared as byte, and its getter casts to byte. A value boxed as
 			// any other numeric type, such as int, throws InvalidCastException on read, so
 			// whatever fills this item must store a byte.
-			property = new PropertyItem(this, "LetzterStatus", typeof(byte), isKey: false, isReadOnly: true, isRequired: false);
+			property = new PropertyItem(this, "LetzterStatus", typeof(byte), isKey: false, isReadonly: true, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("LetzterStatus", property);
 	
 			// Registered under the name LezterStatusDatum, which differs from LetzterStatus by one
 			// letter. The accessor below uses the same spelling, and both must change together.
-			property = new PropertyItem(this, "LezterStatusDatum", typeof(DateTime), isKey: false, isReadOnly: true, isRequired: false);
+			property = new PropertyItem(this, "LezterStatusDatum", typeof(DateTime), isKey: false, isReadonly: true, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("LezterStatusDatum", property);
 	
-			property = new PropertyItem(this, "StatusText", typeof(string), isKey: false, isReadOnly: false, isRequired: false);
+			property = new PropertyItem(this, "StatusText", typeof(string), isKey: false, isReadonly: false, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("StatusText", property);
 	
 			// Abgeschlossen is unboxed directly like the other bool columns, so a null stored
 			// value throws NullReferenceException on read.
-			property = new PropertyItem(this, "Abgeschlossen", typeof(bool), isKey: false, isReadOnly: true, isRequired: false);
+			property = new PropertyItem(this, "Abgeschlossen", typeof(bool), isKey: false, isReadonly: true, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("Abgeschlossen", property);

@@ -25,18 +25,18 @@ namespace Dralatia.FDA.Common.ObjectModel
 			#region Properties
 	
 			// Code is a byte key, so at most 256 distinct entries can exist.
-			property = new PropertyItem(this, "Code", typeof(byte), isKey: true, isReadOnly: true, isRequired: true);
+			property = new PropertyItem(this, "Code", typeof(byte), isKey: true, isReadonly: true, isMandatoryField: true);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_keys.Add(property);
 			m_properties.Add("Code", property);
 	
-			property = new PropertyItem(this, "TextDE", typeof(string), isKey: false, isReadOnly: true, isRequired: false);
+			property = new PropertyItem(this, "TextDE", typeof(string), isKey: false, isReadonly: true, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("TextDE", property);
 	
-			property = new PropertyItem(this, "TextEN", typeof(string), isKey: false, isReadOnly: false, isRequired: false);
+			property = new PropertyItem(this, "TextEN", typeof(string), isKey: false, isReadonly: false, isMandatoryField: false);
 			property.PropertyChanging += new PropertyChangingEventHandler (OnPropertyItemValueChanging);
 			property.PropertyChanged += new PropertyChangedEventHandler (OnPropertyItemValueChanged);
 			m_properties.Add("TextEN", property);

@@ -649,8 +649,7 @@ namespace Dralatia.FDA.Common.ObjectModel
         }
 
         /// <summary>
-        /// Only codes 0, 3 and 6 to 15 have their own case. Codes 1, 2, 4 and 5 return Unkown,
-        /// although GetMethodMainKat puts them under EBefischung.
+        /// Codes 0 to 15 have their own case; any other code returns Unkown.
         /// </summary>
         public Befischungsmethode GetMethode()
         {
@@ -658,8 +657,16 @@ namespace Dralatia.FDA.Common.ObjectModel
             {
                 case 0:
                     return Befischungsmethode.EBefischung;
+                case 1:
+                    return Befischungsmethode.Kontrollbefischung;
+                case 2:
+                    return Befischungsmethode.Wiederholungsbefischung;
                 case 3:
                     return Befischungsmethode.FangWiederfang;
+                case 4:
+                    return Befischungsmethode.Nullfang;
+                case 5:
+                    return Befischungsmethode.BiologischeBonitierung;
                 case 6:
                     return Befischungsmethode.Stellnetz;
                 case 7:
@@ -695,6 +702,18 @@ namespace Dralatia.FDA.Common.ObjectModel
             // gives 12, and GetMethode(12) returns Reuse.
             switch (value)
             {
+                case Befischungsmethode.Kontrollbefischung:
+                    nMethode = 1;
+                    break;
+                case Befischungsmethode.Wiederholungsbefischung:
+                    nMethode = 2;
+                    break;
+                case Befischungsmethode.Nullfang:
+                    nMethode = 4;
+                    break;
+                case Befischungsmethode.BiologischeBonitierung:
+                    nMethode = 5;
+                    break;
                 case Befischungsmethode.FangWiederfang:
                     nMethode = 3;
                     break;

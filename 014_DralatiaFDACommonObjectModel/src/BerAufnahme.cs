@@ -14,7 +14,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Diagnostics.Contracts;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Dralatia.Common.ObjectModel;
 
 namespace Dralatia.FDA.Common.ObjectModel
 {

@@ -33,7 +33,7 @@ namespace Dralatia.FDA.Common.ObjectModel
 				m_properties.Add("IdRevier", item);
 			}
 			{				
-				PropertyItem item = new PropertyItem(this, "Datum", typeof(System.DateTime), true, true, true);
+				PropertyItem item = new PropertyItem(this, "Datum", typeof(System.DateTime?), true, true, true);
 				item.PropertyChanging += OnPropertyItemValueChanging;
 				item.PropertyChanged += OnPropertyItemValueChanged;
 				m_keys.Add(item);
@@ -110,15 +110,13 @@ namespace Dralatia.FDA.Common.ObjectModel
         }
 
 		/// <summary>
-		/// The item is registered as DateTime while the property is nullable. The getter unboxes
-		/// the stored DateTime and wraps it, so it never returns null for a stored date, and the
-		/// setter stores the nullable as given.
+		/// Nullable like its item, so a cleared date reads back as null.
 		/// </summary>
 		public Nullable<System.DateTime> Datum
 		{
 			get
 			{
-				return new Nullable<System.DateTime>((System.DateTime)m_properties["Datum"].Value);
+				return (System.DateTime?)m_properties["Datum"].Value;
 			}
 			set
 			{

@@ -17,8 +17,6 @@ using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Runtime.Serialization.Formatters;
 using Dralatia.FDA.Common.ObjectModel;
-using Dralatia.FDA.Common.ObjectModel.LookupObjects;
-using Dralatia.FDA.Common.ObjectModel.MultiEnumTypes;
 
 #endregion
 

@@ -16,8 +16,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using System.Runtime.Serialization.Formatters;
 using Dralatia.FDA.Common.ObjectModel;
-using Dralatia.FDA.Common.ObjectModel.LookupObjects;
-using Dralatia.FDA.Common.ObjectModel.MultiEnumTypes;
 
 #endregion
 

@@ -15,236 +15,236 @@ public class FischArt : EditableEntityBase, IValidateableObject
 
     public FischArt()
     {
-        var descriptorartCode = new PropertyItem(this, nameof(ArtCode), typeof(string), isKey: true, isRequired: true, isIdentity: true);
+        var descriptorartCode = new PropertyItem(this, nameof(ArtCode), typeof(string), isKey: true, isMandatoryField: true, isReadonly: true);
         descriptorartCode.PropertyChanging += OnPropertyItemValueChanging;
         descriptorartCode.PropertyChanged += OnPropertyItemValueChanged;
         m_keys.Add(descriptorartCode);
         m_properties.Add(nameof(ArtCode), descriptorartCode);
 
-        var descriptorwissName = new PropertyItem(this, nameof(WissName), typeof(string), isKey: false, isRequired: true, isIdentity: false);
+        var descriptorwissName = new PropertyItem(this, nameof(WissName), typeof(string), isKey: false, isMandatoryField: true, isReadonly: false);
         descriptorwissName.PropertyChanging += OnPropertyItemValueChanging;
         descriptorwissName.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(WissName), descriptorwissName);
 
-        var descriptoridWissFamilie = new PropertyItem(this, nameof(IdWissFamilie), typeof(byte), isKey: false, isRequired: true, isIdentity: true);
+        var descriptoridWissFamilie = new PropertyItem(this, nameof(IdWissFamilie), typeof(byte), isKey: false, isMandatoryField: true, isReadonly: true);
         descriptoridWissFamilie.PropertyChanging += OnPropertyItemValueChanging;
         descriptoridWissFamilie.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(IdWissFamilie), descriptoridWissFamilie);
 
-        var descriptorgenus = new PropertyItem(this, nameof(Genus), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptorgenus = new PropertyItem(this, nameof(Genus), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptorgenus.PropertyChanging += OnPropertyItemValueChanging;
         descriptorgenus.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(Genus), descriptorgenus);
 
-        var descriptornameDt = new PropertyItem(this, nameof(NameDt), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptornameDt = new PropertyItem(this, nameof(NameDt), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptornameDt.PropertyChanging += OnPropertyItemValueChanging;
         descriptornameDt.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(NameDt), descriptornameDt);
 
-        var descriptorhistNamenDt = new PropertyItem(this, nameof(HistNamenDt), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptorhistNamenDt = new PropertyItem(this, nameof(HistNamenDt), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptorhistNamenDt.PropertyChanging += OnPropertyItemValueChanging;
         descriptorhistNamenDt.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(HistNamenDt), descriptorhistNamenDt);
 
-        var descriptornameEngl = new PropertyItem(this, nameof(NameEngl), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptornameEngl = new PropertyItem(this, nameof(NameEngl), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptornameEngl.PropertyChanging += OnPropertyItemValueChanging;
         descriptornameEngl.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(NameEngl), descriptornameEngl);
 
-        var descriptorweitereNamen = new PropertyItem(this, nameof(WeitereNamen), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptorweitereNamen = new PropertyItem(this, nameof(WeitereNamen), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptorweitereNamen.PropertyChanging += OnPropertyItemValueChanging;
         descriptorweitereNamen.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(WeitereNamen), descriptorweitereNamen);
 
-        var descriptorfischregionsindex = new PropertyItem(this, nameof(Fischregionsindex), typeof(float?), isKey: false, isRequired: false, isIdentity: false);
+        var descriptorfischregionsindex = new PropertyItem(this, nameof(Fischregionsindex), typeof(float?), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptorfischregionsindex.PropertyChanging += OnPropertyItemValueChanging;
         descriptorfischregionsindex.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(Fischregionsindex), descriptorfischregionsindex);
 
-        var descriptoridStroemungsgilde = new PropertyItem(this, nameof(IdStroemungsgilde), typeof(byte?), isKey: false, isRequired: false, isIdentity: true);
+        var descriptoridStroemungsgilde = new PropertyItem(this, nameof(IdStroemungsgilde), typeof(byte?), isKey: false, isMandatoryField: false, isReadonly: true);
         descriptoridStroemungsgilde.PropertyChanging += OnPropertyItemValueChanging;
         descriptoridStroemungsgilde.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(IdStroemungsgilde), descriptoridStroemungsgilde);
 
-        var descriptoridNahrungsgilde = new PropertyItem(this, nameof(IdNahrungsgilde), typeof(byte?), isKey: false, isRequired: false, isIdentity: true);
+        var descriptoridNahrungsgilde = new PropertyItem(this, nameof(IdNahrungsgilde), typeof(byte?), isKey: false, isMandatoryField: false, isReadonly: true);
         descriptoridNahrungsgilde.PropertyChanging += OnPropertyItemValueChanging;
         descriptoridNahrungsgilde.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(IdNahrungsgilde), descriptoridNahrungsgilde);
 
-        var descriptoridLaichgilde = new PropertyItem(this, nameof(IdLaichgilde), typeof(byte?), isKey: false, isRequired: false, isIdentity: true);
+        var descriptoridLaichgilde = new PropertyItem(this, nameof(IdLaichgilde), typeof(byte?), isKey: false, isMandatoryField: false, isReadonly: true);
         descriptoridLaichgilde.PropertyChanging += OnPropertyItemValueChanging;
         descriptoridLaichgilde.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(IdLaichgilde), descriptoridLaichgilde);
 
-        var descriptoridLaichgildeFIA = new PropertyItem(this, nameof(IdLaichgildeFIA), typeof(byte?), isKey: false, isRequired: false, isIdentity: true);
+        var descriptoridLaichgildeFIA = new PropertyItem(this, nameof(IdLaichgildeFIA), typeof(byte?), isKey: false, isMandatoryField: false, isReadonly: true);
         descriptoridLaichgildeFIA.PropertyChanging += OnPropertyItemValueChanging;
         descriptoridLaichgildeFIA.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(IdLaichgildeFIA), descriptoridLaichgildeFIA);
 
-        var descriptoridToleranz = new PropertyItem(this, nameof(IdToleranz), typeof(byte?), isKey: false, isRequired: false, isIdentity: true);
+        var descriptoridToleranz = new PropertyItem(this, nameof(IdToleranz), typeof(byte?), isKey: false, isMandatoryField: false, isReadonly: true);
         descriptoridToleranz.PropertyChanging += OnPropertyItemValueChanging;
         descriptoridToleranz.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(IdToleranz), descriptoridToleranz);
 
-        var descriptoridHistGefaehrdung = new PropertyItem(this, nameof(IdHistGefaehrdung), typeof(byte?), isKey: false, isRequired: false, isIdentity: true);
+        var descriptoridHistGefaehrdung = new PropertyItem(this, nameof(IdHistGefaehrdung), typeof(byte?), isKey: false, isMandatoryField: false, isReadonly: true);
         descriptoridHistGefaehrdung.PropertyChanging += OnPropertyItemValueChanging;
         descriptoridHistGefaehrdung.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(IdHistGefaehrdung), descriptoridHistGefaehrdung);
 
-        var descriptoridAktGefaehrdung = new PropertyItem(this, nameof(IdAktGefaehrdung), typeof(string), isKey: false, isRequired: false, isIdentity: true);
+        var descriptoridAktGefaehrdung = new PropertyItem(this, nameof(IdAktGefaehrdung), typeof(string), isKey: false, isMandatoryField: false, isReadonly: true);
         descriptoridAktGefaehrdung.PropertyChanging += OnPropertyItemValueChanging;
         descriptoridAktGefaehrdung.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(IdAktGefaehrdung), descriptoridAktGefaehrdung);
 
-        var descriptorfFH = new PropertyItem(this, nameof(FFH), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptorfFH = new PropertyItem(this, nameof(FFH), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptorfFH.PropertyChanging += OnPropertyItemValueChanging;
         descriptorfFH.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(FFH), descriptorfFH);
 
-        var descriptoridIUCN = new PropertyItem(this, nameof(IdIUCN), typeof(string), isKey: false, isRequired: false, isIdentity: true);
+        var descriptoridIUCN = new PropertyItem(this, nameof(IdIUCN), typeof(string), isKey: false, isMandatoryField: false, isReadonly: true);
         descriptoridIUCN.PropertyChanging += OnPropertyItemValueChanging;
         descriptoridIUCN.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(IdIUCN), descriptoridIUCN);
 
-        var descriptorneozoa = new PropertyItem(this, nameof(Neozoa), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptorneozoa = new PropertyItem(this, nameof(Neozoa), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptorneozoa.PropertyChanging += OnPropertyItemValueChanging;
         descriptorneozoa.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(Neozoa), descriptorneozoa);
 
-        var descriptorspeciesCode = new PropertyItem(this, nameof(SpeciesCode), typeof(string), isKey: false, isRequired: true, isIdentity: false);
+        var descriptorspeciesCode = new PropertyItem(this, nameof(SpeciesCode), typeof(string), isKey: false, isMandatoryField: true, isReadonly: false);
         descriptorspeciesCode.PropertyChanging += OnPropertyItemValueChanging;
         descriptorspeciesCode.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(SpeciesCode), descriptorspeciesCode);
 
-        var descriptornameKottelat = new PropertyItem(this, nameof(NameKottelat), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptornameKottelat = new PropertyItem(this, nameof(NameKottelat), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptornameKottelat.PropertyChanging += OnPropertyItemValueChanging;
         descriptornameKottelat.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(NameKottelat), descriptornameKottelat);
 
-        var descriptornameFAME = new PropertyItem(this, nameof(NameFAME), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptornameFAME = new PropertyItem(this, nameof(NameFAME), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptornameFAME.PropertyChanging += OnPropertyItemValueChanging;
         descriptornameFAME.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(NameFAME), descriptornameFAME);
 
-        var descriptornameFIA = new PropertyItem(this, nameof(NameFIA), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptornameFIA = new PropertyItem(this, nameof(NameFIA), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptornameFIA.PropertyChanging += OnPropertyItemValueChanging;
         descriptornameFIA.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(NameFIA), descriptornameFIA);
 
-        var descriptortimestamp = new PropertyItem(this, nameof(Timestamp), typeof(byte[]), isKey: false, isRequired: true, isIdentity: true);
+        var descriptortimestamp = new PropertyItem(this, nameof(Timestamp), typeof(byte[]), isKey: false, isMandatoryField: true, isReadonly: true);
         descriptortimestamp.PropertyChanging += OnPropertyItemValueChanging;
         descriptortimestamp.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(Timestamp), descriptortimestamp);
 
-        var descriptornameCZ = new PropertyItem(this, nameof(NameCZ), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptornameCZ = new PropertyItem(this, nameof(NameCZ), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptornameCZ.PropertyChanging += OnPropertyItemValueChanging;
         descriptornameCZ.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(NameCZ), descriptornameCZ);
 
-        var descriptornameSK = new PropertyItem(this, nameof(NameSK), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptornameSK = new PropertyItem(this, nameof(NameSK), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptornameSK.PropertyChanging += OnPropertyItemValueChanging;
         descriptornameSK.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(NameSK), descriptornameSK);
 
-        var descriptornameHU = new PropertyItem(this, nameof(NameHU), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptornameHU = new PropertyItem(this, nameof(NameHU), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptornameHU.PropertyChanging += OnPropertyItemValueChanging;
         descriptornameHU.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(NameHU), descriptornameHU);
 
-        var descriptornameRO = new PropertyItem(this, nameof(NameRO), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptornameRO = new PropertyItem(this, nameof(NameRO), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptornameRO.PropertyChanging += OnPropertyItemValueChanging;
         descriptornameRO.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(NameRO), descriptornameRO);
 
-        var descriptornameEFIplus = new PropertyItem(this, nameof(NameEFIplus), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptornameEFIplus = new PropertyItem(this, nameof(NameEFIplus), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptornameEFIplus.PropertyChanging += OnPropertyItemValueChanging;
         descriptornameEFIplus.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(NameEFIplus), descriptornameEFIplus);
 
-        var descriptorneozI = new PropertyItem(this, nameof(NeozI), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptorneozI = new PropertyItem(this, nameof(NeozI), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptorneozI.PropertyChanging += OnPropertyItemValueChanging;
         descriptorneozI.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(NeozI), descriptorneozI);
 
-        var descriptorneozII = new PropertyItem(this, nameof(NeozII), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptorneozII = new PropertyItem(this, nameof(NeozII), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptorneozII.PropertyChanging += OnPropertyItemValueChanging;
         descriptorneozII.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(NeozII), descriptorneozII);
 
-        var descriptorneozIII = new PropertyItem(this, nameof(NeozIII), typeof(string), isKey: false, isRequired: false, isIdentity: false);
+        var descriptorneozIII = new PropertyItem(this, nameof(NeozIII), typeof(string), isKey: false, isMandatoryField: false, isReadonly: false);
         descriptorneozIII.PropertyChanging += OnPropertyItemValueChanging;
         descriptorneozIII.PropertyChanged += OnPropertyItemValueChanged;
         m_properties.Add(nameof(NeozIII), descriptorneozIII);
 
-        var navPropertyAktGefaehrdung = new NavigationPropertyItemEntity<AktGefaehrdungLookup>(this, nameof(AktGefaehrdung), FixupAktGefaehrdung, isRequired: true);
+        var navPropertyAktGefaehrdung = new NavigationPropertyItemEntity<AktGefaehrdungLookup>(this, nameof(AktGefaehrdung), FixupAktGefaehrdung, isForeignKeyOrIdentifyingRelationship: true);
         m_properties[nameof(IdAktGefaehrdung)].AddNavigationPropertyReference(navPropertyAktGefaehrdung);
         navPropertyAktGefaehrdung.AddForeignKeyReference(m_properties[nameof(IdAktGefaehrdung)]);
         navPropertyAktGefaehrdung.PropertyChanging += OnNavigationPropertyChanging;
         navPropertyAktGefaehrdung.PropertyChanged += OnNavigationPropertyChanged;
         m_navProperties.Add(nameof(AktGefaehrdung), navPropertyAktGefaehrdung);
 
-        var navPropertyIUCN = new NavigationPropertyItemEntity<AktGefaehrdungLookup>(this, nameof(IUCN), FixupIUCN, isRequired: true);
+        var navPropertyIUCN = new NavigationPropertyItemEntity<AktGefaehrdungLookup>(this, nameof(IUCN), FixupIUCN, isForeignKeyOrIdentifyingRelationship: true);
         m_properties[nameof(IdIUCN)].AddNavigationPropertyReference(navPropertyIUCN);
         navPropertyIUCN.AddForeignKeyReference(m_properties[nameof(IdIUCN)]);
         navPropertyIUCN.PropertyChanging += OnNavigationPropertyChanging;
         navPropertyIUCN.PropertyChanged += OnNavigationPropertyChanged;
         m_navProperties.Add(nameof(IUCN), navPropertyIUCN);
 
-        var navPropertyHistGefaehrdung = new NavigationPropertyItemEntity<HistGefaehrdungLookup>(this, nameof(HistGefaehrdung), FixupHistGefaehrdung, isRequired: true);
+        var navPropertyHistGefaehrdung = new NavigationPropertyItemEntity<HistGefaehrdungLookup>(this, nameof(HistGefaehrdung), FixupHistGefaehrdung, isForeignKeyOrIdentifyingRelationship: true);
         m_properties[nameof(IdHistGefaehrdung)].AddNavigationPropertyReference(navPropertyHistGefaehrdung);
         navPropertyHistGefaehrdung.AddForeignKeyReference(m_properties[nameof(IdHistGefaehrdung)]);
         navPropertyHistGefaehrdung.PropertyChanging += OnNavigationPropertyChanging;
         navPropertyHistGefaehrdung.PropertyChanged += OnNavigationPropertyChanged;
         m_navProperties.Add(nameof(HistGefaehrdung), navPropertyHistGefaehrdung);
 
-        var navPropertyLaichgilde = new NavigationPropertyItemEntity<LaichgildeLookup>(this, nameof(Laichgilde), FixupLaichgilde, isRequired: true);
+        var navPropertyLaichgilde = new NavigationPropertyItemEntity<LaichgildeLookup>(this, nameof(Laichgilde), FixupLaichgilde, isForeignKeyOrIdentifyingRelationship: true);
         m_properties[nameof(IdLaichgilde)].AddNavigationPropertyReference(navPropertyLaichgilde);
         navPropertyLaichgilde.AddForeignKeyReference(m_properties[nameof(IdLaichgilde)]);
         navPropertyLaichgilde.PropertyChanging += OnNavigationPropertyChanging;
         navPropertyLaichgilde.PropertyChanged += OnNavigationPropertyChanged;
         m_navProperties.Add(nameof(Laichgilde), navPropertyLaichgilde);
 
-        var navPropertyLaichgildeFIA = new NavigationPropertyItemEntity<LaichgildeFIALookup>(this, nameof(LaichgildeFIA), FixupLaichgildeFIA, isRequired: true);
+        var navPropertyLaichgildeFIA = new NavigationPropertyItemEntity<LaichgildeFIALookup>(this, nameof(LaichgildeFIA), FixupLaichgildeFIA, isForeignKeyOrIdentifyingRelationship: true);
         m_properties[nameof(IdLaichgildeFIA)].AddNavigationPropertyReference(navPropertyLaichgildeFIA);
         navPropertyLaichgildeFIA.AddForeignKeyReference(m_properties[nameof(IdLaichgildeFIA)]);
         navPropertyLaichgildeFIA.PropertyChanging += OnNavigationPropertyChanging;
         navPropertyLaichgildeFIA.PropertyChanged += OnNavigationPropertyChanged;
         m_navProperties.Add(nameof(LaichgildeFIA), navPropertyLaichgildeFIA);
 
-        var navPropertyNahrungsgilde = new NavigationPropertyItemEntity<NahrungsgildeLookup>(this, nameof(Nahrungsgilde), FixupNahrungsgilde, isRequired: true);
+        var navPropertyNahrungsgilde = new NavigationPropertyItemEntity<NahrungsgildeLookup>(this, nameof(Nahrungsgilde), FixupNahrungsgilde, isForeignKeyOrIdentifyingRelationship: true);
         m_properties[nameof(IdNahrungsgilde)].AddNavigationPropertyReference(navPropertyNahrungsgilde);
         navPropertyNahrungsgilde.AddForeignKeyReference(m_properties[nameof(IdNahrungsgilde)]);
         navPropertyNahrungsgilde.PropertyChanging += OnNavigationPropertyChanging;
         navPropertyNahrungsgilde.PropertyChanged += OnNavigationPropertyChanged;
         m_navProperties.Add(nameof(Nahrungsgilde), navPropertyNahrungsgilde);
 
-        var navPropertyStroemungsgilde = new NavigationPropertyItemEntity<StroemungsgildeLookup>(this, nameof(Stroemungsgilde), FixupStroemungsgilde, isRequired: true);
+        var navPropertyStroemungsgilde = new NavigationPropertyItemEntity<StroemungsgildeLookup>(this, nameof(Stroemungsgilde), FixupStroemungsgilde, isForeignKeyOrIdentifyingRelationship: true);
         m_properties[nameof(IdStroemungsgilde)].AddNavigationPropertyReference(navPropertyStroemungsgilde);
         navPropertyStroemungsgilde.AddForeignKeyReference(m_properties[nameof(IdStroemungsgilde)]);
         navPropertyStroemungsgilde.PropertyChanging += OnNavigationPropertyChanging;
         navPropertyStroemungsgilde.PropertyChanged += OnNavigationPropertyChanged;
         m_navProperties.Add(nameof(Stroemungsgilde), navPropertyStroemungsgilde);
 
-        var navPropertyToleranz = new NavigationPropertyItemEntity<ToleranzLookup>(this, nameof(Toleranz), FixupToleranz, isRequired: true);
+        var navPropertyToleranz = new NavigationPropertyItemEntity<ToleranzLookup>(this, nameof(Toleranz), FixupToleranz, isForeignKeyOrIdentifyingRelationship: true);
         m_properties[nameof(IdToleranz)].AddNavigationPropertyReference(navPropertyToleranz);
         navPropertyToleranz.AddForeignKeyReference(m_properties[nameof(IdToleranz)]);
         navPropertyToleranz.PropertyChanging += OnNavigationPropertyChanging;
         navPropertyToleranz.PropertyChanged += OnNavigationPropertyChanged;
         m_navProperties.Add(nameof(Toleranz), navPropertyToleranz);
 
-        var navPropertyWissFamilie = new NavigationPropertyItemEntity<WissFamilieLookup>(this, nameof(WissFamilie), FixupWissFamilie, isRequired: true);
+        var navPropertyWissFamilie = new NavigationPropertyItemEntity<WissFamilieLookup>(this, nameof(WissFamilie), FixupWissFamilie, isForeignKeyOrIdentifyingRelationship: true);
         m_properties[nameof(IdWissFamilie)].AddNavigationPropertyReference(navPropertyWissFamilie);
         navPropertyWissFamilie.AddForeignKeyReference(m_properties[nameof(IdWissFamilie)]);
         navPropertyWissFamilie.PropertyChanging += OnNavigationPropertyChanging;
         navPropertyWissFamilie.PropertyChanged += OnNavigationPropertyChanged;
         m_navProperties.Add(nameof(WissFamilie), navPropertyWissFamilie);
 
-        var navPropertyLeitbildArtSet = new NavigationPropertyItemCollection<LeitbildArt>(this, nameof(LeitbildArtSet), FixupLeitbildArtSet, isRequired: false);
+        var navPropertyLeitbildArtSet = new NavigationPropertyItemCollection<LeitbildArt>(this, nameof(LeitbildArtSet), FixupLeitbildArtSet, isForeignKeyOrIdentifyingRelationship: false);
         navPropertyLeitbildArtSet.PropertyChanging += OnNavigationPropertyChanging;
         navPropertyLeitbildArtSet.PropertyChanged += OnNavigationPropertyChanged;
         m_navProperties.Add(nameof(LeitbildArtSet), navPropertyLeitbildArtSet);
 
-        var navPropertyFischArtEFI = new NavigationPropertyItemEntity<FischArtEFI>(this, nameof(FischArtEFI), FixupFischArtEFI, isRequired: false);
+        var navPropertyFischArtEFI = new NavigationPropertyItemEntity<FischArtEFI>(this, nameof(FischArtEFI), FixupFischArtEFI, isForeignKeyOrIdentifyingRelationship: false);
         navPropertyFischArtEFI.PropertyChanging += OnNavigationPropertyChanging;
         navPropertyFischArtEFI.PropertyChanged += OnNavigationPropertyChanged;
         m_navProperties.Add(nameof(FischArtEFI), navPropertyFischArtEFI);

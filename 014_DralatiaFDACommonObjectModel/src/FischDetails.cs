@@ -27,181 +27,181 @@ namespace Dralatia.FDA.Common.ObjectModel
 			m_keys.Add(property);
 			m_properties.Add("IdFisch", property);
 
-			property = new PropertyItem(this, "VerletztKopf", typeof(bool), push:false, pull:true, keepFixedValue:false);
+			property = new PropertyItem(this, "VerletztKopf", typeof(bool), isKey:false, isMandatoryField:true, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("VerletztKopf", property);
 			
-			property = new PropertyItem(this, "VerletztRuecken", typeof(bool), push:false, pull:true, keepFixedValue:false);
+			property = new PropertyItem(this, "VerletztRuecken", typeof(bool), isKey:false, isMandatoryField:true, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("VerletztRuecken", property);
 			
-			property = new PropertyItem(this, "VerletztBauch", typeof(bool), push:false, pull:true, keepFixedValue:false);
+			property = new PropertyItem(this, "VerletztBauch", typeof(bool), isKey:false, isMandatoryField:true, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("VerletztBauch", property);
 			
-			property = new PropertyItem(this, "VerletztSeite", typeof(bool), push:false, pull:true, keepFixedValue:false);
+			property = new PropertyItem(this, "VerletztSeite", typeof(bool), isKey:false, isMandatoryField:true, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("VerletztSeite", property);
 			
-			property = new PropertyItem(this, "VerletztFlossen", typeof(bool), push:false, pull:true, keepFixedValue:false);
+			property = new PropertyItem(this, "VerletztFlossen", typeof(bool), isKey:false, isMandatoryField:true, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("VerletztFlossen", property);
 			
-			property = new PropertyItem(this, "VerletztUrsache", typeof(string), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "VerletztUrsache", typeof(string), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("VerletztUrsache", property);
 			
-			property = new PropertyItem(this, "IdGenEinstufung", typeof(Byte?), push:false, pull:false, keepFixedValue:true);
+			property = new PropertyItem(this, "IdGenEinstufung", typeof(Byte?), isKey:false, isMandatoryField:false, isReadonly:true);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("IdGenEinstufung", property);
 			
-			property = new PropertyItem(this, "Untersucht", typeof(bool), push:false, pull:true, keepFixedValue:false);
+			property = new PropertyItem(this, "Untersucht", typeof(bool), isKey:false, isMandatoryField:true, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("Untersucht", property);
 			
-			property = new PropertyItem(this, "InfektBakt", typeof(bool?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "InfektBakt", typeof(bool?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("InfektBakt", property);
 			
-			property = new PropertyItem(this, "InfektViral", typeof(bool?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "InfektViral", typeof(bool?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("InfektViral", property);
 			
-			property = new PropertyItem(this, "InfektPilz", typeof(bool?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "InfektPilz", typeof(bool?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("InfektPilz", property);
 			
-			property = new PropertyItem(this, "MagenFuellGrad", typeof(Byte?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MagenFuellGrad", typeof(Byte?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MagenFuellGrad", property);
 			
-			property = new PropertyItem(this, "MagInhDrift", typeof(Byte?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MagInhDrift", typeof(Byte?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MagInhDrift", property);
 			
-			property = new PropertyItem(this, "MagInhBodenfauna", typeof(Byte?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MagInhBodenfauna", typeof(Byte?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MagInhBodenfauna", property);
 			
-			property = new PropertyItem(this, "MagInhZooplankton", typeof(Byte?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MagInhZooplankton", typeof(Byte?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MagInhZooplankton", property);
 			
-			property = new PropertyItem(this, "MagInhFisch", typeof(Byte?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MagInhFisch", typeof(Byte?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MagInhFisch", property);
 			
-			property = new PropertyItem(this, "MagInhAnflug", typeof(Byte?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MagInhAnflug", typeof(Byte?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MagInhAnflug", property);
 			
-			property = new PropertyItem(this, "MagInhPflanzlich", typeof(Byte?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MagInhPflanzlich", typeof(Byte?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MagInhPflanzlich", property);
 			
-			property = new PropertyItem(this, "MagInhDetritus", typeof(Byte?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MagInhDetritus", typeof(Byte?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MagInhDetritus", property);
 			
-			property = new PropertyItem(this, "MagInhChiropuppen", typeof(Byte?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MagInhChiropuppen", typeof(Byte?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MagInhChiropuppen", property);
 			
-			property = new PropertyItem(this, "Markierung", typeof(bool), push:false, pull:true, keepFixedValue:false);
+			property = new PropertyItem(this, "Markierung", typeof(bool), isKey:false, isMandatoryField:true, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("Markierung", property);
 			
-			property = new PropertyItem(this, "MarkGrpAlcyanblau", typeof(bool?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MarkGrpAlcyanblau", typeof(bool?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MarkGrpAlcyanblau", property);
 			
-			property = new PropertyItem(this, "MarkGrpFettflossen", typeof(bool?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MarkGrpFettflossen", typeof(bool?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MarkGrpFettflossen", property);
 			
-			property = new PropertyItem(this, "MarkGrpNummer", typeof(string), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MarkGrpNummer", typeof(string), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MarkGrpNummer", property);
 			
-			property = new PropertyItem(this, "MarkGrpAndereFlossen", typeof(string), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MarkGrpAndereFlossen", typeof(string), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MarkGrpAndereFlossen", property);
 			
-			property = new PropertyItem(this, "MarkGrpHartteil", typeof(string), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MarkGrpHartteil", typeof(string), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MarkGrpHartteil", property);
 			
-			property = new PropertyItem(this, "MarkGrpAndere", typeof(string), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MarkGrpAndere", typeof(string), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MarkGrpAndere", property);
 			
-			property = new PropertyItem(this, "MarkIndFettflossen", typeof(bool?), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MarkIndFettflossen", typeof(bool?), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MarkIndFettflossen", property);
 			
-			property = new PropertyItem(this, "MarkIndAlcyanblau", typeof(string), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MarkIndAlcyanblau", typeof(string), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MarkIndAlcyanblau", property);
 			
-			property = new PropertyItem(this, "MarkIndVIT", typeof(string), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MarkIndVIT", typeof(string), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MarkIndVIT", property);
 			
-			property = new PropertyItem(this, "MarkIndCWT", typeof(string), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MarkIndCWT", typeof(string), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MarkIndCWT", property);
 			
-			property = new PropertyItem(this, "MarkIndAndere", typeof(string), push:false, pull:false, keepFixedValue:false);
+			property = new PropertyItem(this, "MarkIndAndere", typeof(string), isKey:false, isMandatoryField:false, isReadonly:false);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("MarkIndAndere", property);
 			
-			property = new PropertyItem(this, "Timestamp", typeof(Byte[]), push:false, pull:true, keepFixedValue:true);
+			property = new PropertyItem(this, "Timestamp", typeof(Byte[]), isKey:false, isMandatoryField:true, isReadonly:true);
 			property.PropertyChanging += OnPropertyItemValueChanging;
 			property.PropertyChanged += OnPropertyItemValueChanged;
 			m_properties.Add("Timestamp", property);
 						
 			NavigationPropertyItemBase navProperty;
 			
-			navProperty = new NavigationPropertyItemEntity<Fisch>(this, "Fisch", FixupFisch, scalarProperty:false);
+			navProperty = new NavigationPropertyItemEntity<Fisch>(this, "Fisch", FixupFisch, isForeignKeyOrIdentifyingRelationship:false);
 			m_properties["IdFisch"].AddNavigationPropertyReference(navProperty);
 			navProperty.AddForeignKeyReference(m_properties["IdFisch"]);
 			navProperty.PropertyChanging += OnNavigationPropertyChanging;
 			navProperty.PropertyChanged += OnNavigationPropertyChanged;
 			m_navProperties.Add("Fisch", navProperty);
 			
-			navProperty = new NavigationPropertyItemEntity<GenetEinstufungLookup>(this, "GenetEinstufung", FixupGenetEinstufung, scalarProperty:true);
+			navProperty = new NavigationPropertyItemEntity<GenetEinstufungLookup>(this, "GenetEinstufung", FixupGenetEinstufung, isForeignKeyOrIdentifyingRelationship:true);
 			m_properties["IdGenEinstufung"].AddNavigationPropertyReference(navProperty);
 			navProperty.AddForeignKeyReference(m_properties["IdGenEinstufung"]);
 			navProperty.PropertyChanging += OnNavigationPropertyChanging;

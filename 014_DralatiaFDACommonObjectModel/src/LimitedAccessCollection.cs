@@ -166,6 +166,15 @@ namespace Dralatia.FDA.Common.ObjectModel
             }
         }
 
+        /// <summary>
+        /// Called through reflection by the XML data provider when it lazy-loads a collection.
+        /// </summary>
+        internal void AddRangeInternal(IEnumerable<EntityBase> items)
+        {
+            foreach (T item in items)
+                AddInternal(item);
+        }
+
         internal void RemoveInternal(T item)
         {
             m_list.Remove(item);

@@ -35,7 +35,12 @@ namespace Dralatia.FDA.Common.ObjectModel
         Unkown = 10,
         FangWiederfang = 11,
         ElektrBodenschleppnetz = 12,
-        Hydroakustik = 15
+        Hydroakustik = 15,
+        Kontrollbefischung = 16,
+        Wiederholungsbefischung = 17,
+        Nullfang = 18,
+        BiologischeBonitierung = 19,
+        MRS = 20
     }
 
     /// <summary>

@@ -9,7 +9,6 @@
  * guarded against re-entry.
  */
 using System.ComponentModel.DataAnnotations;
-using Dralatia.FDA.Common.Properties;
 using System.Diagnostics;
 
 namespace Dralatia.FDA.Common.ObjectModel

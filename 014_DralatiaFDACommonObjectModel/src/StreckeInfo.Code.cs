@@ -27,8 +27,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // IdStrecke
             PropertyItem propertyItem = new PropertyItem(this, "IdStrecke", typeof(Int32), 
                 isKey : true,
-                isRequired : true,
-                isForeignKey : true);
+                isMandatoryField : true,
+                isReadonly : true);
             // Every item, whether key or not, reports its changing and changed values through the
             // same two handlers on this entity.
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
@@ -44,8 +44,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // Detailwasserkoerper
             propertyItem = new PropertyItem(this, "Detailwasserkoerper", typeof(Int32?), 
                 isKey : false,
-                isRequired : false,
-                isForeignKey : false);
+                isMandatoryField : false,
+                isReadonly : false);
             // Detailwasserkoerper is an optional Int32 and is not flagged as a foreign key, so no
             // navigation is tied to it.
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
@@ -57,8 +57,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // StreckenName
             propertyItem = new PropertyItem(this, "StreckenName", typeof(String), 
                 isKey : false,
-                isRequired : true,
-                isForeignKey : false);
+                isMandatoryField : true,
+                isReadonly : false);
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
             propertyItem.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnPropertyItemValueChanged);
             // StreckenName is required and is the part of DisplayName that is always shown.
@@ -69,8 +69,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // FlusskmAnfang
             propertyItem = new PropertyItem(this, "FlusskmAnfang", typeof(Single?), 
                 isKey : false,
-                isRequired : false,
-                isForeignKey : false);
+                isMandatoryField : false,
+                isReadonly : false);
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
             propertyItem.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnPropertyItemValueChanged);
             // The river-kilometre values FlusskmAnfang, FlusskmEnde and FlusskmMitte are all
@@ -82,8 +82,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // FlusskmEnde
             propertyItem = new PropertyItem(this, "FlusskmEnde", typeof(Single?), 
                 isKey : false,
-                isRequired : false,
-                isForeignKey : false);
+                isMandatoryField : false,
+                isReadonly : false);
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
             propertyItem.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnPropertyItemValueChanged);
             m_properties.Add("FlusskmEnde", propertyItem);
@@ -93,8 +93,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // Laenge
             propertyItem = new PropertyItem(this, "Laenge", typeof(Single), 
                 isKey : false,
-                isRequired : true,
-                isForeignKey : false);
+                isMandatoryField : true,
+                isReadonly : false);
             // Laenge and Breite are required and use a non-nullable Single, unlike the
             // river-kilometre values, so their getters unbox straight to Single.
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
@@ -106,8 +106,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // Breite
             propertyItem = new PropertyItem(this, "Breite", typeof(Single), 
                 isKey : false,
-                isRequired : true,
-                isForeignKey : false);
+                isMandatoryField : true,
+                isReadonly : false);
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
             propertyItem.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnPropertyItemValueChanged);
             m_properties.Add("Breite", propertyItem);
@@ -117,8 +117,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // IdGewCharakter
             propertyItem = new PropertyItem(this, "IdGewCharakter", typeof(Byte?), 
                 isKey : false,
-                isRequired : false,
-                isForeignKey : true);
+                isMandatoryField : false,
+                isReadonly : true);
             // The three Byte? code columns and IdAnzeigebild are flagged as foreign keys. Further
             // down, each one is tied to its lookup or picture navigation.
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
@@ -130,8 +130,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // IdGeschiebefuehrung
             propertyItem = new PropertyItem(this, "IdGeschiebefuehrung", typeof(Byte?), 
                 isKey : false,
-                isRequired : false,
-                isForeignKey : true);
+                isMandatoryField : false,
+                isReadonly : true);
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
             propertyItem.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnPropertyItemValueChanged);
             m_properties.Add("IdGeschiebefuehrung", propertyItem);
@@ -141,8 +141,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // IdFischRegion
             propertyItem = new PropertyItem(this, "IdFischRegion", typeof(Byte?), 
                 isKey : false,
-                isRequired : false,
-                isForeignKey : true);
+                isMandatoryField : false,
+                isReadonly : true);
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
             propertyItem.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnPropertyItemValueChanged);
             m_properties.Add("IdFischRegion", propertyItem);
@@ -152,8 +152,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // IdAnzeigebild
             propertyItem = new PropertyItem(this, "IdAnzeigebild", typeof(Int32?), 
                 isKey : false,
-                isRequired : false,
-                isForeignKey : true);
+                isMandatoryField : false,
+                isReadonly : true);
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
             propertyItem.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnPropertyItemValueChanged);
             m_properties.Add("IdAnzeigebild", propertyItem);
@@ -163,8 +163,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // Timestamp
             propertyItem = new PropertyItem(this, "Timestamp", typeof(Byte []), 
                 isKey : false,
-                isRequired : true,
-                isForeignKey : true);
+                isMandatoryField : true,
+                isReadonly : true);
             // Timestamp is held as a byte array and is flagged both required and foreign key.
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
             propertyItem.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnPropertyItemValueChanged);
@@ -175,8 +175,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // FlusskmMitte
             propertyItem = new PropertyItem(this, "FlusskmMitte", typeof(Single?), 
                 isKey : false,
-                isRequired : false,
-                isForeignKey : false);
+                isMandatoryField : false,
+                isReadonly : false);
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
             propertyItem.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnPropertyItemValueChanged);
             // FlusskmMitte is stored as its own column. Nothing here derives it from FlusskmAnfang
@@ -188,8 +188,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             // Bemerkung
             propertyItem = new PropertyItem(this, "Bemerkung", typeof(String), 
                 isKey : false,
-                isRequired : false,
-                isForeignKey : false);
+                isMandatoryField : false,
+                isReadonly : false);
             propertyItem.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnPropertyItemValueChanging);
             propertyItem.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnPropertyItemValueChanged);
             m_properties.Add("Bemerkung", propertyItem);
@@ -201,7 +201,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // FliessGewaesser
             NavigationPropertyItemBase navProperty = new NavigationPropertyItemEntity<FliessGewaesser>(this, "FliessGewaesser", 
                 fixupMethod : FixupFliessGewaesser, 
-                isHashRelevant : false);
+                isForeignKeyOrIdentifyingRelationship : false);
             // FliessGewaesser is the parent river, and its fixup keeps this stretch in the river's
             // StreckeInfoSet. It is registered with isHashRelevant false, as are AnzeigeBild and
             // BildSet; all other navigations pass true.
@@ -214,7 +214,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // StreckePosition
             navProperty = new NavigationPropertyItemEntity<StreckePosition>(this, "StreckePosition", 
                 fixupMethod : FixupStreckePosition, 
-                isHashRelevant : true);
+                isForeignKeyOrIdentifyingRelationship : true);
             // StreckePosition, StreckeSee and StreckeDetail are one-to-one links. Each fixup sets
             // the related record's StreckeInfo back to this entity.
             navProperty.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnNavigationPropertyChanging);
@@ -226,7 +226,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // StreckeSee
             navProperty = new NavigationPropertyItemEntity<StreckeSee>(this, "StreckeSee", 
                 fixupMethod : FixupStreckeSee, 
-                isHashRelevant : true);
+                isForeignKeyOrIdentifyingRelationship : true);
             navProperty.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnNavigationPropertyChanging);
             navProperty.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnNavigationPropertyChanged);
             m_navProperties.Add("StreckeSee", navProperty);
@@ -236,7 +236,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // StreckeDetail
             navProperty = new NavigationPropertyItemEntity<StreckeDetail>(this, "StreckeDetail", 
                 fixupMethod : FixupStreckeDetail, 
-                isHashRelevant : true);
+                isForeignKeyOrIdentifyingRelationship : true);
             navProperty.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnNavigationPropertyChanging);
             navProperty.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnNavigationPropertyChanged);
             m_navProperties.Add("StreckeDetail", navProperty);
@@ -246,7 +246,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // AufnahmeInfoSet
             navProperty = new NavigationPropertyItemCollection<AufnahmeInfo>(this, "AufnahmeInfoSet", 
                 fixupMethod : FixupAufnahmeInfoSet, 
-                isHashRelevant : true);
+                isForeignKeyOrIdentifyingRelationship : true);
             // Collection navigations take a collection-changed fixup instead of a previous-value
             // fixup. It receives the items added and removed by each change.
             navProperty.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnNavigationPropertyChanging);
@@ -258,7 +258,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // HydrografieSet
             navProperty = new NavigationPropertyItemCollection<Hydrografie>(this, "HydrografieSet", 
                 fixupMethod : FixupHydrografieSet, 
-                isHashRelevant : true);
+                isForeignKeyOrIdentifyingRelationship : true);
             navProperty.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnNavigationPropertyChanging);
             navProperty.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnNavigationPropertyChanged);
             m_navProperties.Add("HydrografieSet", navProperty);
@@ -269,7 +269,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // FischRegion
             navProperty = new NavigationPropertyItemEntity<FischRegionLookup>(this, "FischRegion", 
                 fixupMethod : FixupFischRegion, 
-                isHashRelevant : true);
+                isForeignKeyOrIdentifyingRelationship : true);
             // Lookup navigations are linked both ways with their key item: the key item gets a
             // reference to the navigation, and the navigation gets a reference to the key item.
             // Their fixups then copy the lookup's Code into that key.
@@ -284,7 +284,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // Geschiebefuehrung
             navProperty = new NavigationPropertyItemEntity<GeschiebefuehrungLookup>(this, "Geschiebefuehrung", 
                 fixupMethod : FixupGeschiebefuehrung, 
-                isHashRelevant : true);
+                isForeignKeyOrIdentifyingRelationship : true);
             // Same two-way key wiring for the sediment-transport lookup and IdGeschiebefuehrung.
             m_properties["IdGeschiebefuehrung"].AddNavigationPropertyReference(navProperty);
             navProperty.AddForeignKeyReference(m_properties["IdGeschiebefuehrung"]);
@@ -297,7 +297,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // GewCharakter
             navProperty = new NavigationPropertyItemEntity<GewCharakterLookup>(this, "GewCharakter", 
                 fixupMethod : FixupGewCharakter, 
-                isHashRelevant : true);
+                isForeignKeyOrIdentifyingRelationship : true);
             m_properties["IdGewCharakter"].AddNavigationPropertyReference(navProperty);
             navProperty.AddForeignKeyReference(m_properties["IdGewCharakter"]);
             navProperty.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnNavigationPropertyChanging);
@@ -309,7 +309,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // EhemMessstelleSet
             navProperty = new NavigationPropertyItemCollection<EhemMessstelle>(this, "EhemMessstelleSet", 
                 fixupMethod : FixupEhemMessstelleSet, 
-                isHashRelevant : true);
+                isForeignKeyOrIdentifyingRelationship : true);
             // Former measuring points and predators are collections whose items refer back through
             // a property named Strecke, not StreckeInfo.
             navProperty.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnNavigationPropertyChanging);
@@ -321,7 +321,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // FischpraedatorSet
             navProperty = new NavigationPropertyItemCollection<Fischpraedator>(this, "FischpraedatorSet", 
                 fixupMethod : FixupFischpraedatorSet, 
-                isHashRelevant : true);
+                isForeignKeyOrIdentifyingRelationship : true);
             navProperty.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnNavigationPropertyChanging);
             navProperty.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnNavigationPropertyChanged);
             m_navProperties.Add("FischpraedatorSet", navProperty);
@@ -331,7 +331,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // HydrografieAktuell
             navProperty = new NavigationPropertyItemEntity<Hydrografie>(this, "HydrografieAktuell", 
                 fixupMethod : FixupHydrografieAktuell, 
-                isHashRelevant : true);
+                isForeignKeyOrIdentifyingRelationship : true);
             // HydrografieAktuell points at a single Hydrografie, separate from HydrografieSet. Its
             // fixup keeps this stretch in that record's tfStrecken1 collection.
             navProperty.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnNavigationPropertyChanging);
@@ -343,7 +343,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // AnzeigeBild
             navProperty = new NavigationPropertyItemEntity<Bild>(this, "AnzeigeBild", 
                 fixupMethod : FixupAnzeigeBild, 
-                isHashRelevant : false);
+                isForeignKeyOrIdentifyingRelationship : false);
             // AnzeigeBild uses the same two-way key wiring as the lookups, but its fixup copies
             // the picture's IdBild into IdAnzeigebild.
             m_properties["IdAnzeigebild"].AddNavigationPropertyReference(navProperty);
@@ -357,7 +357,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // BildSet
             navProperty = new NavigationPropertyItemCollection<Bild>(this, "BildSet", 
                 fixupMethod : FixupBildSet, 
-                isHashRelevant : false);
+                isForeignKeyOrIdentifyingRelationship : false);
             // BildSet is a many-to-many link. Its fixup mirrors each change into each Bild's own
             // StreckeInfoSet.
             navProperty.PropertyChanging += new System.ComponentModel.PropertyChangingEventHandler(OnNavigationPropertyChanging);

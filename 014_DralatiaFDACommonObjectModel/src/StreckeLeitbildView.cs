@@ -18,7 +18,7 @@ namespace Dralatia.FDA.Common.ObjectModel
     /// that the constructor adds to m_keys.
     /// </summary>
     [DebuggerDisplay("[StreckeLeitbildView] IdLeitbildkatalog={IdLeitbildkatalog}, IdStrecke={IdStrecke}, State={State}")]
-    public class StreckeLeitbildView : Dralatia.Common.ObjectModel.EntityBase, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+    public class StreckeLeitbildView : Dralatia.FDA.Common.ObjectModel.EntityBase, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
     {
         /// <summary>
         /// Constructor. Provides initialization of the class StreckeLeitbildView
@@ -27,12 +27,12 @@ namespace Dralatia.FDA.Common.ObjectModel
         {
             // One local is reused for every column. Each new item is fully wired and stored before
             // the next one overwrites the reference.
-            Dralatia.Common.ObjectModel.PropertyItem item;
+            Dralatia.FDA.Common.ObjectModel.PropertyItem item;
             
             // IdLeitbildkatalog is one of the two items whose first flag is true, and it goes into
             // m_keys before IdStrecke. The key list therefore always holds IdLeitbildkatalog first
             // and IdStrecke second.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "IdLeitbildkatalog", typeof(int), true, true, true);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "IdLeitbildkatalog", typeof(int), true, true, true);
             // Every item routes its changing and changed events to the entity-level handlers from
             // EntityBase. A column added later needs the same four steps: create the item, hook
             // both events, optionally add it to m_keys, then store it under its name.
@@ -44,74 +44,74 @@ namespace Dralatia.FDA.Common.ObjectModel
             // The registered type is Nullable<byte> because the getter unboxes with that cast.
             // Storing a boxed value of another type, such as an int, would make the getter throw
             // InvalidCastException.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "IdFischregion", typeof(Nullable<byte>), false, false, true);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "IdFischregion", typeof(Nullable<byte>), false, false, true);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("IdFischregion", item);
 
             // This string column is the foreign key that the FischBioregion navigation item is
             // bound to further down.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "IdFischbioregion", typeof(System.String), false, false, true);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "IdFischbioregion", typeof(System.String), false, false, true);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("IdFischbioregion", item);
 
             // Unlike the two lookup keys above, this nullable int has all three flags false and no
             // navigation item, so only direct assignment changes it.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "IdGewaesser", typeof(Nullable<int>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "IdGewaesser", typeof(Nullable<int>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("IdGewaesser", item);
 
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "Abschnitt", typeof(System.String), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "Abschnitt", typeof(System.String), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("Abschnitt", item);
 
             // FlussKmVon and FlussKmBis are separate nullable floats. Either one can be null on
             // its own, and nothing in this class relates the two values.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "FlussKmVon", typeof(Nullable<float>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "FlussKmVon", typeof(Nullable<float>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("FlussKmVon", item);
 
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "FlussKmBis", typeof(Nullable<float>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "FlussKmBis", typeof(Nullable<float>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("FlussKmBis", item);
 
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "Beleg", typeof(System.String), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "Beleg", typeof(System.String), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("Beleg", item);
 
             // Datum and DatumAenderung are independent nullable DateTime columns, so the getter
             // returns null when no value is stored.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "Datum", typeof(Nullable<System.DateTime>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "Datum", typeof(Nullable<System.DateTime>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("Datum", item);
 
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "DatumAenderung", typeof(Nullable<System.DateTime>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "DatumAenderung", typeof(Nullable<System.DateTime>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("DatumAenderung", item);
 
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "Adaptiert", typeof(Nullable<bool>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "Adaptiert", typeof(Nullable<bool>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("Adaptiert", item);
 
             // Timestamp is a reference-type column with the second and third flags true. A null
             // stored value comes back as null without any cast error.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "Timestamp", typeof(Byte[]), false, true, true);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "Timestamp", typeof(Byte[]), false, true, true);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("Timestamp", item);
 
             // IdStrecke is registered last among the columns but is still the second key, so
             // m_keys order follows registration order, not the order of the properties below.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "IdStrecke", typeof(int), true, true, true);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "IdStrecke", typeof(int), true, true, true);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_keys.Add(item);
@@ -120,12 +120,12 @@ namespace Dralatia.FDA.Common.ObjectModel
             // Navigation items are created only after all columns exist, because each one looks up
             // its foreign-key item in m_properties by name, and that lookup would fail if the
             // column were not yet registered.
-            Dralatia.Common.ObjectModel.NavigationPropertyItemBase navProperty;
+            Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemBase navProperty;
 
             // The FischRegion link is registered in both directions: the IdFischregion item gets a
             // reference to the navigation item, and the navigation item gets the IdFischregion
             // item as its foreign key. FixupFischRegion is the callback this item receives.
-            navProperty = new Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<FischRegionLookup>(this, "FischRegion", FixupFischRegion, true);
+            navProperty = new Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<FischRegionLookup>(this, "FischRegion", FixupFischRegion, true);
             this.m_properties["IdFischregion"].AddNavigationPropertyReference(navProperty);
             navProperty.AddForeignKeyReference(this.m_properties["IdFischregion"]);
             navProperty.PropertyChanging += OnNavigationPropertyChanging;
@@ -134,7 +134,7 @@ namespace Dralatia.FDA.Common.ObjectModel
 
             // Same two-way registration for the bioregion lookup, with the string IdFischbioregion
             // column as its foreign key.
-            navProperty = new Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<FischBioregionLookup>(this, "FischBioregion", FixupFischBioregion, true);
+            navProperty = new Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<FischBioregionLookup>(this, "FischBioregion", FixupFischBioregion, true);
             this.m_properties["IdFischbioregion"].AddNavigationPropertyReference(navProperty);
             navProperty.AddForeignKeyReference(this.m_properties["IdFischbioregion"]);
             navProperty.PropertyChanging += OnNavigationPropertyChanging;
@@ -144,7 +144,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             // The last argument is false here and for LeitbildKatalog, but true for the two
             // lookups. The false links sit on non-nullable int keys, and their fixups never clear
             // the key.
-            navProperty = new Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<StreckeInfo>(this, "StreckeInfo", FixupStreckeInfo, false);
+            navProperty = new Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<StreckeInfo>(this, "StreckeInfo", FixupStreckeInfo, false);
             this.m_properties["IdStrecke"].AddNavigationPropertyReference(navProperty);
             navProperty.AddForeignKeyReference(this.m_properties["IdStrecke"]);
             navProperty.PropertyChanging += OnNavigationPropertyChanging;
@@ -153,7 +153,7 @@ namespace Dralatia.FDA.Common.ObjectModel
 
             // LeitbildKatalog is bound to the IdLeitbildkatalog key column, which gives both key
             // columns a navigation item of their own.
-            navProperty = new Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<LeitbildKatalog>(this, "LeitbildKatalog", FixupLeitbildKatalog, false);
+            navProperty = new Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<LeitbildKatalog>(this, "LeitbildKatalog", FixupLeitbildKatalog, false);
             this.m_properties["IdLeitbildkatalog"].AddNavigationPropertyReference(navProperty);
             navProperty.AddForeignKeyReference(this.m_properties["IdLeitbildkatalog"]);
             navProperty.PropertyChanging += OnNavigationPropertyChanging;
@@ -331,11 +331,11 @@ namespace Dralatia.FDA.Common.ObjectModel
             {
                 // The stored item is the base navigation type. It is cast to the typed entity item
                 // that the constructor registered under this name to reach ValueTyped.
-                return ((Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<FischRegionLookup>)this.m_navProperties["FischRegion"]).ValueTyped;
+                return ((Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<FischRegionLookup>)this.m_navProperties["FischRegion"]).ValueTyped;
             }
             set
             {
-                ((Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<FischRegionLookup>)this.m_navProperties["FischRegion"]).ValueTyped = value;
+                ((Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<FischRegionLookup>)this.m_navProperties["FischRegion"]).ValueTyped = value;
             }
         }
 
@@ -362,11 +362,11 @@ namespace Dralatia.FDA.Common.ObjectModel
         {
             get
             {
-                return ((Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<FischBioregionLookup>)this.m_navProperties["FischBioregion"]).ValueTyped;
+                return ((Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<FischBioregionLookup>)this.m_navProperties["FischBioregion"]).ValueTyped;
             }
             set
             {
-                ((Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<FischBioregionLookup>)this.m_navProperties["FischBioregion"]).ValueTyped = value;
+                ((Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<FischBioregionLookup>)this.m_navProperties["FischBioregion"]).ValueTyped = value;
             }
         }
 
@@ -391,11 +391,11 @@ namespace Dralatia.FDA.Common.ObjectModel
         {
             get
             {
-                return ((Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<StreckeInfo>)this.m_navProperties["StreckeInfo"]).ValueTyped;
+                return ((Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<StreckeInfo>)this.m_navProperties["StreckeInfo"]).ValueTyped;
             }
             set
             {
-                ((Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<StreckeInfo>)this.m_navProperties["StreckeInfo"]).ValueTyped = value;
+                ((Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<StreckeInfo>)this.m_navProperties["StreckeInfo"]).ValueTyped = value;
             }
         }
 
@@ -416,11 +416,11 @@ namespace Dralatia.FDA.Common.ObjectModel
         {
             get
             {
-                return ((Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<LeitbildKatalog>)this.m_navProperties["LeitbildKatalog"]).ValueTyped;
+                return ((Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<LeitbildKatalog>)this.m_navProperties["LeitbildKatalog"]).ValueTyped;
             }
             set
             {
-                ((Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<LeitbildKatalog>)this.m_navProperties["LeitbildKatalog"]).ValueTyped = value;
+                ((Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<LeitbildKatalog>)this.m_navProperties["LeitbildKatalog"]).ValueTyped = value;
             }
         }
 

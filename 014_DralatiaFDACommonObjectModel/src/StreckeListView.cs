@@ -17,18 +17,18 @@ namespace Dralatia.FDA.Common.ObjectModel
     /// Only IdStrecke appears in the debugger summary because it is the sole item added to m_keys.
     /// </summary>
     [DebuggerDisplay("[StreckeListView] IdStrecke={IdStrecke}, State={State}")]
-    public class StreckeListView : Dralatia.Common.ObjectModel.EntityBase, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
+    public class StreckeListView : Dralatia.FDA.Common.ObjectModel.EntityBase, System.ComponentModel.INotifyPropertyChanging, System.ComponentModel.INotifyPropertyChanged
     {
         /// <summary>
         /// Constructor. Provides initialization of the class StreckeListView
         /// </summary>
         public StreckeListView()
         {
-            Dralatia.Common.ObjectModel.PropertyItem item;
+            Dralatia.FDA.Common.ObjectModel.PropertyItem item;
             
             // IdStrecke is the only column with the first flag true and the only one added to
             // m_keys, so the entity is identified by this single int.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "IdStrecke", typeof(int), true, true, true);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "IdStrecke", typeof(int), true, true, true);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_keys.Add(item);
@@ -36,48 +36,48 @@ namespace Dralatia.FDA.Common.ObjectModel
 
             // StreckenName, IdGewaesser and Laenge are the only non-key columns registered with
             // the second flag true. Each one is wired exactly like the other columns.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "StreckenName", typeof(string), false, true, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "StreckenName", typeof(string), false, true, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("StreckenName", item);
 
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "MessStelleNummer", typeof(string), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "MessStelleNummer", typeof(string), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("MessStelleNummer", item);
 
             // IdGewaesser is registered as a plain int here, so its getter unboxes to int and
             // throws if the stored Value is null.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "IdGewaesser", typeof(int), false, true, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "IdGewaesser", typeof(int), false, true, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("IdGewaesser", item);
 
             // MinAufnahmeDatum and MaxAufnahmeDatum are separate nullable DateTime columns, and
             // each getter returns null when nothing is stored.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "MinAufnahmeDatum", typeof(Nullable<System.DateTime>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "MinAufnahmeDatum", typeof(Nullable<System.DateTime>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("MinAufnahmeDatum", item);
 
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "MaxAufnahmeDatum", typeof(Nullable<System.DateTime>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "MaxAufnahmeDatum", typeof(Nullable<System.DateTime>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("MaxAufnahmeDatum", item);
 
             // The three river-km positions are independent nullable floats, and any of them may be
             // null on its own.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "FlusskmAnfang", typeof(Nullable<float>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "FlusskmAnfang", typeof(Nullable<float>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("FlusskmAnfang", item);
 
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "FlusskmMitte", typeof(Nullable<float>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "FlusskmMitte", typeof(Nullable<float>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("FlusskmMitte", item);
 
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "FlusskmEnde", typeof(Nullable<float>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "FlusskmEnde", typeof(Nullable<float>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("FlusskmEnde", item);
@@ -85,31 +85,31 @@ namespace Dralatia.FDA.Common.ObjectModel
             // The name is spelled IdFischRegion with a capital R, and every later lookup uses that
             // exact string. This column and the key are the only items with the third flag true,
             // and it is the foreign key for the FischRegion navigation item.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "IdFischRegion", typeof(Nullable<byte>), false, false, true);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "IdFischRegion", typeof(Nullable<byte>), false, false, true);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("IdFischRegion", item);
 
             // FischBioregion is a plain string column with no navigation item, so setting it links
             // to no lookup entity in this class.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "FischBioregion", typeof(string), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "FischBioregion", typeof(string), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("FischBioregion", item);
 
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "ErgebnisBestandsdaten", typeof(string), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "ErgebnisBestandsdaten", typeof(string), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("ErgebnisBestandsdaten", item);
 
             // koKritBiomasse and koKritFRI are nullable bools, so each can be true, false or
             // unset.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "koKritBiomasse", typeof(Nullable<bool>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "koKritBiomasse", typeof(Nullable<bool>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("koKritBiomasse", item);
 
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "koKritFRI", typeof(Nullable<bool>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "koKritFRI", typeof(Nullable<bool>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("koKritFRI", item);
@@ -117,31 +117,31 @@ namespace Dralatia.FDA.Common.ObjectModel
             // BewertungZustand is registered as Nullable<double>, while ErgebnisDominanz below is
             // Nullable<float>. The stored boxed value must match each registered type exactly, or
             // the getter's cast throws InvalidCastException.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "BewertungZustand", typeof(Nullable<double>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "BewertungZustand", typeof(Nullable<double>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("BewertungZustand", item);
 
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "ErgebnisDominanz", typeof(Nullable<float>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "ErgebnisDominanz", typeof(Nullable<float>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("ErgebnisDominanz", item);
 
             // Laenge is a non-nullable float, so reading it while its Value is null throws during
             // unboxing.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "Laenge", typeof(float), false, true, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "Laenge", typeof(float), false, true, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("Laenge", item);
 
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "DatumBewertung", typeof(Nullable<System.DateTime>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "DatumBewertung", typeof(Nullable<System.DateTime>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("DatumBewertung", item);
 
             // AufnahmeCount is a nullable int, so a row without a count reads back as null rather
             // than zero.
-            item = new Dralatia.Common.ObjectModel.PropertyItem(this, "AufnahmeCount", typeof(Nullable<int>), false, false, false);
+            item = new Dralatia.FDA.Common.ObjectModel.PropertyItem(this, "AufnahmeCount", typeof(Nullable<int>), false, false, false);
             item.PropertyChanging += OnPropertyItemValueChanging;
             item.PropertyChanged += OnPropertyItemValueChanged;
             this.m_properties.Add("AufnahmeCount", item);
@@ -149,12 +149,12 @@ namespace Dralatia.FDA.Common.ObjectModel
 
             // Navigation setup comes after every column, because it indexes m_properties for the
             // foreign-key item.
-            Dralatia.Common.ObjectModel.NavigationPropertyItemBase navProperty;
+            Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemBase navProperty;
 
             // The region link is registered in both directions: the IdFischRegion item references
             // the navigation item, and the navigation item takes IdFischRegion as its foreign key.
             // FixupFischRegion is passed in as its callback.
-            navProperty = new Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<FischRegionLookup>(this, "FischRegion", FixupFischRegion, true);
+            navProperty = new Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<FischRegionLookup>(this, "FischRegion", FixupFischRegion, true);
             this.m_properties["IdFischRegion"].AddNavigationPropertyReference(navProperty);
             navProperty.AddForeignKeyReference(this.m_properties["IdFischRegion"]);
             navProperty.PropertyChanging += OnNavigationPropertyChanging;
@@ -400,11 +400,11 @@ namespace Dralatia.FDA.Common.ObjectModel
                 // The base navigation item stored under FischRegion is cast to the typed item
                 // registered in the constructor to reach ValueTyped. A name mismatch would fail
                 // the lookup.
-                return ((Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<FischRegionLookup>)this.m_navProperties["FischRegion"]).ValueTyped;
+                return ((Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<FischRegionLookup>)this.m_navProperties["FischRegion"]).ValueTyped;
             }
             set
             {
-                ((Dralatia.Common.ObjectModel.NavigationPropertyItemEntity<FischRegionLookup>)this.m_navProperties["FischRegion"]).ValueTyped = value;
+                ((Dralatia.FDA.Common.ObjectModel.NavigationPropertyItemEntity<FischRegionLookup>)this.m_navProperties["FischRegion"]).ValueTyped = value;
             }
         }
 

@@ -211,49 +211,49 @@ namespace Dralatia.FDA.Common.ObjectModel
 
             // Navigation properties
 
-            var navProp = new NavigationPropertyItemEntity<FWArtLookup>(this, "FWArt", FixupFWArt, makeReadOnly: true);
+            NavigationPropertyItemBase navProp = new NavigationPropertyItemEntity<FWArtLookup>(this, "FWArt", FixupFWArt, isForeignKeyOrIdentifyingRelationship: true);
             m_properties["IdFWArt"].AddNavigationPropertyReference(navProp);
             navProp.AddForeignKeyReference(m_properties["IdFWArt"]);
             navProp.PropertyChanging += OnNavigationPropertyChanging;
             navProp.PropertyChanged += OnNavigationPropertyChanged;
             m_navProperties.Add("FWArt", navProp);
 
-            navProp = new NavigationPropertyItemEntity<FWFunktionLookup>(this, "FWFunktion", FixupFWFunktion, makeReadOnly: true);
+            navProp = new NavigationPropertyItemEntity<FWFunktionLookup>(this, "FWFunktion", FixupFWFunktion, isForeignKeyOrIdentifyingRelationship: true);
             m_properties["IdFWFunktion"].AddNavigationPropertyReference(navProp);
             navProp.AddForeignKeyReference(m_properties["IdFWFunktion"]);
             navProp.PropertyChanging += OnNavigationPropertyChanging;
             navProp.PropertyChanged += OnNavigationPropertyChanged;
             m_navProperties.Add("FWFunktion", navProp);
 
-            navProp = new NavigationPropertyItemEntity<FWFunktionLookup>(this, "FAbstiegFunktion", FixupFAbstiegFunktion, makeReadOnly: true);
+            navProp = new NavigationPropertyItemEntity<FWFunktionLookup>(this, "FAbstiegFunktion", FixupFAbstiegFunktion, isForeignKeyOrIdentifyingRelationship: true);
             m_properties["IdFAbstiegFunktion"].AddNavigationPropertyReference(navProp);
             navProp.AddForeignKeyReference(m_properties["IdFAbstiegFunktion"]);
             navProp.PropertyChanging += OnNavigationPropertyChanging;
             navProp.PropertyChanged += OnNavigationPropertyChanged;
             m_navProperties.Add("FAbstiegFunktion", navProp);
 
-            navProp = new NavigationPropertyItemEntity<MorphologieRestwLookup>(this, "MorphologieRestw", FixupMorphologieRestw, makeReadOnly: true);
+            navProp = new NavigationPropertyItemEntity<MorphologieRestwLookup>(this, "MorphologieRestw", FixupMorphologieRestw, isForeignKeyOrIdentifyingRelationship: true);
             m_properties["IdMorphologieRestw"].AddNavigationPropertyReference(navProp);
             navProp.AddForeignKeyReference(m_properties["IdMorphologieRestw"]);
             navProp.PropertyChanging += OnNavigationPropertyChanging;
             navProp.PropertyChanged += OnNavigationPropertyChanged;
             m_navProperties.Add("MorphologieRestw", navProp);
 
-            navProp = new NavigationPropertyItemEntity<UferseiteLookupLookup>(this, "SeiteEinmuendung", FixupSeiteEinmuendung, makeReadOnly: true);
+            navProp = new NavigationPropertyItemEntity<UferseiteLookupLookup>(this, "SeiteEinmuendung", FixupSeiteEinmuendung, isForeignKeyOrIdentifyingRelationship: true);
             m_properties["IdSeiteEinmuendung"].AddNavigationPropertyReference(navProp);
             navProp.AddForeignKeyReference(m_properties["IdSeiteEinmuendung"]);
             navProp.PropertyChanging += OnNavigationPropertyChanging;
             navProp.PropertyChanged += OnNavigationPropertyChanged;
             m_navProperties.Add("SeiteEinmuendung", navProp);
 
-            navProp = new NavigationPropertyItemEntity<WanderhindernisTypLookup>(this, "Typ", FixupTyp, makeReadOnly: true);
+            navProp = new NavigationPropertyItemEntity<WanderhindernisTypLookup>(this, "Typ", FixupTyp, isForeignKeyOrIdentifyingRelationship: true);
             m_properties["IdTyp"].AddNavigationPropertyReference(navProp);
             navProp.AddForeignKeyReference(m_properties["IdTyp"]);
             navProp.PropertyChanging += OnNavigationPropertyChanging;
             navProp.PropertyChanged += OnNavigationPropertyChanged;
             m_navProperties.Add("Typ", navProp);
 
-            navProp = new NavigationPropertyItemEntity<FliessGewaesser>(this, "FliessGewaesser", FixupFliessGewaesser, makeReadOnly: false);
+            navProp = new NavigationPropertyItemEntity<FliessGewaesser>(this, "FliessGewaesser", FixupFliessGewaesser, isForeignKeyOrIdentifyingRelationship: false);
             m_properties["IdGewaesser"].AddNavigationPropertyReference(navProp);
             navProp.AddForeignKeyReference(m_properties["IdGewaesser"]);
             navProp.PropertyChanging += OnNavigationPropertyChanging;

@@ -1,0 +1,136 @@
+using System.ComponentModel;
+using System.Reflection;
+using Xunit;
+
+namespace Dralatia.FDA.Common.ObjectModel.Tests;
+
+public class ObjectModelTests
+{
+    // Adding to a parent's collection, reassigning the parent and removing keep both ends and the foreign key in step.
+    [Fact]
+    public void CollectionAndParentFixupsUpdateBothEndsAndTheKey()
+    {
+        var first = new AufnahmeInfo { IdAufnahme = 5 };
+        var second = new AufnahmeInfo { IdAufnahme = 7 };
+        var habitat = new Habitat();
+
+        first.HabitatSet.Add(habitat);
+        Assert.Same(first, habitat.AufnahmeInfo);
+        Assert.Equal(5, habitat.IdAufnahme);
+
+        habitat.AufnahmeInfo = second;
+        Assert.DoesNotContain(habitat, first.HabitatSet);
+        Assert.Single(second.HabitatSet, habitat);
+        Assert.Equal(7, habitat.IdAufnahme);
+
+        second.HabitatSet.Remove(habitat);
+        Assert.Null(habitat.AufnahmeInfo);
+        Assert.Empty(second.HabitatSet);
+    }
+
+    // ReplaceValues copies the simple values and points lookups at the context's instance with the same key;
+    // a source of another declared type, or a lookup the context lacks, is refused.
+    [Fact]
+    public void ReplaceValuesTakesValuesAndFindsLookupsInTheNewContext()
+    {
+        var contextLookup = new HabitattypLookup { Code = 230, TextDE = "Gesamt" };
+        var context = LookupContext.Create(contextLookup);
+        var source = new Habitat { ErgaenzendeBez = "Kolk", Habitattyp = new HabitattypLookup { Code = 230 } };
+        var target = new Habitat { ErgaenzendeBez = "alt" };
+
+        target.ReplaceValues(context, source);
+
+        Assert.Equal("Kolk", target.ErgaenzendeBez);
+        Assert.Equal(230, target.IdHabitattyp);
+        Assert.Same(contextLookup, target.Habitattyp);
+        Assert.Throws<ArgumentOutOfRangeException>(() => target.ReplaceValues<EntityBase>(context, source));
+        source.Habitattyp = new HabitattypLookup { Code = 240 };
+        Assert.Throws<InvalidOperationException>(() => target.ReplaceValues(context, source));
+    }
+
+    // CancelEdit restores the entity and its identifying children, EndEdit keeps the edits; levels nest.
+    [Fact]
+    public void CancelEditRestoresAndEndEditKeepsNestedEdits()
+    {
+        var aufnahme = new AufnahmeInfo { IdAufnahme = 1, Probennummer = "P1" };
+        var habitat = new Habitat { ErgaenzendeBez = "Kolk" };
+        aufnahme.HabitatSet.Add(habitat);
+
+        aufnahme.BeginEdit();
+        aufnahme.Probennummer = "P2";
+        habitat.ErgaenzendeBez = "Furt";
+        aufnahme.CancelEdit();
+        Assert.Equal("P1", aufnahme.Probennummer);
+        Assert.Equal("Kolk", habitat.ErgaenzendeBez);
+        Assert.False(aufnahme.IsInEditMode);
+        Assert.False(habitat.IsInEditMode);
+
+        aufnahme.BeginEdit();
+        aufnahme.Probennummer = "P3";
+        aufnahme.BeginEdit();
+        habitat.ErgaenzendeBez = "Rinner";
+        aufnahme.CancelEdit();
+        Assert.True(aufnahme.IsInEditMode);
+        Assert.Equal("P3", aufnahme.Probennummer);
+        Assert.Equal("Kolk", habitat.ErgaenzendeBez);
+        aufnahme.EndEdit();
+        Assert.False(aufnahme.IsInEditMode);
+        Assert.False(habitat.IsInEditMode);
+        Assert.Equal("P3", aufnahme.Probennummer);
+    }
+
+    // The tracer reports a value change below the root, an added child, then follows that child, until stopped.
+    [Fact]
+    public void ModifiedTracerReportsChangesBelowTheRootAndFollowsAddedChildren()
+    {
+        var aufnahme = new AufnahmeInfo { IdAufnahme = 1 };
+        var habitat = new Habitat();
+        aufnahme.HabitatSet.Add(habitat);
+        var values = new List<ValueChangedEventArgs>();
+        var navigations = new List<NavigationPropertyChangedEventArgs>();
+        var tracer = new ModifiedTracer(null, aufnahme);
+        tracer.ValueChanged += (s, e) => values.Add(e);
+        tracer.NavigationPropertyChanged += (s, e) => navigations.Add(e);
+
+        habitat.ErgaenzendeBez = "Kolk";
+        Assert.Single(values, e => e.EntityBase == habitat && e.PropertyChangedEventArgs.PropertyName == nameof(Habitat.ErgaenzendeBez));
+
+        var befischung = new Befischung();
+        habitat.BefischungSet.Add(befischung);
+        Assert.Single(navigations, e => e.EntityBase == habitat);
+
+        befischung.Bemerkung = "neu";
+        Assert.Contains(values, e => e.EntityBase == befischung && e.PropertyChangedEventArgs.PropertyName == nameof(Befischung.Bemerkung));
+
+        tracer.StopTracing();
+        values.Clear();
+        befischung.Bemerkung = "später";
+        habitat.ErgaenzendeBez = "Furt";
+        Assert.Empty(values);
+    }
+
+    // The stocking date is optional: it can be cleared, which the validator reports as missing.
+    [Fact]
+    public void BesatzdatenDatumCanBeCleared()
+    {
+        var besatz = new Besatzdaten { Datum = DateTime.Today };
+        besatz.Datum = null;
+        Assert.Null(besatz.Datum);
+    }
+
+    // A context that holds only the lookup table a test needs: ReplaceValues finds "<Type>Set" by reflection.
+    public class LookupContext : DispatchProxy
+    {
+        private HabitattypLookup[] m_lookups;
+
+        public static IContext Create(params HabitattypLookup[] lookups)
+        {
+            var context = DispatchProxy.Create<IContext, LookupContext>();
+            ((LookupContext)(object)context).m_lookups = lookups;
+            return context;
+        }
+
+        protected override object Invoke(MethodInfo targetMethod, object[] args) =>
+            targetMethod.Name == "get_HabitattypLookupSet" ? m_lookups.AsQueryable() : throw new NotSupportedException(targetMethod.Name);
+    }
+}
