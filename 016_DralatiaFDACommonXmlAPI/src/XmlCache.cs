@@ -432,7 +432,7 @@ namespace Dralatia.FDA.Common.XmlAPI
             ArgumentValidation.ValidateString(nameof(navigationPropertyName), navigationPropertyName);
 
             // Das Kind wird bei hinzufügen nicht geändert, nur der Eltern-Verweis
-            m_descriptors[sourceEntity].State = ObjectState.Changed;
+            m_descriptors[sourceEntity].State = ObjectState.Modified;
         }
 
         public void RemoveLink(EntityBase sourceEntity, string navigationPropertyName, EntityBase targetEntity)
@@ -441,7 +441,7 @@ namespace Dralatia.FDA.Common.XmlAPI
             ArgumentValidation.ValidateString(nameof(navigationPropertyName), navigationPropertyName);
 
             // Das Kind wird bei hinzufügen nicht geändert, nur der Eltern-Verweis
-            m_descriptors[sourceEntity].State = ObjectState.Changed;
+            m_descriptors[sourceEntity].State = ObjectState.Modified;
         }
 
         public void SetLink(EntityBase sourceEntity, string navigationPropertyName, EntityBase targetEntity)
@@ -450,7 +450,7 @@ namespace Dralatia.FDA.Common.XmlAPI
             ArgumentValidation.ValidateString(nameof(navigationPropertyName), navigationPropertyName);
 
             // Das Kind wird bei hinzufügen nicht geändert, nur der Eltern-Verweis
-            m_descriptors[sourceEntity].State = ObjectState.Changed;
+            m_descriptors[sourceEntity].State = ObjectState.Modified;
         }
 
 
@@ -477,7 +477,7 @@ namespace Dralatia.FDA.Common.XmlAPI
             // Unmodified and raises EntityStateChanged.
             if (m_descriptors[entity].State != ObjectState.Added)
             {
-                m_descriptors[entity].State = ObjectState.Unmodified;
+                m_descriptors[entity].State = ObjectState.Unchanged;
                 OnEntityStateChanged(entity);
             }
         }
@@ -511,9 +511,9 @@ namespace Dralatia.FDA.Common.XmlAPI
             // enumeration stays valid.
             foreach (KeyValuePair<object, EntityDescriptor> kv in m_descriptors)
             {
-                if (kv.Value.State != ObjectState.Unmodified && kv.Value.State != ObjectState.Added)
+                if (kv.Value.State != ObjectState.Unchanged && kv.Value.State != ObjectState.Added)
                 {
-                    kv.Value.State = ObjectState.Unmodified;
+                    kv.Value.State = ObjectState.Unchanged;
                     OnEntityStateChanged(kv.Value.Entity);                    
                 }
             }
@@ -532,9 +532,9 @@ namespace Dralatia.FDA.Common.XmlAPI
 
             // Only Unmodified moves to Changed. Added and Deleted keep their state, and an entity
             // that is already Changed raises no second event.
-            if (m_descriptors[entity].State == ObjectState.Unmodified)
+            if (m_descriptors[entity].State == ObjectState.Unchanged)
             {
-                m_descriptors[entity].State = ObjectState.Changed;
+                m_descriptors[entity].State = ObjectState.Modified;
                 OnEntityStateChanged(entity);
             }
         }
@@ -552,7 +552,7 @@ namespace Dralatia.FDA.Common.XmlAPI
                 // change the cache while they use the result.
                 m_descriptors.Values.Where(x => x.State == ObjectState.Added
                                                 || x.State == ObjectState.Deleted
-                                                || x.State == ObjectState.Changed)
+                                                || x.State == ObjectState.Modified)
                                     .ForEach(x => result.Add(x.Entity));
             }
 

@@ -34,10 +34,9 @@ namespace Dralatia.FDA.Common.XmlAPI
         /// <inheritdoc />
         public void Add<T>(T entity) where T : ObjectModel.EntityBase
         {
-            // Only entities whose State is already Added reach the provider. Entities in any other
-            // state are ignored without an error, so calling Add on an unchanged or modified
-            // entity has no effect.
-            if (entity.State != ObjectState.Added)
+            // Only entities that no context tracks yet reach the provider; calling Add on a
+            // tracked entity has no effect.
+            if (entity.State != ObjectState.Detached)
                 return;
 
             m_dataProvider.AddEntity(entity);

@@ -104,11 +104,10 @@ namespace Dralatia.FDA.Common.XmlAPI
                 {
                     var collection2 = pi.GetValue(entity, null);
 
-                    // Matches are added through the collection's non-public AddRangeInternal,
-                    // which has to exist on the runtime collection type.
-                    collection2.GetType()
-                        .GetMethod("AddRangeInternal", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(collection2, new object[] {foundEntities});
+                    // Matches are added one by one through the collection's non-public AddInternal.
+                    var addInternal = collection2.GetType()
+                        .GetMethod("AddInternal", BindingFlags.Instance | BindingFlags.NonPublic);
+                    foundEntities.ForEach(x => addInternal.Invoke(collection2, new object[] {x}));
                 }
                 else if (propertyType.IsSubclassOf(typeof(EntityBase)))
                 {
@@ -171,6 +170,11 @@ namespace Dralatia.FDA.Common.XmlAPI
         public void AcceptChanges()
         {
             m_cache.AcceptChanges();
+        }
+
+        public void ApplyChanges()
+        {
+            AcceptChanges();
         }
 
         public void SetPropertyModified(EntityBase entity, string propertyName)

@@ -74,14 +74,16 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml
         private static void CorrectData(ProjectInfo projectInfo)
         {
             // ensure anode method stats are defined for anode and impuls methods
-            foreach (var aufnahmeInfo in projectInfo.Entity.AufnahmeInfoSet)
+            if (projectInfo.Entity is not StreckeInfo streckeInfo)
+                return;
+            foreach (var aufnahmeInfo in streckeInfo.AufnahmeInfoSet)
             {
                 foreach (var habitat in aufnahmeInfo.HabitatSet)
                 {
                     foreach (var befischung in habitat.BefischungSet)
                     {
                         var befTyp = befischung.GetMethode();
-                        if(befTyp is Befischungsmethode.ImpulsEiserneRechen or Befischungsmethode.ImpulsKescher)
+                        if(befTyp is Befischungsmethode.EBefischung)
                         {
                             // The reference entry is the habitat's first fishing record, whatever
                             // its method. For example, if the first record has EBefischungDetails
@@ -102,13 +104,13 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml
                                 };
                             }
                         }
-                        else if (befTyp is Befischungsmethode.Netz or 
-                                 Befischungsmethode.KleinerWatKescher or
-                                 Befischungsmethode.FangGarnEfischung or
-                                 Befischungsmethode.EFischungEinLeiteStreckeMitB4 or
-                                 Befischungsmethode.EFischungWatbefischung or
-                                 Befischungsmethode.Hamenbefischung or
-                                 Befischungsmethode.NetzbefischungNachStrecken)
+                        else if (befTyp is Befischungsmethode.Stellnetz or 
+                                 Befischungsmethode.Driftnetz or
+                                 Befischungsmethode.Uferzugnetz or
+                                 Befischungsmethode.Bodenschleppnetz or
+                                 Befischungsmethode.Daubel or
+                                 Befischungsmethode.Reuse or
+                                 Befischungsmethode.ElektrBodenschleppnetz)
                         {
                             // The net-type methods get empty details with no values set.
                             if (befischung.NetzBefischungDetails is null)
@@ -116,7 +118,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml
                                 befischung.NetzBefischungDetails = new NetzBefischungDetails();
                             }
                         }
-                        else if (befTyp is Befischungsmethode.Angel)
+                        else if (befTyp is Befischungsmethode.Legleinen)
                         {
                             if (befischung.AndereMethodenDetails is null)
                             {

@@ -6,8 +6,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v1;
 
 internal partial class XmlDataExchangeSerializer
 {
-    private readonly XmlDataProvider m_provider;
-
     private AufnahmeInfo DeserializeAufnahmeInfo(XmlElement xmlElement)
     {
         var entity = new AufnahmeInfo();

@@ -1,5 +1,4 @@
 using Dralatia.FDA.Common.ObjectModel;
-using Dralatia.FDA.Common.ObjectModel.ItemModel;
 using Meshmakers.Common.Shared;
 using System;
 using System.Data.Common;

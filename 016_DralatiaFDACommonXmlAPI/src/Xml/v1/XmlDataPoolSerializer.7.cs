@@ -11,7 +11,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v1
 {
     internal partial class XmlDataPoolSerializer
     {
-        private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 
         #region Serializer
 

@@ -8,7 +8,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v1
     internal partial class XmlDataPoolSerializer
     {
 
-        private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 
         private void SerializeMengeVorhandenLookup(XmlDocument xmlDoc, MengeVorhandenLookup entity)
         {

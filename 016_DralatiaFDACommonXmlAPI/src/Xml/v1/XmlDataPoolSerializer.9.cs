@@ -8,7 +8,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v1
 {
     partial class XmlDataPoolSerializer
     {
-        readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 
         void SerializeStreckeDetail(XmlDocument xmlDoc, StreckeDetail entity)
         {
@@ -714,6 +713,135 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v1
             var e = xmlDoc.CreateElement("UferVerbLateralLookup");
             e.SetAttribute("Code", ConvertToString(entity.Code));
             e.SetAttribute("Text", ConvertToString(entity.Text));
+
+            xmlDoc.LastChild!.AppendChild(e);
+        }
+
+        WanderhindernisTypLookup? DeserializeWanderhindernisTypLookup(XmlElement xmlElement)
+        {
+            var entity = new WanderhindernisTypLookup();
+			
+            entity.Code = (byte)ConvertTo(xmlElement.GetAttribute("Code"), typeof(byte));
+            
+            entity.Text = (string)ConvertTo(xmlElement.GetAttribute("Text"), typeof(string))!;
+            
+            if (xmlElement.ChildNodes.Count != 0)
+            {
+                m_associcationList.Add(entity, xmlElement.ChildNodes);
+            }
+            return entity;
+        }
+        
+        void SerializeWanderhindernisTypLookup(XmlDocument xmlDoc, WanderhindernisTypLookup entity)
+        {
+            var e = xmlDoc.CreateElement("WanderhindernisTypLookup");
+            e.SetAttribute("Code", ConvertToString(entity.Code));
+            e.SetAttribute("Text", ConvertToString(entity.Text));
+
+            xmlDoc.LastChild!.AppendChild(e);
+        }
+
+        WasserFuehrungLookup? DeserializeWasserFuehrungLookup(XmlElement xmlElement)
+        {
+            var entity = new WasserFuehrungLookup();
+			
+            entity.Code = (string)ConvertTo(xmlElement.GetAttribute("Code"), typeof(string))!;
+            
+            entity.Text = (string)ConvertTo(xmlElement.GetAttribute("Text"), typeof(string))!;
+            
+            if (xmlElement.ChildNodes.Count != 0)
+            {
+                m_associcationList.Add(entity, xmlElement.ChildNodes);
+            }
+            return entity;
+        }
+        
+        void SerializeWasserFuehrungLookup(XmlDocument xmlDoc, WasserFuehrungLookup entity)
+        {
+            var e = xmlDoc.CreateElement("WasserFuehrungLookup");
+            e.SetAttribute("Code", ConvertToString(entity.Code));
+            e.SetAttribute("Text", ConvertToString(entity.Text));
+
+            xmlDoc.LastChild!.AppendChild(e);
+        }
+
+        WasserGueteLookup? DeserializeWasserGueteLookup(XmlElement xmlElement)
+        {
+            var entity = new WasserGueteLookup();
+			
+            entity.Code = (byte)ConvertTo(xmlElement.GetAttribute("Code"), typeof(byte));
+            
+            entity.Text = (string)ConvertTo(xmlElement.GetAttribute("Text"), typeof(string))!;
+            
+            if (xmlElement.ChildNodes.Count != 0)
+            {
+                m_associcationList.Add(entity, xmlElement.ChildNodes);
+            }
+            return entity;
+        }
+        
+        void SerializeWasserGueteLookup(XmlDocument xmlDoc, WasserGueteLookup entity)
+        {
+            var e = xmlDoc.CreateElement("WasserGueteLookup");
+            e.SetAttribute("Code", ConvertToString(entity.Code));
+            e.SetAttribute("Text", ConvertToString(entity.Text));
+
+            xmlDoc.LastChild!.AppendChild(e);
+        }
+
+        WassertiefeLookup? DeserializeWassertiefeLookup(XmlElement xmlElement)
+        {
+            var entity = new WassertiefeLookup();
+			
+            entity.Code = (byte)ConvertTo(xmlElement.GetAttribute("Code"), typeof(byte));
+            
+            entity.Text = (string)ConvertTo(xmlElement.GetAttribute("Text"), typeof(string))!;
+            
+            if (xmlElement.ChildNodes.Count != 0)
+            {
+                m_associcationList.Add(entity, xmlElement.ChildNodes);
+            }
+            return entity;
+        }
+        
+        void SerializeWassertiefeLookup(XmlDocument xmlDoc, WassertiefeLookup entity)
+        {
+            var e = xmlDoc.CreateElement("WassertiefeLookup");
+            e.SetAttribute("Code", ConvertToString(entity.Code));
+            e.SetAttribute("Text", ConvertToString(entity.Text));
+
+            xmlDoc.LastChild!.AppendChild(e);
+        }
+
+        WissFamilieLookup? DeserializeWissFamilieLookup(XmlElement xmlElement)
+        {
+            var entity = new WissFamilieLookup();
+			
+            entity.Code = (byte)ConvertTo(xmlElement.GetAttribute("Code"), typeof(byte));
+            
+            entity.Text = (string)ConvertTo(xmlElement.GetAttribute("Text"), typeof(string))!;
+            
+            if (xmlElement.HasAttribute("Sortierung"))
+            {
+                entity.Sortierung = (byte?)ConvertTo(xmlElement.GetAttribute("Sortierung"), typeof(byte));
+            }
+            
+            if (xmlElement.ChildNodes.Count != 0)
+            {
+                m_associcationList.Add(entity, xmlElement.ChildNodes);
+            }
+            return entity;
+        }
+        
+        void SerializeWissFamilieLookup(XmlDocument xmlDoc, WissFamilieLookup entity)
+        {
+            var e = xmlDoc.CreateElement("WissFamilieLookup");
+            e.SetAttribute("Code", ConvertToString(entity.Code));
+            e.SetAttribute("Text", ConvertToString(entity.Text));
+            if (entity.Sortierung != null)
+            {
+                e.SetAttribute("Sortierung", ConvertToString(entity.Sortierung));
+            }
 
             xmlDoc.LastChild!.AppendChild(e);
         }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml;
 
 using Dralatia.FDA.Common.ObjectModel;
-using Allanor.Common.Interfaces;
 
 namespace Dralatia.FDA.Common.XmlAPI.Xml.v2
 {

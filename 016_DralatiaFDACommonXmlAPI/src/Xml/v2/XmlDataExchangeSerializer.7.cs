@@ -6,25 +6,7 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Schema;
 using Dralatia.FDA.Common.ObjectModel;
-using Dralatia.FDA.Common.XmlAPI.XmlEntity;
-using Meshmakers.Common.Extensions.Enumerable;
 using Fischereirevier = Dralatia.FDA.Common.ObjectModel.Fischereirevier;
-using FischereirevierAenderung = Dralatia.FDA.Common.ObjectModel.FischereirevierAenderung;
-using FischereirevierFischart = Dralatia.FDA.Common.ObjectModel.FischereirevierFischart;
-using FischereirevierHaltungsregion = Dralatia.FDA.Common.ObjectModel.FischereirevierHaltungsregion;
-using FischereirevierListe = Dralatia.FDA.Common.ObjectModel.FischereirevierListe;
-using FischereirevierListeHaltungsregion = Dralatia.FDA.Common.ObjectModel.FischereirevierListeHaltungsregion;
-using FischereirevierListeBesatzliste = Dralatia.FDA.Common.ObjectModel.FischereirevierListeBesatzliste;
-using FischereirevierListeBeurteilung = Dralatia.FDA.Common.ObjectModel.FischereirevierListeBeurteilung;
-using FischereirevierListeFischart = Dralatia.FDA.Common.ObjectModel.FischereirevierListeFischart;
-using FischereirevierListeFMaSnahmenplan = Dralatia.FDA.Common.ObjectModel.FischereirevierListeFMaSnahmenplan;
-using FischereirevierListeKalknichtkalk = Dralatia.FDA.Common.ObjectModel.FischereirevierListeKalknichtkalk;
-using FischereirevierListenanmerkung = Dralatia.FDA.Common.ObjectModel.FischereirevierListenanmerkung;
-using FischereirevierListeNaturversuch = Dralatia.FDA.Common.ObjectModel.FischereirevierListeNaturversuch;
-using FischereirevierListeObjekt = Dralatia.FDA.Common.ObjectModel.FischereirevierListeObjekt;
-using FischereirevierListeObjektstrecke = Dralatia.FDA.Common.ObjectModel.FischereirevierListeObjektstrecke;
-using FischereirevierListeOekologie = Dralatia.FDA.Common.ObjectModel.FischereirevierListeOekologie;
-using FischereirevierListeSonstige = Dralatia.FDA.Common.ObjectModel.FischereirevierListeSonstige;
 
 namespace Dralatia.FDA.Common.XmlAPI.Xml.v2
 {

@@ -88,7 +88,7 @@ internal partial class XmlDataExchangeSerializer
             result.Bemerkung = (String)ConvertTo(xmlElement.GetAttribute("Bemerkung"), typeof(String));
         }
 
-        m_provider.AttachEntity(result, checkManyToOneReferences:false);
+        m_provider.AttachEntity(result, recursive:false);
         return result;
     }
 
@@ -223,7 +223,7 @@ internal partial class XmlDataExchangeSerializer
             result.WasserTemperatur = (Single?)ConvertTo(xmlElement.GetAttribute("WasserTemperatur"), typeof(Single));
         }
 
-        m_provider.AttachEntity(result, checkManyToOneReferences:false);
+        m_provider.AttachEntity(result, recursive:false);
         return result;
     }
 
@@ -451,7 +451,7 @@ internal partial class XmlDataExchangeSerializer
             result.FIAfinalBegruendung = (String)ConvertTo(xmlElement.GetAttribute("FIAfinalBegruendung"), typeof(String));
         }
 
-        m_provider.AttachEntity(result, checkManyToOneReferences:false);
+        m_provider.AttachEntity(result, recursive:false);
         return result;
     }
 

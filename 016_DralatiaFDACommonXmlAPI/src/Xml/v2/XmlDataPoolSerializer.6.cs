@@ -8,7 +8,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v2
 {
     partial class XmlDataPoolSerializer
     {
-        private readonly Dictionary<Dralatia.FDA.Common.ObjectModel.EntityBase, XmlNodeList> m_associcationList;
         private Dralatia.FDA.Common.ObjectModel.ErscheinungsBildLookup DeserializeErscheinungsBildLookup(XmlElement xmlElement)
         {
             var entity = new Dralatia.FDA.Common.ObjectModel.ErscheinungsBildLookup();

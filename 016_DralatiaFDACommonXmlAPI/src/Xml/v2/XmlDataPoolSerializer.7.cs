@@ -10,7 +10,6 @@ using Dralatia.FDA.Common.ObjectModel;
 namespace Dralatia.FDA.Common.XmlAPI.Xml.v2 {
     internal partial class XmlDataPoolSerializer {
 
-        private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 
 
         private FWFunktionLookup DeserializeFWFunktionLookup(XmlElement xmlElement)  {

@@ -13,7 +13,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v2
     /// </summary>
     internal partial class XmlDataPoolSerializer
     {
-        private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 
         /// <summary>
         /// Serializes a PegelTypLookup element.

@@ -8,7 +8,6 @@ using Dralatia.FDA.Common.ObjectModel;
 
 internal partial class XmlDataPoolSerializer
 {
-    private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 
     private KoppeHistorischLookup DeserializeKoppeHistorischLookup(XmlElement xmlElement)
     {

@@ -8,7 +8,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v2
   
   partial class XmlDataPoolSerializer
   {
-		private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 
 		private StreckeInfo DeserializeStreckeInfo(XmlElement xmlElement)
 		{
@@ -477,6 +476,85 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v2
 			typeElement.SetAttribute("TextDE", ConvertToString(entity.TextDE));
 				if (entity.TextEN != null)
 				typeElement.SetAttribute("TextEN", ConvertToString(entity.TextEN));
+			
+			xmlDoc.LastChild.AppendChild(typeElement);
+
+		}
+
+		private WasserGueteLookup DeserializeWasserGueteLookup(XmlElement xmlElement)
+		{
+			WasserGueteLookup entity = new WasserGueteLookup();
+			entity.Code = (System.Byte)ConvertTo(xmlElement.GetAttribute("Code"), typeof(System.Byte));
+			entity.TextDE = (System.String)ConvertTo(xmlElement.GetAttribute("TextDE"), typeof(System.String));
+					if (xmlElement.HasAttribute("TextEN"))
+					entity.TextEN = (System.String)ConvertTo(xmlElement.GetAttribute("TextEN"), typeof(System.String));
+			if (xmlElement.ChildNodes.Count > 0)
+			  m_associcationList.Add(entity, xmlElement.ChildNodes);
+			  
+			return entity; 
+		}
+		
+		private void SerializeWasserGueteLookup(XmlDocument xmlDoc, WasserGueteLookup entity)
+		{
+			XmlElement typeElement = xmlDoc.CreateElement("WasserGueteLookup");
+			typeElement.SetAttribute("Code", ConvertToString(entity.Code));
+			typeElement.SetAttribute("TextDE", ConvertToString(entity.TextDE));
+				if (entity.TextEN != null)
+				typeElement.SetAttribute("TextEN", ConvertToString(entity.TextEN));
+			
+			xmlDoc.LastChild.AppendChild(typeElement);
+
+		}
+
+		private WassertiefeLookup DeserializeWassertiefeLookup(XmlElement xmlElement)
+		{
+			WassertiefeLookup entity = new WassertiefeLookup();
+			entity.Code = (System.Byte)ConvertTo(xmlElement.GetAttribute("Code"), typeof(System.Byte));
+			entity.TextDE = (System.String)ConvertTo(xmlElement.GetAttribute("TextDE"), typeof(System.String));
+					if (xmlElement.HasAttribute("TextEN"))
+					entity.TextEN = (System.String)ConvertTo(xmlElement.GetAttribute("TextEN"), typeof(System.String));
+			if (xmlElement.ChildNodes.Count > 0)
+			  m_associcationList.Add(entity, xmlElement.ChildNodes);
+			  
+			return entity; 
+		}
+		
+		private void SerializeWassertiefeLookup(XmlDocument xmlDoc, WassertiefeLookup entity)
+		{
+			XmlElement typeElement = xmlDoc.CreateElement("WassertiefeLookup");
+			typeElement.SetAttribute("Code", ConvertToString(entity.Code));
+			typeElement.SetAttribute("TextDE", ConvertToString(entity.TextDE));
+				if (entity.TextEN != null)
+				typeElement.SetAttribute("TextEN", ConvertToString(entity.TextEN));
+			
+			xmlDoc.LastChild.AppendChild(typeElement);
+
+		}
+
+		private WissFamilieLookup DeserializeWissFamilieLookup(XmlElement xmlElement)
+		{
+			WissFamilieLookup entity = new WissFamilieLookup();
+			entity.Code = (System.Byte)ConvertTo(xmlElement.GetAttribute("Code"), typeof(System.Byte));
+			entity.TextDE = (System.String)ConvertTo(xmlElement.GetAttribute("TextDE"), typeof(System.String));
+					if (xmlElement.HasAttribute("TextEN"))
+					entity.TextEN = (System.String)ConvertTo(xmlElement.GetAttribute("TextEN"), typeof(System.String));
+					if (xmlElement.HasAttribute("Sortierung"))
+					entity.Sortierung = (byte?)ConvertTo(xmlElement.GetAttribute("Sortierung"), typeof(byte));
+			if (xmlElement.ChildNodes.Count > 0)
+			  m_associcationList.Add(entity, xmlElement.ChildNodes);
+			  
+			return entity; 
+		}
+		
+		private void SerializeWissFamilieLookup(XmlDocument xmlDoc, WissFamilieLookup entity)
+		{
+			XmlElement typeElement = xmlDoc.CreateElement("WissFamilieLookup");
+			typeElement.SetAttribute("Code", ConvertToString(entity.Code));
+			typeElement.SetAttribute("TextDE", ConvertToString(entity.TextDE));
+				if (entity.TextEN != null)
+				typeElement.SetAttribute("TextEN", ConvertToString(entity.TextEN));
+				if (entity.Sortierung != null)
+				typeElement.SetAttribute("Sortierung", ConvertToString(entity.Sortierung));
 			
 			xmlDoc.LastChild.AppendChild(typeElement);
 

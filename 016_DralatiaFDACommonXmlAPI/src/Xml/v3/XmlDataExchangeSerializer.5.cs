@@ -3,9 +3,7 @@ using System.Xml;
 using Dralatia.FDA.Common.ObjectModel;
 using LeitbildKatalog=Dralatia.FDA.Common.ObjectModel.LeitbildKatalog;
 using Oekomorphologie=Dralatia.FDA.Common.ObjectModel.Oekomporphologie;
-using SohlenverbauKatalog=Dralatia.FDA.Common.ObjectModel.SohlenverbauKatalog;
 using StreckeDetail=Dralatia.FDA.Common.ObjectModel.StreckeDetail;
-using UferverbauKatalog=Dralatia.FDA.Common.ObjectModel.UferverbauKatalog;
 
 namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
 {

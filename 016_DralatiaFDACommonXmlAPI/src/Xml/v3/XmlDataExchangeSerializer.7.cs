@@ -7,10 +7,8 @@ using Dralatia.FDA.Common.ObjectModel;
 
 namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
 {
-    internal class XmlDataExchangeSerializer
+    internal partial class XmlDataExchangeSerializer
     {        
-        private readonly XmlDataProvider m_provider;
-
         private T DeserializeAssociation<T>(XmlNode xmlNode) where T : EntityBase
         {
             if (!(xmlNode is XmlElement xmlReferenceElement) || xmlReferenceElement.Name != "Reference")

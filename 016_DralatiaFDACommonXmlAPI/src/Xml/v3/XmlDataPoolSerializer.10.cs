@@ -8,7 +8,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
 {
     internal partial class XmlDataPoolSerializer
     {
-    	private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
         private StreckeInfo DeserializeStreckeInfo(XmlElement xmlElement)
 		{
             StreckeInfo newObj = new StreckeInfo();
@@ -667,6 +666,131 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
             {
                 newElement.SetAttribute("TextEN",
                     ConvertToString(entity.TextEN));
+            }
+            xmlDoc.LastChild.AppendChild(newElement);
+        }
+
+        private WasserFuehrungLookup DeserializeWasserFuehrungLookup(XmlElement xmlElement)
+		{
+            WasserFuehrungLookup newObj = new WasserFuehrungLookup();
+            newObj.Code = (string)ConvertTo(xmlElement.GetAttribute("Code"), typeof(string));
+            newObj.TextDE = (string)ConvertTo(xmlElement.GetAttribute("TextDE"), typeof(string));
+            if (xmlElement.HasAttribute("TextEN"))
+            {
+                newObj.TextEN = (string)ConvertTo(xmlElement.GetAttribute("TextEN"), typeof(string));
+            }
+			if(xmlElement.ChildNodes.Count > 0)
+			{
+				m_associcationList.Add(newObj, xmlElement.ChildNodes);
+			}
+            return newObj;
+		}
+
+        private void SerializeWasserFuehrungLookup(XmlDocument xmlDoc, WasserFuehrungLookup entity)
+        {
+            var newElement = xmlDoc.CreateElement("WasserFuehrungLookup");
+            newElement.SetAttribute("Code", ConvertToString(entity.Code));
+            newElement.SetAttribute("TextDE", ConvertToString(entity.TextDE));
+            if (entity.TextEN != null)
+            {
+                newElement.SetAttribute("TextEN",
+                    ConvertToString(entity.TextEN));
+            }
+            xmlDoc.LastChild.AppendChild(newElement);
+        }
+
+        private WasserGueteLookup DeserializeWasserGueteLookup(XmlElement xmlElement)
+		{
+            WasserGueteLookup newObj = new WasserGueteLookup();
+            newObj.Code = (byte)ConvertTo(xmlElement.GetAttribute("Code"), typeof(byte));
+            newObj.TextDE = (string)ConvertTo(xmlElement.GetAttribute("TextDE"), typeof(string));
+            if (xmlElement.HasAttribute("TextEN"))
+            {
+                newObj.TextEN = (string)ConvertTo(xmlElement.GetAttribute("TextEN"), typeof(string));
+            }
+			if(xmlElement.ChildNodes.Count > 0)
+			{
+				m_associcationList.Add(newObj, xmlElement.ChildNodes);
+			}
+            return newObj;
+		}
+
+        private void SerializeWasserGueteLookup(XmlDocument xmlDoc, WasserGueteLookup entity)
+        {
+            var newElement = xmlDoc.CreateElement("WasserGueteLookup");
+            newElement.SetAttribute("Code", ConvertToString(entity.Code));
+            newElement.SetAttribute("TextDE", ConvertToString(entity.TextDE));
+            if (entity.TextEN != null)
+            {
+                newElement.SetAttribute("TextEN",
+                    ConvertToString(entity.TextEN));
+            }
+            xmlDoc.LastChild.AppendChild(newElement);
+        }
+
+        private WassertiefeLookup DeserializeWassertiefeLookup(XmlElement xmlElement)
+		{
+            WassertiefeLookup newObj = new WassertiefeLookup();
+            newObj.Code = (byte)ConvertTo(xmlElement.GetAttribute("Code"), typeof(byte));
+            newObj.TextDE = (string)ConvertTo(xmlElement.GetAttribute("TextDE"), typeof(string));
+            if (xmlElement.HasAttribute("TextEN"))
+            {
+                newObj.TextEN = (string)ConvertTo(xmlElement.GetAttribute("TextEN"), typeof(string));
+            }
+			if(xmlElement.ChildNodes.Count > 0)
+			{
+				m_associcationList.Add(newObj, xmlElement.ChildNodes);
+			}
+            return newObj;
+		}
+
+        private void SerializeWassertiefeLookup(XmlDocument xmlDoc, WassertiefeLookup entity)
+        {
+            var newElement = xmlDoc.CreateElement("WassertiefeLookup");
+            newElement.SetAttribute("Code", ConvertToString(entity.Code));
+            newElement.SetAttribute("TextDE", ConvertToString(entity.TextDE));
+            if (entity.TextEN != null)
+            {
+                newElement.SetAttribute("TextEN",
+                    ConvertToString(entity.TextEN));
+            }
+            xmlDoc.LastChild.AppendChild(newElement);
+        }
+
+        private WissFamilieLookup DeserializeWissFamilieLookup(XmlElement xmlElement)
+		{
+            WissFamilieLookup newObj = new WissFamilieLookup();
+            newObj.Code = (byte)ConvertTo(xmlElement.GetAttribute("Code"), typeof(byte));
+            newObj.TextDE = (string)ConvertTo(xmlElement.GetAttribute("TextDE"), typeof(string));
+            if (xmlElement.HasAttribute("TextEN"))
+            {
+                newObj.TextEN = (string)ConvertTo(xmlElement.GetAttribute("TextEN"), typeof(string));
+            }
+            if (xmlElement.HasAttribute("Sortierung"))
+            {
+                newObj.Sortierung = (byte?)ConvertTo(xmlElement.GetAttribute("Sortierung"), typeof(byte));
+            }
+			if(xmlElement.ChildNodes.Count > 0)
+			{
+				m_associcationList.Add(newObj, xmlElement.ChildNodes);
+			}
+            return newObj;
+		}
+
+        private void SerializeWissFamilieLookup(XmlDocument xmlDoc, WissFamilieLookup entity)
+        {
+            var newElement = xmlDoc.CreateElement("WissFamilieLookup");
+            newElement.SetAttribute("Code", ConvertToString(entity.Code));
+            newElement.SetAttribute("TextDE", ConvertToString(entity.TextDE));
+            if (entity.TextEN != null)
+            {
+                newElement.SetAttribute("TextEN",
+                    ConvertToString(entity.TextEN));
+            }
+            if (entity.Sortierung != null)
+            {
+                newElement.SetAttribute("Sortierung",
+                    ConvertToString(entity.Sortierung));
             }
             xmlDoc.LastChild.AppendChild(newElement);
         }

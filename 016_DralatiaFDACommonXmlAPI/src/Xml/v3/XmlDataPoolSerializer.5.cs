@@ -13,7 +13,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
 	/// </summary>
 	internal partial class XmlDataPoolSerializer
 	{
-		private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 		
 		#region Serialize / Deserialize
 

@@ -7,7 +7,6 @@ using XmlAPI;
 
 internal partial class XmlDataPoolSerializer
 {
-    private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 
     /* Serialize/Deserialize of ErscheinungsBildLookup */
     private ErscheinungsBildLookup DeserializeErscheinungsBildLookup(XmlElement xmlElement)

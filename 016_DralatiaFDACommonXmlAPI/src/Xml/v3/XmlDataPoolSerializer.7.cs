@@ -5,8 +5,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3;
 
 internal partial class XmlDataPoolSerializer
 {
-    // Associative Array
-    private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList = [];
 
     #region FWFunktionLookup
 

@@ -13,10 +13,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
 	/// </summary>
 	internal partial class XmlDataPoolSerializer
 	{
-		/// <summary>
-        /// Store associations here
-		/// </summary>
-        private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 
         #region Deserialization methods for KoppeHistorischLookup
 

@@ -2,7 +2,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
 {
     internal partial class XmlDataPoolSerializer
     {
-        private readonly System.Collections.Generic.Dictionary<Dralatia.FDA.Common.ObjectModel.EntityBase, System.Xml.XmlNodeList> m_associcationList;
         private void SerializePegelTypLookup(System.Xml.XmlDocument xmlDoc, Dralatia.FDA.Common.ObjectModel.PegelTypLookup entity)
         {
             System.Xml.XmlElement xmlEntityElement = xmlDoc.CreateElement("PegelTypLookup");

@@ -7,10 +7,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v4;
 
 internal partial class XmlDataPoolSerializer
 {
-    /// <summary>
-    /// Lookup for associations.
-    /// </summary>
-    readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 
     private StreckeInfo DeserializeStreckeInfo(XmlElement xmlElement)
     {
@@ -457,6 +453,98 @@ internal partial class XmlDataPoolSerializer
         element.SetAttribute("TextDE", ConvertToString(entity.TextDE));
         if (entity.TextEN != null)
             element.SetAttribute("TextEN", ConvertToString(entity.TextEN));
+        xmlDoc.LastChild.AppendChild(element);
+    }
+
+    private WasserFuehrungLookup DeserializeWasserFuehrungLookup(XmlElement xmlElement)
+    {
+        var rootNode = new WasserFuehrungLookup();
+        rootNode.Code = (string) ConvertTo(xmlElement.GetAttribute("Code"), typeof (string));
+        rootNode.TextDE = (string) ConvertTo(xmlElement.GetAttribute("TextDE"), typeof (string));
+        if (xmlElement.HasAttribute("TextEN"))
+            rootNode.TextEN = (string) ConvertTo(xmlElement.GetAttribute("TextEN"), typeof (string));
+        if (xmlElement.ChildNodes.Count != 0)
+            m_associcationList.Add(rootNode, xmlElement.ChildNodes);
+        return rootNode;
+    }
+
+    private void SerializeWasserFuehrungLookup(XmlDocument xmlDoc, WasserFuehrungLookup entity)
+    {
+        XmlElement element = xmlDoc.CreateElement("WasserFuehrungLookup");
+        element.SetAttribute("Code", ConvertToString(entity.Code));
+        element.SetAttribute("TextDE", ConvertToString(entity.TextDE));
+        if (entity.TextEN != null)
+            element.SetAttribute("TextEN", ConvertToString(entity.TextEN));
+        xmlDoc.LastChild.AppendChild(element);
+    }
+
+    private WasserGueteLookup DeserializeWasserGueteLookup(XmlElement xmlElement)
+    {
+        var rootNode = new WasserGueteLookup();
+        rootNode.Code = (byte) ConvertTo(xmlElement.GetAttribute("Code"), typeof (byte));
+        rootNode.TextDE = (string) ConvertTo(xmlElement.GetAttribute("TextDE"), typeof (string));
+        if (xmlElement.HasAttribute("TextEN"))
+            rootNode.TextEN = (string) ConvertTo(xmlElement.GetAttribute("TextEN"), typeof (string));
+        if (xmlElement.ChildNodes.Count != 0)
+            m_associcationList.Add(rootNode, xmlElement.ChildNodes);
+        return rootNode;
+    }
+
+    private void SerializeWasserGueteLookup(XmlDocument xmlDoc, WasserGueteLookup entity)
+    {
+        XmlElement element = xmlDoc.CreateElement("WasserGueteLookup");
+        element.SetAttribute("Code", ConvertToString(entity.Code));
+        element.SetAttribute("TextDE", ConvertToString(entity.TextDE));
+        if (entity.TextEN != null)
+            element.SetAttribute("TextEN", ConvertToString(entity.TextEN));
+        xmlDoc.LastChild.AppendChild(element);
+    }
+
+    private WassertiefeLookup DeserializeWassertiefeLookup(XmlElement xmlElement)
+    {
+        var rootNode = new WassertiefeLookup();
+        rootNode.Code = (byte) ConvertTo(xmlElement.GetAttribute("Code"), typeof (byte));
+        rootNode.TextDE = (string) ConvertTo(xmlElement.GetAttribute("TextDE"), typeof (string));
+        if (xmlElement.HasAttribute("TextEN"))
+            rootNode.TextEN = (string) ConvertTo(xmlElement.GetAttribute("TextEN"), typeof (string));
+        if (xmlElement.ChildNodes.Count != 0)
+            m_associcationList.Add(rootNode, xmlElement.ChildNodes);
+        return rootNode;
+    }
+
+    private void SerializeWassertiefeLookup(XmlDocument xmlDoc, WassertiefeLookup entity)
+    {
+        XmlElement element = xmlDoc.CreateElement("WassertiefeLookup");
+        element.SetAttribute("Code", ConvertToString(entity.Code));
+        element.SetAttribute("TextDE", ConvertToString(entity.TextDE));
+        if (entity.TextEN != null)
+            element.SetAttribute("TextEN", ConvertToString(entity.TextEN));
+        xmlDoc.LastChild.AppendChild(element);
+    }
+
+    private WissFamilieLookup DeserializeWissFamilieLookup(XmlElement xmlElement)
+    {
+        var rootNode = new WissFamilieLookup();
+        rootNode.Code = (byte) ConvertTo(xmlElement.GetAttribute("Code"), typeof (byte));
+        rootNode.TextDE = (string) ConvertTo(xmlElement.GetAttribute("TextDE"), typeof (string));
+        if (xmlElement.HasAttribute("TextEN"))
+            rootNode.TextEN = (string) ConvertTo(xmlElement.GetAttribute("TextEN"), typeof (string));
+        if (xmlElement.HasAttribute("Sortierung"))
+            rootNode.Sortierung = (byte?) ConvertTo(xmlElement.GetAttribute("Sortierung"), typeof(byte));
+        if (xmlElement.ChildNodes.Count != 0)
+            m_associcationList.Add(rootNode, xmlElement.ChildNodes);
+        return rootNode;
+    }
+
+    private void SerializeWissFamilieLookup(XmlDocument xmlDoc, WissFamilieLookup entity)
+    {
+        XmlElement element = xmlDoc.CreateElement("WissFamilieLookup");
+        element.SetAttribute("Code", ConvertToString(entity.Code));
+        element.SetAttribute("TextDE", ConvertToString(entity.TextDE));
+        if (entity.TextEN != null)
+            element.SetAttribute("TextEN", ConvertToString(entity.TextEN));
+        if (entity.Sortierung != null)
+            element.SetAttribute("Sortierung", ConvertToString(entity.Sortierung));
         xmlDoc.LastChild.AppendChild(element);
     }
 }

@@ -3,7 +3,6 @@ using System.IO.Packaging;
 using System.Runtime.CompilerServices;
 using System.Xml;
 using Dralatia.FDA.Common.ObjectModel;
-using JetBrains.Annotations;
 using Meshmakers.Common.Shared;
 using Exception = System.Exception;
 using Type = System.Type;

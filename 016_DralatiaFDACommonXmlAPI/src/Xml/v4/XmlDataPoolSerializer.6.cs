@@ -10,7 +10,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v4
 	///</summary>
 	internal partial class XmlDataPoolSerializer
 	{
-	    private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
         
 		
 		

@@ -7,7 +7,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v4
 {
     internal partial class XmlDataPoolSerializer
     {
-        private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 
         #region Entities
 

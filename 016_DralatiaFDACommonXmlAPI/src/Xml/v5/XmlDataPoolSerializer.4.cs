@@ -100,6 +100,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v5
                 ((List<DivVarianzLookup>)list[typeof(DivVarianzLookup)]).Add(x);
             });
             
+            list.Add(typeof(ErhebungsGrundLookup), serviceContext.ErhebungsGrundLookupSet.ToList());
             list.Add(typeof(ErhebungsTypLookup), new List<ErhebungsTypLookup>());
             serviceContext.ErhebungsTypLookupSet.ForEach(x =>
             {
@@ -232,6 +233,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v5
                 ((List<HistGefaehrdungLookup>)list[typeof(HistGefaehrdungLookup)]).Add(x);
             });
             
+            list.Add(typeof(Hydrografie), serviceContext.HydrografieSet.ToList());
             list.Add(typeof(KandidatLookup), new List<KandidatLookup>());
             serviceContext.KandidatLookupSet.ForEach(x =>
             {
@@ -256,6 +258,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v5
                 ((List<KoederLookup>)list[typeof(KoederLookup)]).Add(x);
             });
             
+            list.Add(typeof(Kontakt), serviceContext.KontaktSet.ToList());
             list.Add(typeof(KoppeHistorischLookup), new List<KoppeHistorischLookup>());
             serviceContext.KoppeHistorischLookupSet.ForEach(x =>
             {
@@ -280,6 +283,8 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v5
                 ((List<LaichgildeLookup>)list[typeof(LaichgildeLookup)]).Add(x);
             });
             
+            list.Add(typeof(LeitbildArt), serviceContext.LeitbildArtSet.ToList());
+            list.Add(typeof(LeitbildKatalog), serviceContext.LeitbildKatalogSet.ToList());
             list.Add(typeof(LeitbildStatusLookup), new List<LeitbildStatusLookup>());
             serviceContext.LeitbildStatusLookupSet.ForEach(x =>
             {
@@ -406,6 +411,10 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v5
                 ((List<StelleArtLookup>)list[typeof(StelleArtLookup)]).Add(x);
             });
             
+            list.Add(typeof(StreckeDetail), serviceContext.StreckeDetailSet.ToList());
+            list.Add(typeof(StreckeInfo), serviceContext.StreckeInfoSet.ToList());
+            list.Add(typeof(StreckePosition), serviceContext.StreckePositionSet.ToList());
+            list.Add(typeof(StreckeSee), serviceContext.StreckeSeeSet.ToList());
             list.Add(typeof(StroemungsGeschwLookup), new List<StroemungsGeschwLookup>());
             serviceContext.StroemungsGeschwLookupSet.ForEach(x =>
             {

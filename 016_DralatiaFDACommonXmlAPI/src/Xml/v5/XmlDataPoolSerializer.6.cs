@@ -6,7 +6,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v5;
 
 internal partial class XmlDataPoolSerializer
 {
-    private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 
     private ErscheinungsBildLookup DeserializeErscheinungsBildLookup(XmlElement xmlElement)
     {

@@ -9,7 +9,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v5;
 /// </summary>
 internal partial class XmlDataPoolSerializer
 {
-    readonly Dictionary<EntityBase, XmlNodeList> m_associcationList = new Dictionary<EntityBase, XmlNodeList>();
 
     private FWFunktionLookup DeserializeFWFunktionLookup(XmlElement xmlElement)
     {

@@ -8,7 +8,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v5
 {
     internal partial class XmlDataPoolSerializer
     {
-        private readonly Dictionary<EntityBase, XmlNodeList> m_associcationList;
 		
 		private global::Dralatia.FDA.Common.ObjectModel.KoppeHistorischLookup DeserializeKoppeHistorischLookup(System.Xml.XmlElement xmlElement) 
 		{

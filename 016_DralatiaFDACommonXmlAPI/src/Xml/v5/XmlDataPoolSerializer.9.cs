@@ -2,7 +2,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v5
 {
     internal partial class XmlDataPoolSerializer
     {
-        private readonly System.Collections.Generic.Dictionary<Dralatia.FDA.Common.ObjectModel.EntityBase, System.Xml.XmlNodeList> m_associcationList;
 
         private Dralatia.FDA.Common.ObjectModel.StreckeInfo DeserializeStreckeInfo(System.Xml.XmlElement xmlElement)
         {
@@ -635,6 +634,130 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v5
             if (entity.TextEN != null)
             {
                 xmlElement.SetAttribute("TextEN", this.ConvertToString(entity.TextEN));
+            }
+
+            xmlDoc.LastChild.AppendChild(xmlElement);
+        }
+
+        private Dralatia.FDA.Common.ObjectModel.WasserFuehrungLookup DeserializeWasserFuehrungLookup(System.Xml.XmlElement xmlElement)
+        {
+            var entity = new Dralatia.FDA.Common.ObjectModel.WasserFuehrungLookup();
+            entity.Code = (string) this.ConvertTo(xmlElement.GetAttribute("Code"), typeof(string));
+            entity.TextDE = (System.String) this.ConvertTo(xmlElement.GetAttribute("TextDE"), typeof(System.String));
+            if (xmlElement.HasAttribute("TextEN"))
+            {
+                entity.TextEN = (System.String) this.ConvertTo(xmlElement.GetAttribute("TextEN"), typeof(System.String)) ;
+            }
+            if (xmlElement.ChildNodes.Count > 0)
+            {
+                this.m_associcationList.Add(entity, xmlElement.ChildNodes);
+            }
+            return entity;
+        }
+
+        private void SerializeWasserFuehrungLookup(System.Xml.XmlDocument xmlDoc, Dralatia.FDA.Common.ObjectModel.WasserFuehrungLookup entity)
+        {
+            System.Xml.XmlElement xmlElement = xmlDoc.CreateElement("WasserFuehrungLookup");
+            xmlElement.SetAttribute("Code", this.ConvertToString(entity.Code));
+            xmlElement.SetAttribute("TextDE", this.ConvertToString(entity.TextDE));
+            if (entity.TextEN != null)
+            {
+                xmlElement.SetAttribute("TextEN", this.ConvertToString(entity.TextEN));
+            }
+
+            xmlDoc.LastChild.AppendChild(xmlElement);
+        }
+
+        private Dralatia.FDA.Common.ObjectModel.WasserGueteLookup DeserializeWasserGueteLookup(System.Xml.XmlElement xmlElement)
+        {
+            var entity = new Dralatia.FDA.Common.ObjectModel.WasserGueteLookup();
+            entity.Code = (System.Byte) this.ConvertTo(xmlElement.GetAttribute("Code"), typeof(System.Byte));
+            entity.TextDE = (System.String) this.ConvertTo(xmlElement.GetAttribute("TextDE"), typeof(System.String));
+            if (xmlElement.HasAttribute("TextEN"))
+            {
+                entity.TextEN = (System.String) this.ConvertTo(xmlElement.GetAttribute("TextEN"), typeof(System.String)) ;
+            }
+            if (xmlElement.ChildNodes.Count > 0)
+            {
+                this.m_associcationList.Add(entity, xmlElement.ChildNodes);
+            }
+            return entity;
+        }
+
+        private void SerializeWasserGueteLookup(System.Xml.XmlDocument xmlDoc, Dralatia.FDA.Common.ObjectModel.WasserGueteLookup entity)
+        {
+            System.Xml.XmlElement xmlElement = xmlDoc.CreateElement("WasserGueteLookup");
+            xmlElement.SetAttribute("Code", this.ConvertToString(entity.Code));
+            xmlElement.SetAttribute("TextDE", this.ConvertToString(entity.TextDE));
+            if (entity.TextEN != null)
+            {
+                xmlElement.SetAttribute("TextEN", this.ConvertToString(entity.TextEN));
+            }
+
+            xmlDoc.LastChild.AppendChild(xmlElement);
+        }
+
+        private Dralatia.FDA.Common.ObjectModel.WassertiefeLookup DeserializeWassertiefeLookup(System.Xml.XmlElement xmlElement)
+        {
+            var entity = new Dralatia.FDA.Common.ObjectModel.WassertiefeLookup();
+            entity.Code = (System.Byte) this.ConvertTo(xmlElement.GetAttribute("Code"), typeof(System.Byte));
+            entity.TextDE = (System.String) this.ConvertTo(xmlElement.GetAttribute("TextDE"), typeof(System.String));
+            if (xmlElement.HasAttribute("TextEN"))
+            {
+                entity.TextEN = (System.String) this.ConvertTo(xmlElement.GetAttribute("TextEN"), typeof(System.String)) ;
+            }
+            if (xmlElement.ChildNodes.Count > 0)
+            {
+                this.m_associcationList.Add(entity, xmlElement.ChildNodes);
+            }
+            return entity;
+        }
+
+        private void SerializeWassertiefeLookup(System.Xml.XmlDocument xmlDoc, Dralatia.FDA.Common.ObjectModel.WassertiefeLookup entity)
+        {
+            System.Xml.XmlElement xmlElement = xmlDoc.CreateElement("WassertiefeLookup");
+            xmlElement.SetAttribute("Code", this.ConvertToString(entity.Code));
+            xmlElement.SetAttribute("TextDE", this.ConvertToString(entity.TextDE));
+            if (entity.TextEN != null)
+            {
+                xmlElement.SetAttribute("TextEN", this.ConvertToString(entity.TextEN));
+            }
+
+            xmlDoc.LastChild.AppendChild(xmlElement);
+        }
+
+        private Dralatia.FDA.Common.ObjectModel.WissFamilieLookup DeserializeWissFamilieLookup(System.Xml.XmlElement xmlElement)
+        {
+            var entity = new Dralatia.FDA.Common.ObjectModel.WissFamilieLookup();
+            entity.Code = (System.Byte) this.ConvertTo(xmlElement.GetAttribute("Code"), typeof(System.Byte));
+            entity.TextDE = (System.String) this.ConvertTo(xmlElement.GetAttribute("TextDE"), typeof(System.String));
+            if (xmlElement.HasAttribute("TextEN"))
+            {
+                entity.TextEN = (System.String) this.ConvertTo(xmlElement.GetAttribute("TextEN"), typeof(System.String)) ;
+            }
+            if (xmlElement.HasAttribute("Sortierung"))
+            {
+                entity.Sortierung = (byte?) this.ConvertTo(xmlElement.GetAttribute("Sortierung"), typeof(byte)) ;
+            }
+            if (xmlElement.ChildNodes.Count > 0)
+            {
+                this.m_associcationList.Add(entity, xmlElement.ChildNodes);
+            }
+            return entity;
+        }
+
+        private void SerializeWissFamilieLookup(System.Xml.XmlDocument xmlDoc, Dralatia.FDA.Common.ObjectModel.WissFamilieLookup entity)
+        {
+            System.Xml.XmlElement xmlElement = xmlDoc.CreateElement("WissFamilieLookup");
+            xmlElement.SetAttribute("Code", this.ConvertToString(entity.Code));
+            xmlElement.SetAttribute("TextDE", this.ConvertToString(entity.TextDE));
+            if (entity.TextEN != null)
+            {
+                xmlElement.SetAttribute("TextEN", this.ConvertToString(entity.TextEN));
+            }
+            if (entity.Sortierung != null)
+            {
+                xmlElement.SetAttribute("Sortierung", this.ConvertToString(entity.Sortierung));
             }
 
             xmlDoc.LastChild.AppendChild(xmlElement);

@@ -8,7 +8,6 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v5
 	/// </summary>
 	internal partial class XmlDataPoolSerializer
 	{
-		private readonly System.Collections.Generic.Dictionary<EntityBase, System.Xml.XmlNodeList> m_associcationList;
 
 		private void SerializePegelTypLookup(System.Xml.XmlDocument xmlDoc, PegelTypLookup entity)
 		{

@@ -1,11 +1,9 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq.Expressions;
 using System.Xml;
-using Dralatia.FDA.Common.ObjectModel.DataPoolItems;
-using Dralatia.FDA.Common.ObjectModel.Misc;
-using Dralatia.FDA.Common.ObjectModel.Types;
-using Dralatia.FDA.Common.ObjectModel.Types.Enums;
+using Dralatia.FDA.Common.ObjectModel;
 using Meshmakers.Common.Shared;
 
 namespace Dralatia.FDA.Common.XmlAPI.Xml.v5
@@ -18,5 +16,147 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v5
         private readonly CultureInfo m_cultureEn;
         private const string FILE_VERSION = "5";
         private const string XML_NAMESPACE = "http://schemas.datapool.example/FDA/2017/06/DataPool";
+
+        internal XmlDataPoolSerializer(XmlDataProvider provider)
+        {
+            m_provider = provider;
+            m_xmlSettings = new XmlReaderSettings { CheckCharacters = true, IgnoreWhitespace = true };
+            m_associcationList = new Dictionary<EntityBase, XmlNodeList>();
+            m_cultureEn = new CultureInfo("en");
+        }
+
+        /// <summary>
+        /// Reads a data pool of this version into the provider, then resolves the references between its entries.
+        /// </summary>
+        internal void Deserialize(Stream inStream)
+        {
+            var xmlDoc = new XmlDocument();
+            using (var reader = XmlReader.Create(inStream, m_xmlSettings))
+            {
+                xmlDoc.Load(reader);
+            }
+
+            var root = xmlDoc.DocumentElement;
+            if (root.Name != "DataPool" || root.GetAttribute("Version") != FILE_VERSION)
+            {
+                throw new XmlParserException("Version of the XML file is not supported!");
+            }
+
+            ReadXmlNodes(root.ChildNodes);
+            ApplyAssociations();
+        }
+
+        private string ConvertToString(object value)
+        {
+            switch (value)
+            {
+                case null:
+                    return null;
+                case byte[] bytes:
+                    return Convert.ToBase64String(bytes);
+                case bool boolValue:
+                    return boolValue ? "true" : "false";
+                case float floatValue:
+                    return Convert.ToString(floatValue, System.Globalization.CultureInfo.InvariantCulture);
+                case double doubleValue:
+                    return Convert.ToString(doubleValue, System.Globalization.CultureInfo.InvariantCulture);
+                case DateTime dateTime:
+                    return dateTime.ToString("s");
+                default:
+                    return Convert.ToString(value);
+            }
+        }
+
+        private object ConvertTo(string value, Type type)
+        {
+            if (value == null)
+                return null;
+            if (type == typeof(byte[]))
+                return Convert.FromBase64String(value);
+            if (type == typeof(bool))
+                return Convert.ToBoolean(value);
+            if (type == typeof(Guid))
+                return Guid.Parse(value);
+            if (type == typeof(float))
+                return Convert.ToSingle(value, System.Globalization.CultureInfo.InvariantCulture);
+            if (type == typeof(double))
+                return Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
+            if (type == typeof(DateTime))
+                return XmlConvert.ToDateTime(value, XmlDateTimeSerializationMode.Unspecified);
+            return Convert.ChangeType(value, type);
+        }
+
+        private void SerializeAssociation(XmlDocument xmlDoc, XmlNode xmlNode, EntityBase entity)
+        {
+            var reference = xmlDoc.CreateElement("Reference");
+            reference.SetAttribute("Type", entity.GetType().Name);
+            xmlNode.AppendChild(reference);
+            foreach (var key in entity.Keys)
+            {
+                var xmlKey = xmlDoc.CreateElement("Key");
+                reference.AppendChild(xmlKey);
+                xmlKey.SetAttribute("Name", key.PropertyName);
+                xmlKey.SetAttribute("Value", key.Value.ToString());
+            }
+        }
+
+        private T DeserializeAssociation<T>(XmlNode xmlNode) where T : EntityBase
+        {
+            if (xmlNode.Name != "Reference")
+            {
+                throw new XmlParserException(xmlNode.Name + " is not valid.");
+            }
+
+            var type = typeof(EntityBase).Assembly.GetType(typeof(EntityBase).Namespace + "." + ((XmlElement)xmlNode).GetAttribute("Type"));
+            var entities = ((System.Collections.ICollection)m_provider.GetType().GetMethod("GetData").MakeGenericMethod(type).Invoke(m_provider, null)).Cast<EntityBase>();
+            var keys = xmlNode.ChildNodes.Cast<XmlElement>().ToDictionary(x => x.GetAttribute("Name"), x => x.GetAttribute("Value"));
+            return (T)entities.First(x => x.Keys.All(y => y.Value.Equals(Convert.ChangeType(keys[y.PropertyName], y.ValueType))));
+        }
+
+        /// <summary>
+        /// Writes the data pool entries of the given context as a data pool file.
+        /// </summary>
+        internal void Serialize(IContext serviceContext, Stream outStream)
+        {
+            var list = new Dictionary<Type, IList>();
+            LoadData(serviceContext, list);
+            var xmlDoc = CreateXmlDoc();
+            WriteXmlNodes(xmlDoc, list);
+            xmlDoc.Save(outStream);
+        }
+
+        /// <summary>
+        /// Attaches the data pool entries of the given context to this provider, so they are held by it from now on.
+        /// </summary>
+        internal void LoadDataFromContext(IContext serviceContext)
+        {
+            var list = new Dictionary<Type, IList>();
+            LoadData(serviceContext, list);
+            foreach (var entity in list.Values.SelectMany(x => x.Cast<EntityBase>()))
+            {
+                typeof(XmlDataProvider).GetMethod("AttachEntity").MakeGenericMethod(entity.GetType()).Invoke(m_provider, new object[] { entity, false });
+            }
+        }
+
+        /// <summary>
+        /// Writes the contacts held by the provider as a data pool file.
+        /// </summary>
+        internal void SerializeContacts(Stream outStream)
+        {
+            var xmlDoc = CreateXmlDoc();
+            m_provider.GetData<Kontakt>().ForEach(x => SerializeKontakt(xmlDoc, x));
+            xmlDoc.Save(outStream);
+        }
+
+        private XmlDocument CreateXmlDoc()
+        {
+            var xmlDoc = new XmlDocument();
+            xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null));
+            var dataPool = xmlDoc.CreateElement("DataPool");
+            dataPool.SetAttribute("Version", FILE_VERSION);
+            dataPool.SetAttribute("xmlns", XML_NAMESPACE);
+            xmlDoc.AppendChild(dataPool);
+            return xmlDoc;
+        }
     }
 }
