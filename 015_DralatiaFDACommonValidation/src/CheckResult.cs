@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Dralatia.FDA.Common.ObjectModel;
-using Dralatia.FDA.Services.EntityModel.Lookup;
-using Dralatia.FDA.Services.EntityModel.Tables;
 
 namespace Dralatia.FDA.Common.Validation
 {
@@ -17,6 +15,7 @@ namespace Dralatia.FDA.Common.Validation
             Columns = lstColumns;
         }
 
+        [System.Runtime.CompilerServices.OverloadResolutionPriority(1)]
         public CheckResult(IValidationTable table, CheckLevel eLevel, EntityBase entitiy, string[] lstColumns, string strText)
         {
             Table = table;

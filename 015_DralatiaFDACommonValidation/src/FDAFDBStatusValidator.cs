@@ -1,18 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dralatia.FDA.Services.EntityModel.Lookup;
-using Dralatia.FDA.Services.EntityModel.Tables;
+using Dralatia.FDA.Common.ObjectModel;
 
 namespace Dralatia.FDA.Common.Validation
 {
     public class FDAFDBStatusValidator
     {
-        private Aufnahme? _aufnahme;
-        private List<Status>? _statusLookupList;
+        private AufnahmeInfo? _aufnahme;
+        private List<StatusLookup>? _statusLookupList;
         private List<StatusFDAFDB>? _statusFdafdbList;
 
-        public FDAFDBStatusValidator(Aufnahme? aufnahme, List<Status>? statusLookup,
+        public FDAFDBStatusValidator(AufnahmeInfo? aufnahme, List<StatusLookup>? statusLookup,
             List<StatusFDAFDB>? statusFdaFdb)
         {
             _aufnahme = aufnahme;
@@ -20,17 +19,17 @@ namespace Dralatia.FDA.Common.Validation
             _statusFdafdbList = statusFdaFdb;
         }
 
-        public StatusFDAFDB SetState(Status statusState, int? fdbId, string? comment, out bool modificationsDone)
+        public StatusFDAFDB SetState(StatusLookup statusState, int? fdbId, string? comment, out bool modificationsDone)
         {
             modificationsDone = false;
 
-            var stateList = _statusFdafdbList.Where(e => e.AufnahmeItem.IdAufnahme == _aufnahme.IdAufnahme)
+            var stateList = _statusFdafdbList.Where(e => e.Aufnahme.IdAufnahme == _aufnahme.IdAufnahme)
                 .OrderByDescending(e => e.Timestamp);
             var lastState = stateList.FirstOrDefault();
 
             //Ist der Status schreibgeschützet geht aber die Anwendung nach der Planung (FBDID wurde eingetragen, aber Status noch nicht aktualisiert)
             //Dann wird der letzte schreibgeschützte Status nochmal verwendet
-            if (fdbId != null && lastState != null && lastState.StatusItem.Code != 14)
+            if (fdbId != null && lastState != null && lastState.Status.Code != 14)
             {
                 var stateUploadedListByFDBID =
                     stateList.Where(e => e.FDB_Id == fdbId);
@@ -43,7 +42,7 @@ namespace Dralatia.FDA.Common.Validation
 
             if (lastState != null)
             {
-                if (lastState.StatusItem.Code == statusState.Code)
+                if (lastState.Status.Code == statusState.Code)
                 {
                     return lastState; // nothing to do, should not occur
                 }
@@ -56,7 +55,7 @@ namespace Dralatia.FDA.Common.Validation
                 }
 
 
-                if (lastState.StatusItem.Code != 13)
+                if (lastState.Status.Code != 13)
                 {
                     //13 = FDA_INTERN: kommt im normalen Backoffice-Workflow nicht vor
                     if (statusState.Code == 1) //1 => FDA_NEU
@@ -66,7 +65,7 @@ namespace Dralatia.FDA.Common.Validation
                     }
                 }
 
-                if (lastState.StatusItem.Code != 3)
+                if (lastState.Status.Code != 3)
                 {
                     if (statusState.Code == 6 || //6 = FDA_BEHOBEN
                         statusState.Code == 7) //7 = FDA_AKTUALISIERT_NICHT_BEHEBBAR
@@ -76,7 +75,7 @@ namespace Dralatia.FDA.Common.Validation
                     }
                 }
 
-                if (lastState.StatusItem.Code == 3 && //3 = FDA_PRUEFEN 
+                if (lastState.Status.Code == 3 && //3 = FDA_PRUEFEN 
                     statusState.Code != 6 && //6 = FDA_BEHOBEN
                     statusState.Code != 7 && //7 = FDA_AKTUALISIERT_NICHT_BEHEBBAR
                     statusState.Code != 11 && //11 = FDA_AKTUALISIERT
@@ -88,12 +87,12 @@ namespace Dralatia.FDA.Common.Validation
 
                 if (statusState.Code == 11) //11 = FDA_AKTUALISIERT
                 {
-                    if (lastState.StatusItem.Code != 2 && //2 = FDA_NEU
-                        lastState.StatusItem.Code != 4 && //4 = FDA_PLAUSIBEL
-                        lastState.StatusItem.Code != 3 && //3 = FDA_PRUEFEN
-                        lastState.StatusItem.Code != 5 && //5 = FDA_FREIGABE
-                        lastState.StatusItem.Code != 10 && //10 = FDA_UNPLAUSIBEL
-                        lastState.StatusItem.Code !=
+                    if (lastState.Status.Code != 2 && //2 = FDA_NEU
+                        lastState.Status.Code != 4 && //4 = FDA_PLAUSIBEL
+                        lastState.Status.Code != 3 && //3 = FDA_PRUEFEN
+                        lastState.Status.Code != 5 && //5 = FDA_FREIGABE
+                        lastState.Status.Code != 10 && //10 = FDA_UNPLAUSIBEL
+                        lastState.Status.Code !=
                         12) //12=FDA_AKTUALISIERT Einzelmessungen, kann anscheinend zweimal an das FDB übertragen werden (fish_zehntel nierenparasiten bauchwand)
                     {
                         throw new FDAFDBStatusValidatorException(
@@ -101,7 +100,7 @@ namespace Dralatia.FDA.Common.Validation
                     }
                 }
 
-                if (lastState.StatusItem.Code == 5 && statusState.Code != 11 &&
+                if (lastState.Status.Code == 5 && statusState.Code != 11 &&
                     statusState.Code !=
                     14) //FDA_FREISGABE wird auch bei Aktualisiene nicht releavnat immer auf FDAF_AKT (11) aktualisiert da gibt es ja noch keine änderung
                 {
@@ -109,7 +108,7 @@ namespace Dralatia.FDA.Common.Validation
                         "Von Status FREIGABE kann nur nach FDA_AKTUALISIERT oder FDA_AKTUALISIERT_NICHT_BEWERTUNGSRELEVANT gewechselt werden.");
                 }
 
-                if (lastState.StatusItem.Code == 10 && statusState.Code != 11 &&
+                if (lastState.Status.Code == 10 && statusState.Code != 11 &&
                     statusState.Code !=
                     14 && //11=FDA_AKTUALISIERT und 14=FDA_AKTUALISIERT_NICHT_BEWERTUNGSRELEVANT darauf folgen kann passieren wenn ein Fisch aus CPUE wegen unplausibel gelöscht wird
                     statusState.Code != 4 && //4=FDA_PLAUSIBEL folgt wenn man bei mantisfehler opponiert.
@@ -120,7 +119,7 @@ namespace Dralatia.FDA.Common.Validation
                         "Von Status UNPLAUSIBEL kann nur nach FDA_AKTUALISIERT, FDA_AKTUALISIERT_NICHT_BEWERTUNGSRELEVANT, PLAUSIBEL oder FREIGABE gewechselt werden.");
                 }
 
-                if (lastState.StatusItem.Code == 4 && fdbId == null && //4=FDA_PLAUSIBEL 
+                if (lastState.Status.Code == 4 && fdbId == null && //4=FDA_PLAUSIBEL 
                     statusState.Code != 11 && //11=FDA_AKTUALISIERT
                     statusState.Code != 14) //14=FDA_AKTUALISIERT_ NICHT_BEWERTUNGSRELEVANT
                 {
@@ -134,8 +133,8 @@ namespace Dralatia.FDA.Common.Validation
                      statusState.Code == 7 || //7 = FDA_AKTUALISIERT_NICHT_BEHEBBAR
                      statusState.Code == 11 || //11 = FDA_AKTUALISIERT
                      statusState.Code == 14)
-                    && (_aufnahme.AuftraggeberItem == null ||
-                        _aufnahme.FDAFDBAuftraggeberItem == null)) //14 = FDA_AKTUALISIERT_NICHT_BEWERTUNGSRELEVANT
+                    && (_aufnahme.AufnahmePersonen.Auftraggeber == null ||
+                        _aufnahme.AufnahmeDetails.FDAFDBAuftraggeber == null)) //14 = FDA_AKTUALISIERT_NICHT_BEWERTUNGSRELEVANT
                 {
                     throw new FDAFDBStatusValidatorException(
                         "Status kann nicht gesetzt werden. Auftraggeber und FDAFDBAuftraggeber sind Pflicht bei Übertragung in FDB!");
@@ -153,7 +152,7 @@ namespace Dralatia.FDA.Common.Validation
 
             // wenn alles übertragen wurde (aufnahme strecke und zusatz dateien) dann habe ich abgeschlossen und habe die fdbids
             if (lastState != null && lastState.AufnahmeUebertragen && lastState.StreckeUebertragen &&
-                lastState.ZusatzdateienUebertragen && lastState.StatusItem.Code == 14) //14 = FDA_AKTUALISIERT_NICHT_BEWERTUNGSRELEVANT
+                lastState.ZusatzdateienUebertragen && lastState.Status.Code == 14) //14 = FDA_AKTUALISIERT_NICHT_BEWERTUNGSRELEVANT
             {
                 //wenn status letzter == nicht relevant dann wird der status nur aktualisiert (zeitstempel) und der letzte status zurückgegeben (tok soll den status auch nicht aktualisieren)
 
@@ -171,16 +170,13 @@ namespace Dralatia.FDA.Common.Validation
             //all other states are created as new entries
             var newState = new StatusFDAFDB
             {
-                StatusItem = statusState,
+                Status = statusState,
                 Timestamp = DateTime.Now,
                 FDB_Id = fdbId,
                 Kommentar = comment
             };
 
-            if (_aufnahme.StatusFDAFDB == null)
-                _aufnahme.StatusFDAFDB = new List<StatusFDAFDB>();
-
-            _aufnahme.StatusFDAFDB.Add(newState);
+            _aufnahme.StatusFDAFDBSet.Add(newState);
 
             modificationsDone = true;
             return newState;

@@ -77,19 +77,19 @@ public class StreamValidatorAndereMethodenDetails : ValidatorTable<AndereMethode
             }
             if (entity.Vorfachstaerke == null)
             {
-                checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, ["AndereMethodenDetails.Vorfachstaerke"], m_localizationProvider.GetString("StreamValidatorAndereMethodenDetails_BitteWerteeingeben")));
+                checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, ["AndereMethodenDetails.Vorfachstaerke"], m_localizationProvider.GetString("StreamValidatorAndereMethodenDetails_BitteWerteingeben")));
             }
             if (string.IsNullOrEmpty(entity.IdUferseite))
             {
-                checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, ["AndereMethodenDetails.Uferseite"], m_localizationProvider.GetString("StreamValidatorAndereMethodenDetails_BitteWerteeingeben")));
+                checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, ["AndereMethodenDetails.Uferseite"], m_localizationProvider.GetString("StreamValidatorAndereMethodenDetails_BitteWerteingeben")));
             }
             if (entity.MinAbstandUfer == null)
             {
-                checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, ["AndereMethodenDetails.MinAbstandUfer"], m_localizationProvider.GetString("StreamValidatorAndereMethodenDetails_BitteWerteeingeben")));
+                checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, ["AndereMethodenDetails.MinAbstandUfer"], m_localizationProvider.GetString("StreamValidatorAndereMethodenDetails_BitteWerteingeben")));
             }
             if (entity.MaxAbstandUfer == null)
             {
-                checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, ["AndereMethodenDetails.MaxAbstandUfer"], m_localizationProvider.GetString("StreamValidatorAndereMethodenDetails_BitteWerteeingeben")));
+                checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, ["AndereMethodenDetails.MaxAbstandUfer"], m_localizationProvider.GetString("StreamValidatorAndereMethodenDetails_BitteWerteingeben")));
             }
         }
 

@@ -81,7 +81,7 @@ public class StreamValidatorAufnahme : ValidatorTable<AufnahmeInfo>
             if (entity.AufnahmeDetails.AktBreite != null && (entity.AufnahmeDetails.AktBreite < 0 || entity.AufnahmeDetails.AktBreite > 999))
                 checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, "Aufnahme.AktBreite", m_localizationProvider.GetString("StreamValidatorAufnahme_MittlGewaesserbettbreitemusszwischen0und999mliegen")));
             if (entity.AufnahmeChemie.WasserTemperatur == null)
-                checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, "Aufnahme.WasserTemp", m_localizationProvider.GetString("StreamValidatorAufnahme_Wassertemperaturmusszwischen0und35Csein")));
+                checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, "Aufnahme.WasserTemp", m_localizationProvider.GetString("StreamValidatorAufnahme_Wassertemperaturisterforderlich")));
             if (entity.AufnahmeChemie.Leitfaehigkeit == null)
                 checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, "Aufnahme.Leitfaehigkeit", m_localizationProvider.GetString("StreamValidatorAufnahme_Leitfaehigkeitisterforderlich")));
             if (entity.AufnahmeDetails.MittlWassertiefe == null)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dralatia.FDA.Common.ObjectModel;
-using Dralatia.FDA.Services.EntityModel;
 using Meshmakers.Common.Shared.Localization;
 
 namespace Dralatia.FDA.Common.Validation
@@ -147,7 +146,7 @@ namespace Dralatia.FDA.Common.Validation
             var listResult = new List<CheckResult>();
 
             if (!entity.FangNull && 
-                entity.GetMethodMainKat() == BefischungHauptkategorie.Elektrofischerei &&
+                entity.GetMethodMainKat() == BefischungHauptkategorie.EBefischung &&
                 entity.Durchgaenge <= 0)
             {
                 listResult.Add(new CheckResult(this, CheckLevel.Error, entity, new[]
@@ -198,7 +197,7 @@ namespace Dralatia.FDA.Common.Validation
 
             if (kind == CheckModeKind.Alles)
             {
-                if (entity.GetMethode() != Befischungsmethode.Kontrolle)
+                if (entity.GetMethode() != Befischungsmethode.Kontrollbefischung)
                 {
                     if (entity.EBefischungDetails == null &&
                         entity.NetzBefischungDetails == null &&
@@ -215,7 +214,7 @@ namespace Dralatia.FDA.Common.Validation
                 if (!entity.StrLaenge.HasValue && 
                     (entity.GetMethode() != Befischungsmethode.Nullfang &&
                      entity.GetMethode() != Befischungsmethode.Wiederholungsbefischung &&
-                     entity.GetMethode() != Befischungsmethode.ZweckbefischungNullfang))
+                     entity.GetMethode() != Befischungsmethode.Nullfang))
                 {
                     listResult.Add(new CheckResult(this, CheckLevel.Error, entity, new[]
                         {
@@ -263,7 +262,7 @@ namespace Dralatia.FDA.Common.Validation
                 if (!entity.StrBreite.HasValue && 
                     (entity.GetMethode() != Befischungsmethode.Nullfang &&
                      entity.GetMethode() != Befischungsmethode.Wiederholungsbefischung &&
-                     entity.GetMethode() != Befischungsmethode.ZweckbefischungNullfang))
+                     entity.GetMethode() != Befischungsmethode.Nullfang))
                 {
                     listResult.Add(new CheckResult(this, CheckLevel.Error, entity, new[]
                         {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Dralatia.FDA.Services.EntityModel;
+using Dralatia.FDA.Common.ObjectModel;
 using Meshmakers.Common.Shared.Localization;
 
 

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Dralatia.FDA.Services.EntityModel;
+using Dralatia.FDA.Common.ObjectModel;
 using Meshmakers.Common.Shared.Localization;
 
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Dralatia.FDA.Common.ObjectModel;
-using Dralatia.FDA.Services.EntityModel;
 using Meshmakers.Common.Shared.Localization;
 
 
@@ -52,7 +51,7 @@ namespace Dralatia.FDA.Common.Validation
             // Absperrung nur bei Elektrobefischungen prüfen
             if (entity.KeineAbsperrung == true && 
                 checkBefischungType == CheckBefischungType.Gesamt && 
-                entity.Befischung.GetMethodMainKat() == BefischungHauptkategorie.Elektrofischerei)
+                entity.Befischung.GetMethodMainKat() == BefischungHauptkategorie.EBefischung)
             {
                 listResult.Add(new CheckResult(this, CheckLevel.Warning, entity,
                     "EBefischungDetails.Absperrung", m_localizationProvider.GetString("StreamValidatorEBefischungDetails_KeineAbsperrungangegeben")));

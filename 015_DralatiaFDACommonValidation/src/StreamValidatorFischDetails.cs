@@ -5,7 +5,7 @@ namespace Dralatia.FDA.Common.Validation;
 
 public class StreamValidatorFischDetails : ValidatorTable<FischDetails>
 {
-    public StreamValidatorFischDetails(Meshmakers.Common.Shared.Localization.ILocalizationProvider localizationProvider) : base(localizationProvider){}
+    public StreamValidatorFischDetails(ILocalizationProvider localizationProvider) : base(localizationProvider){}
     
     public override List<CheckResult> Validate( FischDetails entity, bool bValidateSubTables, CheckModeKind eKind, CheckBefischungType checkBefischungType)
     {

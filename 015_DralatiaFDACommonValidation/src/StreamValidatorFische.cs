@@ -5,7 +5,7 @@ namespace Dralatia.FDA.Common.Validation;
 
 public class StreamValidatorFische : ValidatorTable<Fisch>
 {
-    public StreamValidatorFische(Meshmakers.Common.Shared.Localization.ILocalizationProvider localizationProvider) : base(localizationProvider){}
+    public StreamValidatorFische(ILocalizationProvider localizationProvider) : base(localizationProvider){}
     
     public override List<CheckResult> Validate( Fisch entity, bool bValidateSubTables, CheckModeKind eKind, CheckBefischungType checkBefischungType)
     {
@@ -44,9 +44,9 @@ public class StreamValidatorFische : ValidatorTable<Fisch>
         else
         {
             BefischungHauptkategorie befischungHauptkategorie = entity.Durchgang.Befischung.GetMethodMainKat();
-            if (befischungHauptkategorie != BefischungHauptkategorie.Uferangepasst &&
-                befischungHauptkategorie != BefischungHauptkategorie.Fliessgewaesser &&
-                befischungHauptkategorie != BefischungHauptkategorie.Stillgewaesser && 
+            if (befischungHauptkategorie != BefischungHauptkategorie.EBefischung &&
+                befischungHauptkategorie != BefischungHauptkategorie.Schnorcheln &&
+                befischungHauptkategorie != BefischungHauptkategorie.AndereBefischung && 
                 entity.Durchgang.Befischung.GetMethode() != Befischungsmethode.BiologischeBonitierung)
             {
                 if (!entity.Maschenweite.HasValue)
@@ -64,14 +64,14 @@ public class StreamValidatorFische : ValidatorTable<Fisch>
             }
             if (entity.Durchgang != null)
             {
-                if (entity.Durchgang.Befischung.GetMethodMainKat() == BefischungHauptkategorie.Uferangepasst)
+                if (entity.Durchgang.Befischung.GetMethodMainKat() == BefischungHauptkategorie.EBefischung)
                 {
                     if (!entity.FangW.HasValue && entity.Durchgang.Befischung.Durchgaenge == 1)
                     {
                         result.Add(new CheckResult(this, CheckLevel.Error, entity,["Fische.FangW"], m_localizationProvider.GetString("StreamValidatorFische_BitteeineFangwahrscheinlichkeiteingebenDieseistbeiEBefischungenmiteinemDuchgangPflicht")));
                     }
                 }
-                if (entity.Durchgang.Befischung.GetMethodMainKat() == BefischungHauptkategorie.Fliessgewaesser)
+                if (entity.Durchgang.Befischung.GetMethodMainKat() == BefischungHauptkategorie.Schnorcheln)
                 {
                     if (!entity.FangW.HasValue)
                     {

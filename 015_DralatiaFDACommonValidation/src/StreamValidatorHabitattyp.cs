@@ -5,7 +5,7 @@ namespace Dralatia.FDA.Common.Validation;
 
 public class StreamValidatorHabitattyp : ValidatorTable<Habitat>
 {
-    public StreamValidatorHabitattyp(Meshmakers.Common.Shared.Localization.ILocalizationProvider localizationProvider) : base(localizationProvider){}
+    public StreamValidatorHabitattyp(ILocalizationProvider localizationProvider) : base(localizationProvider){}
 
     public override List<CheckResult> Validate(Habitat entity, bool bValidateSubTables, CheckModeKind eKind, CheckBefischungType checkBefischungType)
     {

@@ -7,7 +7,7 @@ namespace Dralatia.FDA.Common.Validation;
 
 public class StreamValidatorHabitattypList : ValidatorTable<AufnahmeInfo>
 {
-    public StreamValidatorHabitattypList(Meshmakers.Common.Shared.Localization.ILocalizationProvider localizationProvider) : base(localizationProvider){}
+    public StreamValidatorHabitattypList(ILocalizationProvider localizationProvider) : base(localizationProvider){}
 
     public override List<CheckResult> Validate( AufnahmeInfo entity, bool bValidateSubTables, CheckModeKind eKind, CheckBefischungType checkBefischungType)
     {

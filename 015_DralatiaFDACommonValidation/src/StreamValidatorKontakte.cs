@@ -15,7 +15,7 @@ public class StreamValidatorKontakte : ValidatorTable<Kontakt>, IValidationProvi
     /// <summary>
     ///     Create a new instance of this class 
     /// </summary>
-    public StreamValidatorKontakte(Meshmakers.Common.Shared.Localization.ILocalizationProvider localizationProvider) : base(localizationProvider)
+    public StreamValidatorKontakte(ILocalizationProvider localizationProvider) : base(localizationProvider)
     {
     }
 

@@ -13,7 +13,7 @@ public class StreamValidatorLeitbildkatalog : ValidatorTable<LeitbildKatalog>
     /// <summary>
     ///     Create a new instance of this class 
     /// </summary>
-    public StreamValidatorLeitbildkatalog(Meshmakers.Common.Shared.Localization.ILocalizationProvider localizationProvider) : base(localizationProvider)
+    public StreamValidatorLeitbildkatalog(ILocalizationProvider localizationProvider) : base(localizationProvider)
     {
     }
 

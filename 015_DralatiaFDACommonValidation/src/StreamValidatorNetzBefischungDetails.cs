@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 using Dralatia.FDA.Common.ObjectModel;
 using Meshmakers.Common.Shared.Localization;
@@ -17,17 +18,17 @@ namespace Dralatia.FDA.Common.Validation
             {
                 case Befischungsmethode.Stellnetz:
                     return ValidateStellnetz(entity, eKind);
-                case Befischungsmethode.Driftnetz_Fischereifahrzeug:
+                case Befischungsmethode.Driftnetz:
                     return ValidateDriftnetz (entity, eKind);
-                case Befischungsmethode.Uferzug:
+                case Befischungsmethode.Uferzugnetz:
                     return ValidateUferzugnetz(entity, eKind);
                 case Befischungsmethode.Bodenschleppnetz:
                     return ValidateBodenschleppnetz(entity, eKind);
-                case Befischungsmethode.Daubelstangen:
+                case Befischungsmethode.Daubel:
                     return ValidateDaubel();
-                case Befischungsmethode.Reusen:
+                case Befischungsmethode.Reuse:
                     return ValidateReuse(entity, eKind);
-                case Befischungsmethode.Watbodenschleppnetz:
+                case Befischungsmethode.ElektrBodenschleppnetz:
                     return ValidateElektrBodenschleppnetz(entity, eKind);
                 default: throw new ValidationException(m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_Netzbefischungdetailskonntennichtbewertetwerden"));
             }            
@@ -48,13 +49,13 @@ namespace Dralatia.FDA.Common.Validation
             if (!entity.Laenge.HasValue)
                 errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "NetzBefischungDetails.Laenge" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineNetzlaengeeingeben")));
             if (!entity.Ausgangsspannung.HasValue)
-                errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "EBefischungDetails.Ausgangsspannung" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineAusgangsspannungeingeben")));
+                errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "NetzBefischungDetails.Ausgangsspannung" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineAusgangsspannungeingeben")));
             if (!entity.Spannung.HasValue)
-                errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "EBefischungDetails.Spannung" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineSpannungeingeben")));
+                errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "NetzBefischungDetails.Spannung" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineSpannungeingeben")));
             if (!entity.Stromstaerke.HasValue)
-                errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "EBefischungDetails.Stromstaerke" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineStromstaerkeeingeben")));
+                errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "NetzBefischungDetails.Stromstaerke" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineStromstaerkeeingeben")));
             if (!entity.Leistung.HasValue)
-                errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "EBefischungDetails.Leistung" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineLeistungeingeben")));            
+                errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "NetzBefischungDetails.Leistung" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineLeistungeingeben")));            
             if (!entity.IdKathodePosition.HasValue)
                 errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "NetzBefischungDetails.KathodePosition" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineKathodenpositioneingeben")));
             if (!entity.KathodeLaenge.HasValue)

@@ -79,6 +79,8 @@ public class DocumentController : ControllerBase
             return Open(documentSource);
         };
 
+        m_documentService.OpenFromDatabaseAction = OpenFromDatabase;
+
         m_documentService.SaveAction = document =>
         {
             Save(document);
@@ -209,7 +211,7 @@ public class DocumentController : ControllerBase
                 return null;
             }
 
-            return null;
+            return document;
         }
     }
 
@@ -235,7 +237,7 @@ public class DocumentController : ControllerBase
         }
         else
         {
-            selectedFileExtension = fileTypes.First();
+            selectedFileExtension = fileTypes.First(f => f.DocumentType.CanSave(document));
         }
 
         string fileName = Path.GetFileNameWithoutExtension(document.FullName);

@@ -1,7 +1,7 @@
 using System.Composition;
 using System.Windows;
 using Dralatia.Avalon.Localization;
-using Allanor.Common.Shared.Localization;
+using Meshmakers.Common.Shared.Localization;
 
 namespace Dralatia.Avalon.Applications.Localization
 {

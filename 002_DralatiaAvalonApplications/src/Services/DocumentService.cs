@@ -24,6 +24,7 @@ namespace Dralatia.Avalon.Applications.Services
 
         internal Func<IDocumentType, IDocument> NewAction;
         internal Func<DocumentSource, IDocument> OpenAction;
+        internal Func<IDocument> OpenFromDatabaseAction;
         internal Action<IDocument> SaveAction;
         internal Action<IDocument, DocumentSource> SaveAsAction;
         internal Action<IDocument> CloseAction;
@@ -125,7 +126,7 @@ namespace Dralatia.Avalon.Applications.Services
 
         public IDocument OpenFromDatabase()
         {
-            return OpenFromDatabase();
+            return OpenFromDatabaseAction();
         }
 
         public void Save(IDocument document)

@@ -18,8 +18,8 @@ using System.Threading;
 using System.Windows.Media.Imaging;
 using Dralatia.Avalon.ExtensionFramework.Services;
 using Dralatia.Avalon.Localization;
-using Allanor.Common.Shared;
-using Allanor.Common.Shared.Localization;
+using Meshmakers.Common.Shared;
+using Meshmakers.Common.Shared.Localization;
 
 namespace Dralatia.Avalon.Applications.Services
 {

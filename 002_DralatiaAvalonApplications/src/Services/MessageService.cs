@@ -109,7 +109,7 @@ namespace Dralatia.Avalon.Applications.Services
 
                     // This runs on every idle cycle, and the setter's equality check keeps it from
                     // raising a change each time.
-                    CurrentStatusMessage = Localization.Resources.General_Ready;
+                    CurrentStatusMessage = Dralatia.Avalon.Localization.Resources.General_Ready;
                 }
             };
             workerThread.RunWorkerAsync();

@@ -11,7 +11,7 @@ using System.Windows.Resources;
 using Dralatia.Avalon.ExtensionFramework;
 using Dralatia.Avalon.ExtensionFramework.Presentation;
 using Dralatia.Avalon.ExtensionFramework.Services;
-using Allanor.Common.Shared;
+using Meshmakers.Common.Shared;
 using Model = Dralatia.Avalon.ExtensionFramework.Model;
 
 namespace Dralatia.Avalon.Applications.Services;

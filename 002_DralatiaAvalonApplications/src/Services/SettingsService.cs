@@ -3,6 +3,7 @@ using Dralatia.Avalon.ExtensionFramework.Services;
 using Dralatia.Common.Settings;
 using System.Configuration;
 using System.IO;
+using SettingsContext = Dralatia.Common.Settings.SettingsContext;
 using WindowsModel = Dralatia.Avalon.ExtensionFramework.Model;
 
 namespace Dralatia.Avalon.Applications.Services;
@@ -43,12 +44,12 @@ class SettingsService : ISettingsService
 
     public void SaveSetting(string group1, string group2, string attribute, object val)
     {
-        m_oSettings.SaveSetting(ScopeSetting.User, group1, group2, attribute, val);
+        m_oSettings.SaveSetting(ScopeSetting.CurrentUser, group1, group2, attribute, val);
     }
 
     public void SaveSetting(string group1, string group2, string attribute, bool val)
     {
-        m_oSettings.SaveSetting(ScopeSetting.User, group1, group2, attribute, val);
+        m_oSettings.SaveSetting(ScopeSetting.CurrentUser, group1, group2, attribute, val);
     }
 
     public void WriteSettings()

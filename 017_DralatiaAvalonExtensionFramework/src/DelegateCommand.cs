@@ -1,0 +1,45 @@
+using System.Windows.Input;
+
+namespace Dralatia.Avalon.ExtensionFramework;
+
+/// <summary>
+/// A command that calls the given delegates; without a canExecute delegate it can always execute.
+/// </summary>
+public class DelegateCommand : ICommand
+{
+    private readonly Action<object> m_execute;
+    private readonly Func<object, bool> m_canExecute;
+
+    public DelegateCommand(Action execute) : this(execute, null)
+    {
+    }
+
+    public DelegateCommand(Action execute, Func<bool> canExecute)
+        : this(execute == null ? null : _ => execute(), canExecute == null ? null : _ => canExecute())
+    {
+    }
+
+    public DelegateCommand(Action<object> execute) : this(execute, null)
+    {
+    }
+
+    public DelegateCommand(Action<object> execute, Func<object, bool> canExecute)
+    {
+        m_execute = execute ?? throw new ArgumentNullException(nameof(execute));
+        m_canExecute = canExecute;
+    }
+
+    public event EventHandler CanExecuteChanged;
+
+    public bool CanExecute(object parameter) => m_canExecute == null || m_canExecute(parameter);
+
+    public void Execute(object parameter)
+    {
+        if (CanExecute(parameter))
+        {
+            m_execute(parameter);
+        }
+    }
+
+    public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+}
