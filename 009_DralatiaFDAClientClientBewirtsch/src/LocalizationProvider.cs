@@ -4,7 +4,7 @@ using Dralatia.Avalon.ExtensionFramework.Services;
 
 namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications
 {
-   class LocalizationProvider : ILocalizationProvider
+   public class LocalizationProvider : ILocalizationProvider, Dralatia.FDA.Common.ObjectModel.ILocalizationProvider
    {
       private readonly ILocalizationService m_localizationService;
 

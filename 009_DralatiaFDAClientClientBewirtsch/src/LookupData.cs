@@ -16,6 +16,11 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications
       {
          m_context = context;
       }
+
+      public LookupData(IContext context, ReadOnlyObservableCollection<Kontakt> kontakte) : this(context)
+      {
+         Kontakte = kontakte;
+      }
       
       public IEnumerable<LeitbildStatusLookup> LeitbildStatus => m_context.LeitbildStatusLookupSet;
       public IEnumerable<GeolTypologieLookup> GeolTypology => m_context.GeolTypologieLookupSet;

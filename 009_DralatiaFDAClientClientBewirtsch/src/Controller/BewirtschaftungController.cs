@@ -34,6 +34,12 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
         private DelegateCommand m_showEntnahmeEditCommand;
         private DelegateCommand m_showFangkartenEditCommand;
 
+        DelegateCommand IBewirtschaftungCommands.ShowFliessgewaesserSelectCommand => m_showFliessgewaesserSelectCommand;
+        DelegateCommand IBewirtschaftungCommands.ShowRevierEditCommand => m_showRevierEditCommand;
+        DelegateCommand IBewirtschaftungCommands.ShowFischbesatzEditCommand => m_showFischbesatzEditCommand;
+        DelegateCommand IBewirtschaftungCommands.ShowEntnahmeEditCommand => m_showEntnahmeEditCommand;
+        DelegateCommand IBewirtschaftungCommands.ShowFangkartenEditCommand => m_showFangkartenEditCommand;
+
         private void InitCommands()
         {
             m_showFliessgewaesserSelectCommand = new DelegateCommand(ShowFliessgewaesserSelectCommand);

@@ -40,13 +40,13 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Documents
 
          LookupData = new LookupData(m_context);
 
-         CheckMode = CheckModeKind.OnSaveAllowIgnore;
+         CheckMode = CheckModeKind.Alles;
 
          UpdateTracer();
       }
 
       public BewirtschaftungDocument(BewirtschaftungDocumentType documentType, FileDocumentSource fileDocumentSource, IDataPoolService dataPoolService):
-         base(documentType)
+         base(documentType, fileDocumentSource)
       {
          m_context = new XmlContext();
 
@@ -62,7 +62,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Documents
 
          LookupData = new LookupData(m_context);
 
-         CheckMode = CheckModeKind.OnSaveAllowIgnore;
+         CheckMode = CheckModeKind.Alles;
 
          UpdateTracer();
       }
@@ -76,6 +76,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Documents
          StopTracer();
          m_modifiedTracer = new ModifiedTracer(m_context, Fischereirevier);
          m_modifiedTracer.ValueChanged += m_tracer_ValueChanged;
+         m_modifiedTracer.NavigationPropertyChanged += m_tracer_NavigationPropertyChanged;
       }
 
       private void StopTracer()
@@ -83,6 +84,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Documents
          if (m_modifiedTracer != null)
          {
             m_modifiedTracer.ValueChanged -= m_tracer_ValueChanged;
+            m_modifiedTracer.NavigationPropertyChanged -= m_tracer_NavigationPropertyChanged;
 
             m_modifiedTracer.StopTracing();
             m_modifiedTracer = null;
@@ -132,6 +134,11 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Documents
       private void m_tracer_ValueChanged(object sender, ValueChangedEventArgs e)
       {
          OnDataChanged(e);
+      }
+
+      private void m_tracer_NavigationPropertyChanged(object sender, NavigationPropertyChangedEventArgs e)
+      {
+         IsModified = true;
       }
 
       private void OnDataChanged(ValueChangedEventArgs ea)
