@@ -113,7 +113,7 @@ namespace Dralatia.FDA.Common.DiagramData
 
             pane.YAxis.Title.Text = m_localizationProvider.GetString("ArtRangKurveData_FangzahlInd");
             pane.YAxis.Scale.Min = 0.0;
-            pane.BarSettings.Type = BarType.ClusterHiLow;
+            pane.BarSettings.Type = BarType.Cluster;
             pane.Fill = new Fill(System.Drawing.Color.White);
             pane.Legend.IsVisible = true;
             pane.Legend.Position = LegendPos.Right;

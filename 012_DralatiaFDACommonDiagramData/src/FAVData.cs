@@ -87,7 +87,7 @@ namespace Dralatia.FDA.Common.DiagramData
             string descr = Environment.NewLine;
             string tab = "\t";
             string clip = m_localizationProvider.GetString("FAVData_Biomasseverteilung") + descr;
-            clip += m_localizationProvider.GetString("FAVData_Fischart\tAnzahl") + descr;
+            clip += m_localizationProvider.GetString("FAVData_FischartAnzahl") + descr;
             foreach (KeyValuePair<string, float> item in m_biomasse)
             {
                 clip += item.Key + tab + item.Value + descr;

@@ -149,7 +149,7 @@ namespace Dralatia.FDA.Common.DiagramData
             string delimiter = "\t";
 
             string data = m_localizationProvider.GetString("GAData_GildenanteileLaich") + newLine;
-            data += m_localizationProvider.GetString("GAData_Fischart\tAnzahl") + newLine;
+            data += m_localizationProvider.GetString("GAData_FischartAnzahl") + newLine;
             foreach (KeyValuePair<string, double> pair in m_laichGilde)
             {
                 data += pair.Key + delimiter + pair.Value + newLine;
@@ -169,7 +169,7 @@ namespace Dralatia.FDA.Common.DiagramData
             string delimiter = "\t";
 
             string data = m_localizationProvider.GetString("GAData_GildenanteileStroemung") + newLine;
-            data += m_localizationProvider.GetString("GAData_Fischart\tAnzahl") + newLine;
+            data += m_localizationProvider.GetString("GAData_FischartAnzahl") + newLine;
             foreach (KeyValuePair<string, double> pair in m_stroemungsGilde)
             {
                 data += pair.Key + delimiter + pair.Value + newLine;

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Controls;
+using System.Windows.Data;
+using Dralatia.FDA.Common.ObjectModel;
+using Dralatia.FDA.Common.Validation;
+
+namespace Dralatia.FDA.Client.MainClient.Common;
+
+/// <summary>
+/// Runs the ValidationTable on ValidationEntity, or else on the bound items of its type, and hands the
+/// CheckResults as ErrorContent to the ErrorTemplate converters.
+/// </summary>
+public class ValidationRuleProvider : ValidationRule
+{
+    public ValidationRuleProvider() : base(ValidationStep.UpdatedValue, false)
+    {
+    }
+
+    public IValidationTable ValidationTable { get; set; }
+
+    public CheckModeKind CheckMode { get; set; }
+
+    public CheckBefischungType CheckBefischungType { get; set; }
+
+    public IValidateableObject ValidationEntity { get; set; }
+
+    public override ValidationResult Validate(object value, CultureInfo cultureInfo)
+    {
+        if (ValidationTable == null) return ValidationResult.ValidResult;
+
+        IEnumerable<IValidateableObject> entities = ValidationEntity != null
+            ? [ValidationEntity]
+            : (value as BindingGroup)?.Items.OfType<IValidateableObject>()
+                .Where(ValidationTable.ValidationObjectType.IsInstanceOfType) ?? [];
+
+        var results = entities.SelectMany(x => ValidationTable.Validate(x, false, CheckMode, CheckBefischungType)).ToList();
+        return results.Count == 0 ? ValidationResult.ValidResult : new ValidationResult(false, results);
+    }
+}
