@@ -1,13 +1,5 @@
 namespace Dralatia.FDA.Client.ClientBefischung.Applications;
 
-public enum BefischungType
-{
-    Unknown,
-    Gesamt,
-    Streifen, 
-    Teil
-}
-
 public enum FlashMode
 {
     FlashFired,

@@ -29,7 +29,22 @@ public class DelegateCommand : ICommand
         m_canExecute = canExecute;
     }
 
-    public event EventHandler CanExecuteChanged;
+    private EventHandler m_canExecuteChanged;
+
+    /// <summary>Raised by RaiseCanExecuteChanged and, as WPF's own commands, whenever CommandManager requeries.</summary>
+    public event EventHandler CanExecuteChanged
+    {
+        add
+        {
+            m_canExecuteChanged += value;
+            System.Windows.Input.CommandManager.RequerySuggested += value;
+        }
+        remove
+        {
+            m_canExecuteChanged -= value;
+            System.Windows.Input.CommandManager.RequerySuggested -= value;
+        }
+    }
 
     public bool CanExecute(object parameter) => m_canExecute == null || m_canExecute(parameter);
 
@@ -41,5 +56,5 @@ public class DelegateCommand : ICommand
         }
     }
 
-    public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+    public void RaiseCanExecuteChanged() => m_canExecuteChanged?.Invoke(this, EventArgs.Empty);
 }

@@ -18,6 +18,7 @@ using Dralatia.FDA.Client.MainClient.Common;
 namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
 {
   [Export(typeof(IBefischungCommands))]
+  [Shared]
   public class BefischungCommandsController : ControllerBase, IBefischungCommands
   {
     readonly ILocalizationService m_localizationService;
@@ -218,7 +219,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
     {
       BefischungSelectedViewItem befischungSelectedViewItem = (BefischungSelectedViewItem)commandParameter;
 
-      befischungSelectedViewItem.Document.CheckMode = befischungSelectedViewItem.IsQualitativChecked ? CheckModeKind.Qualitative : CheckModeKind.Quantitative;
+      befischungSelectedViewItem.Document.CheckMode = befischungSelectedViewItem.IsQualitativChecked ? CheckModeKind.MinQualitativDaten : CheckModeKind.Alles;
     }
 
     void OnNoCommandExecuted()
@@ -525,21 +526,21 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
       Befischungsmethode methode = befischung.GetMethode();
 
       // Befischungsmethode gesetzt?
-      if (methode == Befischungsmethode.Null)
+      if (methode == Befischungsmethode.Unkown)
       {
         m_messageService.ShowMessage(m_shellService.ActiveShellView, m_localizationService.GetString("FischeEditViewModel_Msg_MethodeNichtGesetzt"));
         return;
       }
 
       // Netze?
-      if ((methode != Befischungsmethode.EBefischung_WatBat) &&
-        (methode != Befischungsmethode.EBefischung_WatWat) &&
-        (methode != Befischungsmethode.Netzbefischung_Bodensch) &&
-        (methode != Befischungsmethode.Netzbefischung_Fischreuse) &&
-        (methode != Befischungsmethode.Netzbefischung_Uferzugnetz) &&
+      if ((methode != Befischungsmethode.EBefischung) &&
+        (methode != Befischungsmethode.FangWiederfang) &&
+        (methode != Befischungsmethode.Bodenschleppnetz) &&
+        (methode != Befischungsmethode.Reuse) &&
+        (methode != Befischungsmethode.Uferzugnetz) &&
         (methode != Befischungsmethode.Schnorcheln) &&
-        (methode != Befischungsmethode.Andere_Method) &&
-        (methode != Befischungsmethode.Echolotung))
+        (methode != Befischungsmethode.Legleinen) &&
+        (methode != Befischungsmethode.Hydroakustik))
       {
         if (befischung.NetzBefischungDetails == null)
         {
@@ -684,7 +685,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
 
       Befischungsmethode methode = befischung.GetMethode();
 
-      if (methode == Befischungsmethode.Null)
+      if (methode == Befischungsmethode.Unkown)
       {
         m_messageService.ShowMessage(m_shellService.ActiveShellView, m_localizationService.GetString("BefischungController_Msg_MethodeNichtGesetzt"));
         return;
@@ -696,7 +697,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
       ViewItem viewItem;
       IDialogView viewModel;
 
-      if ((methode == Befischungsmethode.EBefischung_WatBat) || (methode == Befischungsmethode.EBefischung_WatWat))
+      if ((methode == Befischungsmethode.EBefischung) || (methode == Befischungsmethode.FangWiederfang))
       {
         DialogViewItem existingViewItem = m_befischungViewManager.DialogViewItemList.FirstOrDefault(x => ReferenceEquals(befischung.EBefischungDetails, x.ObjectItem) &&
                                                                                                          x.ViewItem.View is IEBefischungDetailsEditView);
@@ -717,7 +718,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
         viewItem = viewItemLocale;
         viewModel = viewModelLocale;
       }
-      else if (methode == Befischungsmethode.Echolotung)
+      else if (methode == Befischungsmethode.Hydroakustik)
       {
         DialogViewItem existingViewItem = m_befischungViewManager.DialogViewItemList.FirstOrDefault(x => ReferenceEquals(befischung.EBefischungDetails, x.ObjectItem) &&
                                                                                                          x.ViewItem.View is IHydroakustikDetailsEditView);
@@ -739,13 +740,13 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
         viewModel = viewModelLocale;
       }
 
-      else if ((methode == Befischungsmethode.Netzbefischung_Stellnetz) ||
-               (methode == Befischungsmethode.Netzbefischung_Fischreuse) ||
-               (methode == Befischungsmethode.Netzbefischung_Driftnetz) ||
-               (methode == Befischungsmethode.Netzbefischung_Uferzugnetz) ||
-               (methode == Befischungsmethode.Netzbefischung_Bodensch) ||
-               (methode == Befischungsmethode.Netzbefischung_Daubel) ||
-               (methode == Befischungsmethode.Netzbefischung_Elektr_Bodenschleppn))
+      else if ((methode == Befischungsmethode.Stellnetz) ||
+               (methode == Befischungsmethode.Reuse) ||
+               (methode == Befischungsmethode.Driftnetz) ||
+               (methode == Befischungsmethode.Uferzugnetz) ||
+               (methode == Befischungsmethode.Bodenschleppnetz) ||
+               (methode == Befischungsmethode.Daubel) ||
+               (methode == Befischungsmethode.ElektrBodenschleppnetz))
       {
         DialogViewItem existingViewItem = m_befischungViewManager.DialogViewItemList.FirstOrDefault(x => ReferenceEquals(x.ObjectItem, befischung.NetzBefischungDetails) &&
                                                                                                          x.ViewItem.View is INetzBefischungDetailsBase);
@@ -758,25 +759,25 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
         INetzBefischungDetailsBase view;
         switch (methode)
         {
-          case Befischungsmethode.Netzbefischung_Stellnetz:
+          case Befischungsmethode.Stellnetz:
             view = m_netzStellnetzDetailsEditViewFactory.CreateExport().Value;
             break;
-          case Befischungsmethode.Netzbefischung_Driftnetz:
+          case Befischungsmethode.Driftnetz:
             view = m_netzDriftnetzDetailsEditViewFactory.CreateExport().Value;
             break;
-          case Befischungsmethode.Netzbefischung_Uferzugnetz:
+          case Befischungsmethode.Uferzugnetz:
             view = m_netzUferzugnetzDetailsEditViewFactory.CreateExport().Value;
             break;
-          case Befischungsmethode.Netzbefischung_Bodensch:
+          case Befischungsmethode.Bodenschleppnetz:
             view = m_netzBodenschleppNetzDetailsEditViewFactory.CreateExport().Value;
             break;
-          case Befischungsmethode.Netzbefischung_Daubel:
+          case Befischungsmethode.Daubel:
             view = m_netzDaubelDetailsEditViewFactory.CreateExport().Value;
             break;
-          case Befischungsmethode.Netzbefischung_Fischreuse:
+          case Befischungsmethode.Reuse:
             view = m_netzReuseDetailsEditViewFactory.CreateExport().Value;
             break;
-          case Befischungsmethode.Netzbefischung_Elektr_Bodenschleppn:
+          case Befischungsmethode.ElektrBodenschleppnetz:
             view = m_netzElektrBodenschleppNetzDetailsEditViewFactory.CreateExport().Value;
             break;
           default:
@@ -794,7 +795,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
         viewItem = viewItemLocale;
         viewModel = viewModelLocale;
       }
-      else if (methode == Befischungsmethode.Andere_Method)
+      else if (methode == Befischungsmethode.Legleinen)
       {
         DialogViewItem existingViewItem = m_befischungViewManager.DialogViewItemList.FirstOrDefault(x => ReferenceEquals(x.ObjectItem, befischung.AndereMethodenDetails) &&
                                                                                                          x.ViewItem.View is IAndereMethodeDetailsEditView);

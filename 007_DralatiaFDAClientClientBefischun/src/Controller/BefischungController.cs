@@ -6,7 +6,7 @@ using Dralatia.Avalon.ExtensionFramework.Controller;
 using Dralatia.Avalon.ExtensionFramework.Documents;
 using Dralatia.Avalon.ExtensionFramework.Presentation;
 using Dralatia.Avalon.ExtensionFramework.Services;
-using Allanor.Common.Shared;
+using Meshmakers.Common.Shared;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Documents;
 using Dralatia.FDA.Common.ObjectModel;
 
@@ -81,7 +81,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
         private void context_ObjectStateChanged(object sender, ObjectStateChangedEventArgs e)
         {
             var view = m_befischungViewManager.DialogViewItemList.FirstOrDefault(x => x.ObjectItem == e.Entity);
-            if (view != null)
+            if (view != null && e.ObjectState == ObjectState.Deleted)
             {
                 m_viewService.RemoveView(view.ViewItem);
                 m_befischungViewManager.DialogViewItemList.Remove(view);

@@ -10,7 +10,6 @@ using Dralatia.FDA.Client.ClientBefischung.Applications.Documents;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Views;
 using Dralatia.FDA.Common.ObjectModel;
 
-using Dralatia.FDA.Client.ClientBefischung.Applications.Models;
 using Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels;
 
 namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller

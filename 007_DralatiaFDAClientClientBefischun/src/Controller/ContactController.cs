@@ -7,7 +7,8 @@ using Dralatia.Avalon.ExtensionFramework.Controller;
 using Dralatia.Avalon.ExtensionFramework.Documents;
 using Dralatia.Avalon.ExtensionFramework.Presentation;
 using Dralatia.Avalon.ExtensionFramework.Services;
-using Dralatia.FDA.Client.ClientBefischung.Applications.Properties;
+using Resources = Dralatia.FDA.Common.Localization.Resources;
+using ShellResources = Dralatia.Avalon.Localization.Resources;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Services;
 using Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Views;
@@ -190,9 +191,9 @@ internal class ContactController : DocumentControllerBase
 
         IMenuButton schliessenActionButton = new MenuButton
         {
-            Header = m_localizationService.GetString(nameof(Resources.MainView_Close_Header)),
-            ToolTipTitle = m_localizationService.GetString(nameof(Resources.MainView_Close_Header)),
-            ToolTipDescription = m_localizationService.GetString(nameof(Resources.MainView_Close_ToolTipDescription)),
+            Header = m_localizationService.GetString(nameof(ShellResources.MainView_Close_Header)),
+            ToolTipTitle = m_localizationService.GetString(nameof(ShellResources.MainView_Close_Header)),
+            ToolTipDescription = m_localizationService.GetString(nameof(ShellResources.MainView_Close_ToolTipDescription)),
             Icon = m_localizationService.GetObject("Close.ico"),
             Command = m_viewService.CloseCommand,
         };

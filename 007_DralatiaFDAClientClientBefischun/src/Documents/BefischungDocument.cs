@@ -37,9 +37,9 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Documents
             AufnahmeInfo.AufnahmeDetails = new AufnahmeDetails { };
             AufnahmeInfo.AufnahmePersonen = new AufnahmePersonen { };
             AufnahmeInfo.StreckeInfo = StreckeInfo;
-            LookupData = new LookupData(m_context, contactService);
+            LookupData = new LookupData(m_context, contactService.Kontakte);
 
-            CheckMode = CheckModeKind.WithError;
+            CheckMode = CheckModeKind.Alles;
             BefischungType = BefischungType.Gesamt;
 
             UpdateTracer();
@@ -80,10 +80,10 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Documents
                     m_befischungType = BefischungType.Streifen;
                 }
             }
-            LookupData = new LookupData(m_context, contactService);
+            LookupData = new LookupData(m_context, contactService.Kontakte);
 
 
-            CheckMode = CheckModeKind.WithError;
+            CheckMode = CheckModeKind.Alles;
 
             UpdateTracer();
         }
@@ -154,11 +154,11 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Documents
 
                     if (AufnahmeInfo != null)
                     {
-                        if (m_checkMode == CheckModeKind.WithError && AufnahmeInfo.Qualitativ.HasValue)
+                        if (m_checkMode == CheckModeKind.Alles && AufnahmeInfo.Qualitativ.HasValue)
                         {
                             AufnahmeInfo.Qualitativ = false;
                         }
-                        else if (m_checkMode == CheckModeKind.WithoutError)
+                        else if (m_checkMode == CheckModeKind.MinQualitativDaten)
                         {
                             AufnahmeInfo.Qualitativ = true;
                         }

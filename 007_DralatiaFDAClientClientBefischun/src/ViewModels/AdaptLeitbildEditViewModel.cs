@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Data;
 using System.Windows.Input;
 using Dralatia.Avalon.ExtensionFramework;
+using Dralatia.Avalon.ExtensionFramework.Documents;
 using Dralatia.Avalon.ExtensionFramework.Services;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Documents;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Views;
@@ -105,7 +106,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
                 allLeitbildArts.Clear();
                 foreach (var leitbildkatalog in this.ViewItemCore
                              .ViewGroupCore.DocumentCore.Context.LeitbildKatalogSet
-                             .Where(x => !x.Adaptiert))
+                             .Where(x => x.Adaptiert != true))
                 {
                     if (leitbildkatalog.IdFischbioregion == selectViewModel.SelectedFischbioregion.Code &&
                         (int?)leitbildkatalog.IdFischregion == selectViewModel.SelectedFischregion.Code)

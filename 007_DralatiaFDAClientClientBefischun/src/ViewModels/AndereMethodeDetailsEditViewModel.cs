@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using Dralatia.Avalon.ExtensionFramework;
+using Dralatia.Avalon.ExtensionFramework.Documents;
 using Dralatia.Avalon.ExtensionFramework.Services;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Documents;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Views;

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using Dralatia.Avalon.ExtensionFramework;
+using Dralatia.Avalon.ExtensionFramework.Documents;
 using Dralatia.Avalon.ExtensionFramework.Services;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Documents;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Views;

@@ -66,7 +66,7 @@ internal sealed class BefischungEditViewModel : ViewModel<DocumentViewGroup<Befi
         m_methodeList.Add(new MethodItem(m_localizationService.GetString("BefischungEditViewModel_Methode_Stellnetz"), Befischungsmethode.Stellnetz));
         m_methodeList.Add(new MethodItem(m_localizationService.GetString("BefischungEditViewModel_Methode_Driftnetz"), Befischungsmethode.Driftnetz));
         m_methodeList.Add(new MethodItem(m_localizationService.GetString("BefischungEditViewModel_Methode_Reuse"), Befischungsmethode.Reuse));
-        m_methodeList.Add(new MethodItem(m_localizationService.GetString("BefischungEditViewModel_Methode_Legleine"), Befischungsmethode.Legleine));
+        m_methodeList.Add(new MethodItem(m_localizationService.GetString("BefischungEditViewModel_Methode_Legleine"), Befischungsmethode.Legleinen));
         m_methodeList.Add(new MethodItem(m_localizationService.GetString("BefischungEditViewModel_Methode_Schnorcheln"), Befischungsmethode.Schnorcheln));
         if (LookupData.Methode.Count() > 14)
             m_methodeList.Add(new MethodItem(m_localizationService.GetString("BefischungEditViewModel_Methode_ElektrBodenschleppnetz"), Befischungsmethode.ElektrBodenschleppnetz));
@@ -407,7 +407,7 @@ internal sealed class BefischungEditViewModel : ViewModel<DocumentViewGroup<Befi
                     }
                     break;
                 }
-                case Befischungsmethode.Legleine:
+                case Befischungsmethode.Legleinen:
                 {
                     if (changedBefischungItem.Befischung.AndereMethodenDetails == null)
                     {
@@ -433,7 +433,7 @@ internal sealed class BefischungEditViewModel : ViewModel<DocumentViewGroup<Befi
     {
         if (e.PropertyName == nameof(BefischungDocument.CheckMode) || e.PropertyName == nameof(BefischungDocument.BefischungType))
         {
-            if (Validation != null)
+            if (ValidationList != null)
             {
                 base.ViewCore.ValidationRuleProvider.CheckMode = ViewItemCore.ViewGroupCore.DocumentCore.CheckMode;
                 base.ViewCore.ValidationRuleProvider.CheckBefischungType = ViewItemCore.ViewGroupCore.DocumentCore.BefischungType;

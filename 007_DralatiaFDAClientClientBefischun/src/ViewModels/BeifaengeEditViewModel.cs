@@ -6,7 +6,6 @@ using System.Collections.ObjectModel;
 using Dralatia.FDA.Common.Validation;
 using Dralatia.Avalon.ExtensionFramework.Services;
 using Dralatia.Avalon.ExtensionFramework;
-using Dralatia.Avalon.ExtensionFramework.Commands;
 using Dralatia.Avalon.ExtensionFramework.Documents;
 
 namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels

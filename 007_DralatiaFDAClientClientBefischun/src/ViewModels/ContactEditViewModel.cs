@@ -5,7 +5,6 @@ using Dralatia.FDA.Client.ClientBefischung.Applications.Views;
 using Dralatia.FDA.Common.ObjectModel;
 using System.Composition;
 using Dralatia.FDA.Common.Validation;
-using Dralatia.Avalon.ExtensionFramework.Commands;
 
 namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
 {
@@ -37,6 +36,24 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
         {
             get;
             private set;
+        }
+
+        private bool m_isValid;
+
+        /// <summary>
+        /// Set by the view after it has validated its fields; ContactController enables OK with it.
+        /// </summary>
+        public bool IsValid
+        {
+            get => m_isValid;
+            set
+            {
+                if (m_isValid != value)
+                {
+                    m_isValid = value;
+                    RaisePropertyChanged(nameof(IsValid));
+                }
+            }
         }
 
         private Kontakt m_selectedKontakt;

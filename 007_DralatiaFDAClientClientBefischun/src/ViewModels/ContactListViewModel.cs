@@ -3,7 +3,6 @@ using Dralatia.FDA.Client.ClientBefischung.Applications.Services;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Views;
 using System.Composition;
 using Dralatia.FDA.Common.ObjectModel;
-using Dralatia.Avalon.ExtensionFramework.Commands;
 
 namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
 {

@@ -5,7 +5,6 @@ using Dralatia.Avalon.ExtensionFramework.Services;
 using Dralatia.FDA.Common.Validation;
 using Dralatia.FDA.Client.MainClient.Common;
 using Dralatia.Avalon.ExtensionFramework;
-using Dralatia.Avalon.ExtensionFramework.Commands;
 using System.Composition;
 using Dralatia.Avalon.ExtensionFramework.Documents;
 

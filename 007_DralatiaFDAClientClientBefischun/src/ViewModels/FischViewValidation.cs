@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using Allanor.Common.Shared.Localization;
 using Dralatia.FDA.Common.ObjectModel;
 using Dralatia.FDA.Common.Validation;
 

@@ -72,7 +72,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
             Befischung.Durchgaenge = (byte)Durchgaenge;
 
             GeschlechtLookup = new Collection<GeschlechtLookup>();
-            GeschlechtLookup.Add(new GeschlechtLookup { Code = "", Name = "" });
+            GeschlechtLookup.Add(new GeschlechtLookup { Code = "", Text = "" });
             foreach (var geschlechtLookup in LookupData.Geschlecht)
             {
                 GeschlechtLookup.Add(geschlechtLookup);
@@ -273,7 +273,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
         public bool Validate()
         {
             ViewCore.UpdateSources();
-            if (Befischung.GetMethodMainKat() == BefischungHauptkategorie.Elektrofischerei)
+            if (Befischung.GetMethodMainKat() == BefischungHauptkategorie.EBefischung)
             {
                 Dictionary<int, bool> dict = new Dictionary<int, bool>();
                 foreach (var bfsDGData in Befischung.DurchgangSet)
@@ -318,12 +318,12 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
             IsFangWVisible = Visibility.Collapsed;
 
             var methodMainKat = Befischung.GetMethodMainKat();
-            if (methodMainKat == BefischungHauptkategorie.Sonstige)
+            if (methodMainKat == BefischungHauptkategorie.AndereBefischung)
             {
                 IsBerechnetVisible = Visibility.Visible;
                 IsFangWVisible = Visibility.Visible;
             }
-            else if (methodMainKat == BefischungHauptkategorie.Netz)
+            else if (methodMainKat == BefischungHauptkategorie.Netzbefischung)
             {
                 var detail = Befischung.NetzBefischungDetails;
                 int netzTyp = -1;
@@ -359,7 +359,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
                     }
                 }
             }
-            else if (methodMainKat == BefischungHauptkategorie.Elektrofischerei)
+            else if (methodMainKat == BefischungHauptkategorie.EBefischung)
             {
                 IsDurchgangVisible = Visibility.Visible;
                 IsBerechnetVisible = Visibility.Visible;
@@ -446,7 +446,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
                         Fisch fsh = new Fisch();
                         fsh.Befischung = Befischung;
                         f.Fisch = fsh;
-                        if (Befischung.GetMethodMainKat() != BefischungHauptkategorie.Elektrofischerei &&
+                        if (Befischung.GetMethodMainKat() != BefischungHauptkategorie.EBefischung &&
                             Befischung.DurchgangSet.Count > 0)
                         {
                             fsh.Durchgang = Befischung.DurchgangSet.First();
@@ -461,7 +461,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
                             fsh.FischArt = prev.Fisch.FischArt;
                             fsh.Anzahl = prev.Fisch.Anzahl;
                             f.DurchgangNr = prev.DurchgangNr;
-                            if (Befischung.GetMethodMainKat() == BefischungHauptkategorie.Elektrofischerei || Befischung.GetMethodMainKat() == BefischungHauptkategorie.Sonstige)
+                            if (Befischung.GetMethodMainKat() == BefischungHauptkategorie.EBefischung || Befischung.GetMethodMainKat() == BefischungHauptkategorie.AndereBefischung)
                             {
                                 fsh.FangW = prev.Fisch.FangW;
                             }

@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using System.Composition;
 using System.Linq;
 using Dralatia.Avalon.ExtensionFramework;
+using Dralatia.Avalon.ExtensionFramework.Documents;
 using Dralatia.Avalon.ExtensionFramework.Services;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Documents;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Views;

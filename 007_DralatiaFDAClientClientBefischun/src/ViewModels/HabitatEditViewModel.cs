@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
 using Dralatia.Avalon.ExtensionFramework;
-using Dralatia.Avalon.ExtensionFramework.Controls;
 using Dralatia.Avalon.ExtensionFramework.Documents;
 using Dralatia.Avalon.ExtensionFramework.Services;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Documents;

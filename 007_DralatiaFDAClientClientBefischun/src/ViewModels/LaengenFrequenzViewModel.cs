@@ -1,5 +1,4 @@
 using Dralatia.Avalon.ExtensionFramework;
-using Dralatia.Avalon.ExtensionFramework.Controls;
 using Dralatia.Avalon.ExtensionFramework.Services;
 using Dralatia.Avalon.ExtensionFramework.ViewModels;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Views;

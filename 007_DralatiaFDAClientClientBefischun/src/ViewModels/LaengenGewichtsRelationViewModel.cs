@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Dralatia.Avalon.ExtensionFramework;
-using Dralatia.Avalon.ExtensionFramework.Controls;
 using Dralatia.Avalon.ExtensionFramework.Services;
 using Dralatia.Avalon.ExtensionFramework.ViewModels;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Views;

@@ -7,7 +7,6 @@ using Dralatia.Avalon.ExtensionFramework;
 using Dralatia.Avalon.ExtensionFramework.Services;
 using Dralatia.Avalon.ExtensionFramework.ViewModels;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Documents;
-using Dralatia.FDA.Client.ClientBefischung.Applications.Helpers;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Views;
 using Dralatia.FDA.Client.MainClient.Common;
 using Dralatia.FDA.Common.ObjectModel;

@@ -22,7 +22,7 @@ public class VoreinstufungEditViewModel : ViewModel<DocumentViewGroup<Befischung
     {
         private readonly StreamValidatorBewAltersstruktur m_oValidator;
 
-        public BewertungItemValidation(Meshmakers.Common.Shared.Localization.ILocalizationProvider localizationProvider)
+        public BewertungItemValidation(ILocalizationProvider localizationProvider)
         {
             m_oValidator = new StreamValidatorBewAltersstruktur(localizationProvider);
         }
@@ -203,7 +203,7 @@ public class VoreinstufungEditViewModel : ViewModel<DocumentViewGroup<Befischung
         loadData();
 
         AddWeakEventListener(ViewItemCore.ViewGroupCore.Document, DocumentChanged);
-        this.AddWeakEventListener(ViewItemCore.ViewGroupCore.DocumentCore.ModifiedTracer,     DocumentCore_DataChanged);
+        ViewItemCore.ViewGroupCore.DocumentCore.DataChanged += DocumentCore_DataChanged;
         this.AddWeakEventListener(ViewItemCore.ViewGroupCore.DocumentCore.Context, Context_ObjectStateChanged);
     }
 
@@ -282,11 +282,9 @@ public class VoreinstufungEditViewModel : ViewModel<DocumentViewGroup<Befischung
         ViewCore.UpdateSources();
     }
 
-    private void DocumentCore_DataChanged(object sender, ValueChangedEventArgs e)
+    private void DocumentCore_DataChanged(object sender, ModifiedTracerEventArgs modifiedEventArgs)
     {
-        var modifiedEventArgs = (ModifiedTracerEventArgs) e;
-
-        if (modifiedEventArgs.EntityBase is Fisch)
+        if (modifiedEventArgs.EntityBase is Fisch && modifiedEventArgs is ValueChangedEventArgs e)
         {
             if (e.PropertyChangedEventArgs.PropertyName == "FischArt" ||
                 e.PropertyChangedEventArgs.PropertyName == "ArtCode")

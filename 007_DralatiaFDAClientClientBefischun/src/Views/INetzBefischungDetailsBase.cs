@@ -9,4 +9,12 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Views
 
         void UpdateSources();
     }
+
+    public interface INetzStellnetzDetailsEditView : INetzBefischungDetailsBase { }
+    public interface INetzDriftnetzDetailsEditView : INetzBefischungDetailsBase { }
+    public interface INetzUferzugnetzDetailsEditView : INetzBefischungDetailsBase { }
+    public interface INetzBodenschleppNetzDetailsEditView : INetzBefischungDetailsBase { }
+    public interface INetzDaubelDetailsEditView : INetzBefischungDetailsBase { }
+    public interface INetzReuseDetailsEditView : INetzBefischungDetailsBase { }
+    public interface INetzElektrBodenschleppNetzDetailsEditView : INetzBefischungDetailsBase { }
 }

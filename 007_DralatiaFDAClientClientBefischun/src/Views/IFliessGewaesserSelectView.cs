@@ -1,0 +1,7 @@
+using Dralatia.Avalon.ExtensionFramework.Views;
+
+namespace Dralatia.FDA.Client.ClientBefischung.Applications.Views;
+
+public interface IFliessGewaesserSelectView : IView
+{
+}
