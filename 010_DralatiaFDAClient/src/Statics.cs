@@ -3,7 +3,7 @@ using System.IO;
 
 namespace Dralatia.FDA.Client;
 
-internal class Statics
+public class Statics
 {
     public static readonly string FILTER_DATAFILES = "FDA Datei (*.FdatX)|*.FdatX";
     public static readonly string FILE_EXTENSION_DATAFILES = ".FDatX";

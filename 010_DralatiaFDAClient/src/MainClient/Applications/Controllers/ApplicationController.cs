@@ -44,7 +44,9 @@ internal class ApplicationController : ControllerBase, IApplicationController
         ILocalizationService localizationService,
         IEnvironmentService environmentService,
         IViewController viewController,
-        DocumentController documentController)
+        DocumentController documentController,
+        // Importing it creates the template controller, which sets the template service's commands.
+        TemplateController templateController)
     {
         Logger.Debug("c'tor");
 
