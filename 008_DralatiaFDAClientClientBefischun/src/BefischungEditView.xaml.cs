@@ -1,7 +1,6 @@
 using Dralatia.FDA.Client.ClientBefischung.Applications;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Views;
 using Dralatia.FDA.Client.MainClient.Common;
-using Dralatia.FDA.Client.MainClient.Common.Resource;
 using Dralatia.FDA.Common.ObjectModel;
 using System;
 using System.Composition;
@@ -31,6 +30,12 @@ public partial class BefischungEditView : UserControl, IBefischungEditView
     }
 
     public ValidationRuleProvider ValidationRuleProviderList => this.m_validationProviderList;
+
+    /// <summary>
+    /// The plug-in's commands; the view model holds the same shared instance.
+    /// </summary>
+    [Import]
+    public IBefischungCommands BefischungCommands { get; set; }
 
     private void m_dgBesatzdaten_PreviewKeyDown(object sender, KeyEventArgs e)
     {
@@ -133,16 +138,26 @@ public partial class BefischungEditView : UserControl, IBefischungEditView
 
     private void fischeButton_Click(object sender, RoutedEventArgs e)
     {
-
+        this.ExecuteForRow(sender, this.BefischungCommands.ShowFischeEditViewCommand);
     }
 
     private void detailsButton_Click(object sender, RoutedEventArgs e)
     {
-
+        this.ExecuteForRow(sender, this.BefischungCommands.ShowBefischungDetailsEditViewCommand);
     }
 
     private void beifaengeButton_Click(object sender, RoutedEventArgs e)
     {
+        this.ExecuteForRow(sender, this.BefischungCommands.ShowBeifaengeEditViewCommand);
+    }
 
+    private void ExecuteForRow(object sender, ICommand command)
+    {
+        this.m_dgBesatzdaten.CommitEdit(DataGridEditingUnit.Row, true);
+        if (((FrameworkElement)sender).DataContext is BefischungItem { Befischung: not null } befischungItem)
+        {
+            this.m_dgBesatzdaten.SelectedItem = befischungItem;
+            command.Execute(befischungItem.Befischung);
+        }
     }
 }

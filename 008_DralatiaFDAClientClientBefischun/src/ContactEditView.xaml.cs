@@ -47,7 +47,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Presentation.Views
 
         public Dralatia.FDA.Client.MainClient.Common.ValidationRuleProvider ValidationRuleProvider
         {
-            get { return m_validationProvider; }
+            get { return (Dralatia.FDA.Client.MainClient.Common.ValidationRuleProvider)Resources["validationProvider"]; }
         }
 
         object IView.DataContext
