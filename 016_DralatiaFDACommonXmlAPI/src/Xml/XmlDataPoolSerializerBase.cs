@@ -4,8 +4,8 @@ using Dralatia.FDA.Common.ObjectModel;
 namespace Dralatia.FDA.Common.XmlAPI.Xml
 {
     /// <summary>
-    /// The value and reference representations that the data-pool serializers of every version share; they match
-    /// those of the exchange serializers.
+    /// The value and reference representations that the data-pool serializers of every version share: the same as
+    /// the exchange serializers', whose v4 helpers they call.
     /// </summary>
     internal abstract class XmlDataPoolSerializerBase
     {
@@ -16,59 +16,12 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml
             m_provider = provider;
         }
 
-        protected string ConvertToString(object value)
-        {
-            switch (value)
-            {
-                case null:
-                    return null;
-                case byte[] bytes:
-                    return Convert.ToBase64String(bytes);
-                case bool boolValue:
-                    return boolValue ? "true" : "false";
-                case float floatValue:
-                    return Convert.ToString(floatValue, System.Globalization.CultureInfo.InvariantCulture);
-                case double doubleValue:
-                    return Convert.ToString(doubleValue, System.Globalization.CultureInfo.InvariantCulture);
-                case DateTime dateTime:
-                    return dateTime.ToString("s");
-                default:
-                    return Convert.ToString(value);
-            }
-        }
+        protected string ConvertToString(object value) => v4.XmlDataExchangeSerializer.ConvertToString(value);
 
-        protected object ConvertTo(string value, Type type)
-        {
-            if (value == null)
-                return null;
-            if (type == typeof(byte[]))
-                return Convert.FromBase64String(value);
-            if (type == typeof(bool))
-                return Convert.ToBoolean(value);
-            if (type == typeof(Guid))
-                return Guid.Parse(value);
-            if (type == typeof(float))
-                return Convert.ToSingle(value, System.Globalization.CultureInfo.InvariantCulture);
-            if (type == typeof(double))
-                return Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
-            if (type == typeof(DateTime))
-                return XmlConvert.ToDateTime(value, XmlDateTimeSerializationMode.Unspecified);
-            return Convert.ChangeType(value, type);
-        }
+        protected object ConvertTo(string value, Type type) => v4.XmlDataExchangeSerializer.ConvertTo(value, type);
 
-        protected void SerializeAssociation(XmlDocument xmlDoc, XmlNode xmlNode, EntityBase entity)
-        {
-            var reference = xmlDoc.CreateElement("Reference");
-            reference.SetAttribute("Type", entity.GetType().Name);
-            xmlNode.AppendChild(reference);
-            foreach (var key in entity.Keys)
-            {
-                var xmlKey = xmlDoc.CreateElement("Key");
-                reference.AppendChild(xmlKey);
-                xmlKey.SetAttribute("Name", key.PropertyName);
-                xmlKey.SetAttribute("Value", key.Value.ToString());
-            }
-        }
+        protected void SerializeAssociation(XmlDocument xmlDoc, XmlNode xmlNode, EntityBase entity) =>
+            v4.XmlDataExchangeSerializer.SerializeAssociation(xmlDoc, xmlNode, entity);
 
         protected T DeserializeAssociation<T>(XmlNode xmlNode) where T : EntityBase
         {

@@ -188,7 +188,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v4
             m_provider.AcceptChanges();
         }
 
-        private string ConvertToString(object value)
+        internal static string ConvertToString(object value)
         {
             if (value == null)
             {
@@ -223,7 +223,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v4
             return Convert.ToString(value);
         }
 
-        private object ConvertTo(string value, Type type)
+        internal static object ConvertTo(string value, Type type)
         {
             if (value == null)
             {
@@ -308,7 +308,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v4
             return doc;
         }
 
-        private void SerializeAssociation(XmlDocument xmlDoc, XmlNode xmlNode, EntityBase entity)
+        internal static void SerializeAssociation(XmlDocument xmlDoc, XmlNode xmlNode, EntityBase entity)
         {
             XmlElement newNode = xmlDoc.CreateElement("Reference");
             newNode.SetAttribute("Type", entity.GetType().Name);
