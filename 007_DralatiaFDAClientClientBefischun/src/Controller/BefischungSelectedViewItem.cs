@@ -9,6 +9,7 @@ using Dralatia.Avalon.ExtensionFramework.Services;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Documents;
 using Dralatia.FDA.Client.ClientBefischung.Applications.Views;
 using Dralatia.FDA.Common.ObjectModel;
+using Dralatia.FDA.Common.Validation;
 
 using Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels;
 
@@ -103,6 +104,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
         public void LoadDocument(BefischungDocument befischungDocument)
         {
             Document = befischungDocument;
+            IsQualitativChecked = befischungDocument.CheckMode == CheckModeKind.MinQualitativDaten;
 
             IsOekomorphologieEnabled = befischungDocument.AufnahmeInfo.Oekomporphologie != null;
             IsLeitbildEnabled = befischungDocument.StreckeInfo.StreckeDetail.Leitbild != null;

@@ -83,7 +83,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Documents
             LookupData = new LookupData(m_context, contactService.Kontakte);
 
 
-            CheckMode = CheckModeKind.Alles;
+            CheckMode = AufnahmeInfo.Qualitativ == true ? CheckModeKind.MinQualitativDaten : CheckModeKind.Alles;
 
             UpdateTracer();
         }

@@ -112,6 +112,7 @@ internal class ContactService : DataModel, IContactService
 
     private void SaveContactDocument()
     {
+        Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Statics.FOLDER_APPLICATION, Statics.FOLDER_VERSION));
         using (Stream fs = new FileStream(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Statics.FOLDER_APPLICATION, Statics.FOLDER_VERSION), Statics.FILE_USERCONTACTS), FileMode.Create, FileAccess.Write))
         {
             m_contactContext.WriteContactDataPool(fs);

@@ -154,6 +154,8 @@ public sealed class HabitatEditViewModel : ViewModel<DocumentViewGroup<Befischun
                 }
 
             }
+
+            SumGewichtung = HabitatSet.Sum(entity => entity.Gewichtung);
         }
         finally
         {
@@ -195,8 +197,6 @@ public sealed class HabitatEditViewModel : ViewModel<DocumentViewGroup<Befischun
 
     private void LoadHabitattypSet()
     {
-        HabitatSet!.Clear();
-
         if (ViewItemCore.ViewGroupCore.DocumentCore.BefischungType == BefischungType.Streifen)
         {
             HabitattypSet = LookupData!.Habitattyp.Where(x => x.Code != 230 &&
