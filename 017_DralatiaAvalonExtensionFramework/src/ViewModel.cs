@@ -1,17 +1,26 @@
+using System.Runtime.CompilerServices;
+using System.Windows.Threading;
 using Dralatia.Avalon.ExtensionFramework.Views;
 
 namespace Dralatia.Avalon.ExtensionFramework;
 
 /// <summary>
-/// Base class of view models; it becomes the data context of its view.
+/// Base class of view models; it becomes the data context of its view once the derived
+/// constructors have run, so the view reads the values they set.
 /// </summary>
 public abstract class ViewModel : DataModel
 {
+    /// <summary>
+    /// The view model of each view, found by <see cref="ViewHelper"/> before the data context is set.
+    /// </summary>
+    internal static readonly ConditionalWeakTable<IView, ViewModel> ViewModels = new();
+
     protected ViewModel(IView view, ViewItem viewItem = null)
     {
         View = view ?? throw new ArgumentNullException(nameof(view));
         ViewItem = viewItem;
-        view.DataContext = this;
+        ViewModels.AddOrUpdate(view, this);
+        ((view as DispatcherObject)?.Dispatcher ?? Dispatcher.CurrentDispatcher).InvokeAsync(() => view.DataContext = this);
     }
 
     public IView View { get; }

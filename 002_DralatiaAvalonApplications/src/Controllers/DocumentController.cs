@@ -261,6 +261,15 @@ public class DocumentController : ControllerBase
             Trace.TraceError(ex.ToString());
             m_messageService.ShowError(m_shellService.ActiveShellView, string.Format(CultureInfo.CurrentCulture, m_localizationService.GetString("FileController_SaveFailedException"),
                 documentSource.GetDocumentFullName()));
+            return;
+        }
+
+        // The saved document now belongs to the file it was written to.
+        if (document is Document savedDocument)
+        {
+            savedDocument.DocumentSource = documentSource;
+            savedDocument.FullName = documentSource.GetDocumentFullName();
+            savedDocument.IsModified = false;
         }
 
         if (documentType.CanUserActionOpen())

@@ -8,6 +8,7 @@ namespace Dralatia.Avalon.Applications.ViewModels
     {
         #region Private Fields
         private readonly ILocalizationService m_localizationService;
+        private string m_content;
         #endregion        
 
         #region Properties
@@ -22,7 +23,18 @@ namespace Dralatia.Avalon.Applications.ViewModels
             get { return m_localizationService.ApplicationTitle; }
         }
 
-        public string Content { get; set; }
+        public string Content
+        {
+            get => m_content;
+            set
+            {
+                if (m_content != value)
+                {
+                    m_content = value;
+                    RaisePropertyChanged();
+                }
+            }
+        }
         #endregion
     }
 }

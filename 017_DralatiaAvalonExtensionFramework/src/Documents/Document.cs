@@ -34,7 +34,7 @@ public abstract class Document : DataModel, IDocument
 
     public IDocumentType DocumentType { get; }
 
-    public DocumentSource DocumentSource { get; internal set; }
+    public DocumentSource DocumentSource { get; set; }
 
     public string FullName
     {

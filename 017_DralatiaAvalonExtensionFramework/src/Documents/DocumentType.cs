@@ -39,7 +39,7 @@ public interface IDocumentType
     IDocument Open(DocumentSource documentSource);
 
     /// <summary>
-    /// Saves the document; it then belongs to the given source and is no longer modified.
+    /// Writes the document to the given source and leaves the document as it is.
     /// </summary>
     void Save(IDocument document, DocumentSource documentSource);
 }
@@ -103,16 +103,7 @@ public abstract class FileDocumentType : IFileDocumentType
 
     public IDocument Open(DocumentSource documentSource) => OpenCore(documentSource);
 
-    public void Save(IDocument document, DocumentSource documentSource)
-    {
-        SaveCore(document, documentSource);
-        if (document is Document savedDocument)
-        {
-            savedDocument.DocumentSource = documentSource;
-            savedDocument.FullName = documentSource.GetDocumentFullName();
-            savedDocument.IsModified = false;
-        }
-    }
+    public void Save(IDocument document, DocumentSource documentSource) => SaveCore(document, documentSource);
 
     protected abstract IDocument NewCore(object parameter);
 

@@ -29,7 +29,7 @@ public class FileDialogService : IFileDialogService
         var dialog = new SaveFileDialog
         {
             Filter = CreateFilter(types),
-            FilterIndex = types.IndexOf(selectedFileType) + 1,
+            FilterIndex = types.FindIndex(x => x.DocumentType == selectedFileType?.DocumentType) + 1,
             DefaultExt = selectedFileType?.FileExtension,
             FileName = defaultFileName,
         };

@@ -28,4 +28,9 @@ public class TemplateFile
     }
 
     public string FilePath { get; }
+
+    /// <summary>
+    /// The name the user gave the template: its file name without the extension.
+    /// </summary>
+    public string Name => System.IO.Path.GetFileNameWithoutExtension(FilePath);
 }
