@@ -1,6 +1,6 @@
 using System.Composition;
+using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Input;
 using Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Views;
 using Dralatia.FDA.Client.MainClient.Common;
 
@@ -16,7 +16,7 @@ public sealed partial class RevierEditView : UserControl, IRevierEditView
 
     public ValidationRuleProvider ValidationRuleProvider => m_validationProvider;
 
-    private void UserControl_PreviewLostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
+    private void UserControl_UpdateSources(object sender, RoutedEventArgs e)
     {
         BindingGroup.UpdateSources();
     }
