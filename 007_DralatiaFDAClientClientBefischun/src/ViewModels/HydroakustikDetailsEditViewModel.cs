@@ -25,10 +25,13 @@ public class HydroakustikDetailsEditViewModel : ViewModel<DocumentViewGroup<Befi
         ViewCore.ValidationRuleProvider.CheckBefischungType =
             ViewItemCore.ViewGroupCore.DocumentCore.BefischungType;
 
+        LookupData = viewItem.ViewGroupCore.DocumentCore.LookupData;
         AddWeakEventListener(ViewItemCore.ViewGroupCore.Document, DocumentChanged);
     }
 
     public EBefischungDetails EBefischungDetails { get; private set; }
+
+    public LookupData LookupData { get; private set; }
 
     public StreamValidatorEBefischungDetails Validation { get; private set; }
 
