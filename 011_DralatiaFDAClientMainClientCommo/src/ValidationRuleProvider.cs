@@ -9,7 +9,8 @@ using Dralatia.FDA.Common.Validation;
 namespace Dralatia.FDA.Client.MainClient.Common;
 
 /// <summary>
-/// Runs the ValidationTable on ValidationEntity, or else on the bound items of its type, and hands the
+/// Runs the ValidationTable on ValidationEntity, or else on the items of its type that the group's bindings
+/// start from or end on (a grid row's wrapper holds the entity), and hands the
 /// CheckResults as ErrorContent to the ErrorTemplate converters.
 /// </summary>
 public class ValidationRuleProvider : ValidationRule
@@ -32,8 +33,11 @@ public class ValidationRuleProvider : ValidationRule
 
         IEnumerable<IValidateableObject> entities = ValidationEntity != null
             ? [ValidationEntity]
-            : (value as BindingGroup)?.Items.OfType<IValidateableObject>()
-                .Where(ValidationTable.ValidationObjectType.IsInstanceOfType) ?? [];
+            : value is BindingGroup group
+                ? group.Items.Cast<object>()
+                    .Concat(group.BindingExpressions.OfType<BindingExpression>().Select(x => x.ResolvedSource))
+                    .OfType<IValidateableObject>().Where(ValidationTable.ValidationObjectType.IsInstanceOfType).Distinct()
+                : [];
 
         var results = entities.SelectMany(x => ValidationTable.Validate(x, false, CheckMode, CheckBefischungType)).ToList();
         return results.Count == 0 ? ValidationResult.ValidResult : new ValidationResult(false, results);
