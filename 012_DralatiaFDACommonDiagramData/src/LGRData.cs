@@ -192,7 +192,7 @@ namespace Dralatia.FDA.Common.DiagramData
 
 				var calculatedCurve = pane.AddCurve("", PointListCurve, Color.Red);
 				calculatedCurve.Symbol.Type = SymbolType.None;
-				calculatedCurve.Line.IsVisible = true;
+				calculatedCurve.Line.IsVisible = false;
 
 				SetAxis(pane.XAxis, pane.YAxis);
 
