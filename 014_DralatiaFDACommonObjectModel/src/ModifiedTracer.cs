@@ -8,6 +8,7 @@
 using System.Collections;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 
 namespace Dralatia.FDA.Common.ObjectModel
 {
@@ -43,8 +44,8 @@ namespace Dralatia.FDA.Common.ObjectModel
 
     public class ModifiedTracer
     {
-        private readonly HashSet<EntityBase> m_entities = new HashSet<EntityBase>(ReferenceEqualityComparer.Instance);
-        private readonly Dictionary<INotifyCollectionChanged, NavigationPropertyItemBase> m_collections = new Dictionary<INotifyCollectionChanged, NavigationPropertyItemBase>(ReferenceEqualityComparer.Instance);
+        private readonly HashSet<EntityBase> m_entities = new HashSet<EntityBase>(ReferenceComparer.Instance);
+        private readonly Dictionary<INotifyCollectionChanged, NavigationPropertyItemBase> m_collections = new Dictionary<INotifyCollectionChanged, NavigationPropertyItemBase>(ReferenceComparer.Instance);
 
         public event EventHandler<ValueChangedEventArgs> ValueChanged;
         public event EventHandler<NavigationPropertyChangedEventArgs> NavigationPropertyChanged;
@@ -82,8 +83,11 @@ namespace Dralatia.FDA.Common.ObjectModel
                 return;
             if (navProperty.Value is INotifyCollectionChanged collection)
             {
-                if (m_collections.TryAdd(collection, navProperty))
+                if (!m_collections.ContainsKey(collection))
+                {
+                    m_collections.Add(collection, navProperty);
                     collection.CollectionChanged += Collection_CollectionChanged;
+                }
                 foreach (EntityBase child in ((IEnumerable)collection).Cast<EntityBase>().ToList())
                     Trace(child);
             }
@@ -116,6 +120,18 @@ namespace Dralatia.FDA.Common.ObjectModel
             }
             if (!navProperty.IsLoading)
                 NavigationPropertyChanged?.Invoke(this, new NavigationPropertyChangedEventArgs(navProperty.Owner));
+        }
+
+        /// <summary>
+        /// Compares by identity, so that an entity or collection is followed once whatever its Equals says.
+        /// </summary>
+        private sealed class ReferenceComparer : IEqualityComparer<object>
+        {
+            public static readonly ReferenceComparer Instance = new ReferenceComparer();
+
+            public new bool Equals(object x, object y) => ReferenceEquals(x, y);
+
+            public int GetHashCode(object obj) => RuntimeHelpers.GetHashCode(obj);
         }
     }
 }
