@@ -24,6 +24,19 @@ public class LocalizationTests
         Assert.Equal("Ein unbekannter Fehler ist aufgetreten: x", string.Format(Resources.General_UnknownError, "x"));
     }
 
+    // The diagram windows ask the LocalizationService for "Logo_Small.png"; it takes the Stream a provider's TryGet returns
+    // and makes a BitmapImage of it. FDALocalizations finds it embedded under Images.{0}.
+    [Fact]
+    public void ProviderReturnsTheEmbeddedLogoAsAPngStream()
+    {
+        var provider = new FDALocalizations();
+        Assert.True(provider.TryGet("Logo_Small.png", out var resource));
+        using var stream = Assert.IsAssignableFrom<Stream>(resource);
+        var header = new byte[8];
+        Assert.Equal(8, stream.Read(header, 0, 8));
+        Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 0x0D, 0x0A, 0x1A, 0x0A }, header);
+    }
+
     [Fact]
     public void EveryResourcesPropertyHasAString()
     {
