@@ -1,4 +1,5 @@
 using Dralatia.FDA.Common.ObjectModel;
+using Dralatia.FDA.Common.Validation;
 using Dralatia.FDA.Common.XmlAPI;
 using Xunit;
 
@@ -6,6 +7,20 @@ namespace Dralatia.FDA.Client.DataPool.Tests;
 
 public class DataPoolFileTests
 {
+    private class Keys : ILocalizationProvider
+    {
+        public string GetString(string keyName) => keyName;
+    }
+
+    // Reads the shipped data pool as DataPoolService does.
+    private static XmlContext ShippedPool()
+    {
+        var pool = new XmlContext();
+        using var stream = File.OpenRead(Path.Combine(AppContext.BaseDirectory, "data", "data.FTmpX"));
+        pool.ReadDataPool(stream);
+        return pool;
+    }
+
     /// <summary>
     /// Reads the shipped data pool as DataPoolService does and fills a document's context from it
     /// as FillContext does; the context then holds the rows the documents look up.
@@ -13,13 +28,8 @@ public class DataPoolFileTests
     [Fact]
     public void ShippedDataPoolHoldsTheRowsTheDocumentsNeed()
     {
-        var pool = new XmlContext();
-        using (var stream = File.OpenRead(Path.Combine(AppContext.BaseDirectory, "data", "data.FTmpX")))
-        {
-            pool.ReadDataPool(stream);
-        }
         var context = new XmlContext();
-        context.CloneFromContext(pool);
+        context.CloneFromContext(ShippedPool());
 
         // BefischungDocument creates the habitat of a whole or a partial survey.
         Assert.Single(context.HabitattypLookupSet, x => x.Code == 230);
@@ -32,5 +42,68 @@ public class DataPoolFileTests
         Assert.NotEmpty(context.GeschlechtLookupSet);
         Assert.NotEmpty(context.StatusLookupSet);
         Assert.NotEmpty(context.FliessGewaesserSet);
+    }
+
+    /// <summary>
+    /// An electrofishing survey of the whole stretch, entered as BefischungDocument and the Befischung screens build it
+    /// in a context filled from the shipped pool, with every field filled that the full check asks for.
+    /// </summary>
+    [Fact]
+    public void ACompleteSurveyFromTheShippedPoolPassesTheFullCheck()
+    {
+        var context = new XmlContext();
+        context.CloneFromContext(ShippedPool());
+        T First<T>(IQueryable<T> set) => set.FirstOrDefault();
+        var strecke = new StreckeInfo { StreckenName = "Au", Laenge = 150, FlusskmMitte = 1.5f, Bemerkung = "Furt", Detailwasserkoerper = 1,
+            FliessGewaesser = First(context.FliessGewaesserSet), Geschiebefuehrung = First(context.GeschiebefuehrungLookupSet), GewCharakter = First(context.GewCharakterLookupSet) };
+        strecke.StreckeDetail = new StreckeDetail { Staat = First(context.StaatLookupSet), Bundesland = First(context.BundeslandLookupSet), EZGGroesse = 50,
+            EZGKlasse = context.EZGKlasseLookupSet.Single(x => x.Code == 5), Seehoehe = 500, Gefaelle = 5, DistQuelle = 10, Kategorie = "A",
+            GeolTypologie = First(context.GeolTypologieLookupSet), FischRegionHuet = context.FischRegionHuetLookupSet.Single(x => x.Code == 30),
+            AktBelastungscharakter = First(context.AktBelastungscharakterLookupSet), Abflussregime = First(context.AbflussregimeLookupSet),
+            AktStreckencharakter = First(context.AktStreckencharakterLookupSet) };
+        strecke.StreckePosition = new StreckePosition { XMitte = 14.3, YMitte = 47.8 };
+        strecke.StreckeSee = new StreckeSee { SeeFlussauf = false, SeeFlussab = false };
+        strecke.HydrografieAktuell = new Hydrografie { StreckeInfo = strecke };
+        var kontakt = new Kontakt { Nachname = "Huber" };
+        var aufnahme = new AufnahmeInfo { Datum = DateTime.Today, StreckeInfo = strecke, Urheber = kontakt, ErhebungsTyp = First(context.ErhebungsTypLookupSet) };
+        aufnahme.AufnahmePersonen = new AufnahmePersonen { ProjektBearbeiter = kontakt, Auftraggeber = kontakt };
+        aufnahme.AufnahmeDetails = new AufnahmeDetails { WeitergabeFDB = true, AktBreite = 6, BenetzteBreite = 5, TransferAG = DateTime.Today, Sichttiefe = 1,
+            MittlWassertiefe = First(context.WassertiefeLookupSet), MaxWassertiefe = First(context.WassertiefeLookupSet), WasserFuehrung = First(context.WasserFuehrungLookupSet),
+            ErhebungsGrund = First(context.ErhebungsGrundLookupSet), Befischbarkeit = First(context.BefischbarkeitLookupSet), Bemerkung = "klar", SchaetzungZustand = 2,
+            FDAFDBAuftraggeber = First(context.FDAFDBAuftraggeberLookupSet) };
+        aufnahme.AufnahmeChemie = new AufnahmeChemie { WasserTemperatur = 12, Leitfaehigkeit = 300 };
+        var habitat = new Habitat { Gewichtung = 100, Habitattyp = context.HabitattypLookupSet.Single(x => x.Code == 230), AufnahmeInfo = aufnahme };
+        var befischung = new Befischung { Habitat = habitat, Durchgaenge = 1, Streifen = 1, StrLaenge = 100, StrBreite = 5, HabitatKolk = 20, HabitatFurt = 30, HabitatRinner = 50, Strukturguete = First(context.StrukturgueteLookupSet) };
+        befischung.SetMethode(Befischungsmethode.EBefischung, context.MethodeLookupSet);
+        new EBefischungDetails { Befischung = befischung, Anodenring = true, AnzahlPole = 1, Beprobungsart = First(context.BeprobungsartLookupSet),
+            Stromart = First(context.StromartLookupSet), Leistung = 5, Stromstaerke = 10, Spannung = 300, Ausgangsspannung = 300 };
+        var durchgang = new Durchgang { DGNr = 1, Befischung = befischung };
+        new Fisch { ArtCode = "BF", Anzahl = 1, Laenge = 20, FangW = 0.5f, Durchgang = durchgang, Befischung = befischung };
+        context.Add(strecke);
+
+        var results = new StreamValidatorStrecke(new Keys()).Validate(strecke, true, CheckModeKind.Alles, CheckBefischungType.Gesamt);
+
+        Assert.Empty(results.Where(r => r.Level == CheckLevel.Error).Select(r => string.Join(",", r.Columns)));
+        // Ready for the FDB: the transfer state that follows PLAUSIBEL needs the FDB client (FDAFDBAuftraggeber).
+        var plausibel = new StatusFDAFDB { Status = context.StatusLookupSet.Single(x => x.Code == 4), Aufnahme = aufnahme, Abgeschlossen = true, Timestamp = DateTime.Now };
+        new FDAFDBStatusValidator(aufnahme, context.StatusLookupSet.ToList(), [plausibel]).SetState(context.StatusLookupSet.Single(x => x.Code == 11), null, null, out _);
+    }
+
+    /// <summary>
+    /// The shipped pool is written back as the program writes a data pool, and the written file is read again.
+    /// </summary>
+    [Fact]
+    public void ShippedDataPoolIsWrittenBackAndReadAgain()
+    {
+        var pool = ShippedPool();
+        var stream = new MemoryStream();
+
+        pool.WriteDataPool(pool, stream);
+
+        var read = new XmlContext();
+        read.ReadDataPool(new MemoryStream(stream.ToArray()));
+        Assert.Equal(pool.FliessGewaesserSet.Single().Routen.KurzRID, read.FliessGewaesserSet.Single().Routen.KurzRID);
+        Assert.Equal(pool.MethodeLookupSet.Count(), read.MethodeLookupSet.Count());
+        Assert.NotEmpty(read.StaatLookupSet);
     }
 }
