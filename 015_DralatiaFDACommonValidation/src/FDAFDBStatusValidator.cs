@@ -87,7 +87,7 @@ namespace Dralatia.FDA.Common.Validation
 
                 if (statusState.Code == 11) //11 = FDA_AKTUALISIERT
                 {
-                    if (lastState.Status.Code != 2 && //2 = FDA_NEU
+                    if (lastState.Status.Code != 1 && //1 = FDA_NEU
                         lastState.Status.Code != 4 && //4 = FDA_PLAUSIBEL
                         lastState.Status.Code != 3 && //3 = FDA_PRUEFEN
                         lastState.Status.Code != 5 && //5 = FDA_FREIGABE

@@ -113,4 +113,17 @@ public class ValidationTests
         states.Add(new StatusFDAFDB { Status = pruefen, Aufnahme = aufnahme, Abgeschlossen = true, Timestamp = DateTime.Now });
         Assert.Throws<FDAFDBStatusValidatorException>(() => new FDAFDBStatusValidator(aufnahme, [neu, pruefen, plausibel], states).SetState(plausibel, null, null, out _));
     }
+
+    [Fact]
+    public void AktualisiertMayFollowNeu()
+    {
+        var aufnahme = Survey().Habitat.AufnahmeInfo;
+        aufnahme.AufnahmeDetails.FDAFDBAuftraggeber = new FDAFDBAuftraggeberLookup { Code = 1 };
+        StatusLookup neu = new() { Code = 1 }, aktualisiert = new() { Code = 11 };
+        var states = new List<StatusFDAFDB> { new() { Status = neu, Aufnahme = aufnahme, Abgeschlossen = true, Timestamp = DateTime.Now } };
+
+        var next = new FDAFDBStatusValidator(aufnahme, [neu, aktualisiert], states).SetState(aktualisiert, null, null, out _);
+
+        Assert.Same(aktualisiert, next.Status);
+    }
 }
