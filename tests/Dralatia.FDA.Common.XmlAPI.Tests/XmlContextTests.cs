@@ -107,6 +107,24 @@ public class XmlContextTests
     }
 
     [Fact]
+    public void ProjectWithTwoPicturesKeepsItsDisplayPicture()
+    {
+        // Two pictures as AufnahmeAnhaengeViewModel.AddImage numbers them; the second is chosen as display picture.
+        var aufnahme = new AufnahmeInfo { IdAufnahme = 1, IdStrecke = 1, Datum = new DateTime(2020, 5, 1), AufnahmePersonen = new AufnahmePersonen { IdAufnahme = 1 } };
+        var bilder = new[] { new Bild { IdBild = 1, BildDaten = [1] }, new Bild { IdBild = 2, BildDaten = [2] } };
+        Array.ForEach(bilder, bild => aufnahme.BildOrderSet.Add(new AufnahmeBildOrder { Bild = bild }));
+        aufnahme.AnzeigeBild = bilder[1];
+        var strecke = new StreckeInfo { IdStrecke = 1, StreckenName = "Au", Laenge = 100, Breite = 5 };
+        strecke.AufnahmeInfoSet.Add(aufnahme);
+        var stream = new MemoryStream();
+        new XmlContext().WriteProjectFile(new ProjectInfo(strecke), stream);
+
+        var read = ((StreckeInfo)new XmlContext().ReadProjectFile(Copy(stream)).Entity).AufnahmeInfoSet.Single();
+
+        Assert.Equal([2], read.AnzeigeBild.BildDaten);
+    }
+
+    [Fact]
     public void ReadingAProjectFileAddsTheDetailsOfEachFishingMethod()
     {
         var habitat = new Habitat { IdHabitat = 1, IdAufnahme = 1, IdHabitattyp = 1, Gewichtung = 1 };

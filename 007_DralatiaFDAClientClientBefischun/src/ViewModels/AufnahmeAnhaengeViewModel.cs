@@ -231,7 +231,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
 
                 var fileTime = File.GetLastWriteTime(fileDialogResult.FileName);
 
-                var bild = new Bild();
+                var bild = new Bild { IdBild = this.Aufnahme.BildOrderSet.Select(x => x.IdBild).DefaultIfEmpty().Max() + 1 };
                 var bildOrder = new AufnahmeBildOrder
                 {
                     Bild = bild
