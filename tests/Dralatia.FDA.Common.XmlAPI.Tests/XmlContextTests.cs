@@ -86,6 +86,27 @@ public class XmlContextTests
     }
 
     [Fact]
+    public void WritingAProjectLeavesTheUsersContactsAsTheyWere()
+    {
+        // The survey's persons are the contact list's own rows, as ContactService hands them to the document.
+        var contacts = Pool("");
+        var guid = Guid.NewGuid();
+        contacts.Add(new Kontakt { IdKontakt = 7, Nachname = "Huber", UniqueID = guid });
+        contacts.Add(new Kontakt { IdKontakt = 8, Nachname = "Maier" });
+        var huber = contacts.KontaktSet.Single(x => x.IdKontakt == 7);
+        var aufnahme = new AufnahmeInfo { IdAufnahme = 1, IdStrecke = 1, Datum = new DateTime(2020, 5, 1), Urheber = huber, AufnahmePersonen = new AufnahmePersonen { IdAufnahme = 1, ProjektBearbeiter = contacts.KontaktSet.Single(x => x.IdKontakt == 8) } };
+        var strecke = new StreckeInfo { IdStrecke = 1, StreckenName = "Au", Laenge = 100, Breite = 5 };
+        strecke.AufnahmeInfoSet.Add(aufnahme);
+        var stream = new MemoryStream();
+
+        new XmlContext().WriteProjectFile(new ProjectInfo(strecke), stream);
+
+        Assert.Equal([(7, guid), (8, (Guid?)null)], contacts.KontaktSet.AsEnumerable().Select(x => (x.IdKontakt, x.UniqueID)).OrderBy(x => x.IdKontakt));
+        var urheber = ((StreckeInfo)new XmlContext().ReadProjectFile(Copy(stream)).Entity).AufnahmeInfoSet.Single().Urheber;
+        Assert.Equal(("Huber", 0, (Guid?)null), (urheber.Nachname, urheber.IdKontakt, urheber.UniqueID));
+    }
+
+    [Fact]
     public void ProjectFileWithPictureAndPdfIsWrittenAsPackageAndReadBack()
     {
         var aufnahme = new AufnahmeInfo { IdAufnahme = 1, IdStrecke = 1, Datum = new DateTime(2020, 5, 1), AufnahmePersonen = new AufnahmePersonen { IdAufnahme = 1 } };

@@ -182,6 +182,8 @@ internal partial class XmlDataExchangeSerializer
                 kontaktPool.Add(aufnahmeInfo.AufnahmePersonen.ProjektBearbeiter);
         }
 
+        // The contacts are the user's own rows: the file numbers them anew, and they get their ids back after writing.
+        var userKeys = kontaktPool.Select(x => (x.IdKontakt, x.UniqueID)).ToList();
         var idKontakt = 0;
         foreach (var kontakt in kontaktPool)
         {
@@ -218,6 +220,8 @@ internal partial class XmlDataExchangeSerializer
         {
             SerializeKontakt(xmlDoc, xmlDoc.LastChild, kontakt, blobWriter);
         }
+        for (var i = 0; i < kontaktPool.Count; i++)
+            (kontaktPool[i].IdKontakt, kontaktPool[i].UniqueID) = userKeys[i];
     } else if (projectInfo.Entity is Fischereirevier) {
         xmlDoc = CreateXmlDoc(2);
         SerializeFischereirevier(xmlDoc, xmlDoc.LastChild, (Fischereirevier)projectInfo.Entity, blobWriter);
