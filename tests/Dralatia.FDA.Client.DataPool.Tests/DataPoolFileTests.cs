@@ -42,6 +42,8 @@ public class DataPoolFileTests
         Assert.NotEmpty(context.GeschlechtLookupSet);
         Assert.NotEmpty(context.StatusLookupSet);
         Assert.NotEmpty(context.FliessGewaesserSet);
+        // The net, trap and long-line screens offer these, and their validators require them.
+        Assert.All(new IEnumerable<object>[] { context.NetzTypLookupSet, context.ReusenTypLookupSet, context.ReuseAusrichtungLookupSet, context.SeiteLookupSet }, Assert.NotEmpty);
     }
 
     /// <summary>
