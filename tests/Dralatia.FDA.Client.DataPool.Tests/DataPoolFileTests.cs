@@ -43,7 +43,7 @@ public class DataPoolFileTests
         Assert.NotEmpty(context.StatusLookupSet);
         Assert.NotEmpty(context.FliessGewaesserSet);
         // The net, trap and long-line screens offer these, and their validators require them.
-        Assert.All(new IEnumerable<object>[] { context.NetzTypLookupSet, context.ReusenTypLookupSet, context.ReuseAusrichtungLookupSet, context.SeiteLookupSet }, Assert.NotEmpty);
+        Assert.All(new IEnumerable<object>[] { context.NetzTypLookupSet, context.ReusenTypLookupSet, context.ReuseAusrichtungLookupSet, context.SeiteLookupSet, context.KathodePositionLookupSet }, Assert.NotEmpty);
     }
 
     /// <summary>
