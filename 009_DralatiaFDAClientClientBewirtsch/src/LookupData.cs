@@ -80,6 +80,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications
       public IEnumerable<ReusenTypLookup> Reusentyp => m_context.ReusenTypLookupSet;
       public IEnumerable<ReuseAusrichtungLookup> ReusenAusrichtung => m_context.ReuseAusrichtungLookupSet;
       public IEnumerable<KoederLookup> Koeder => m_context.KoederLookupSet;
+      public IEnumerable<KathodePositionLookup> KathodePosition => m_context.KathodePositionLookupSet;
 
       // Strukturpunkt
       public IEnumerable<SeiteLookup> Seite => m_context.SeiteLookupSet;

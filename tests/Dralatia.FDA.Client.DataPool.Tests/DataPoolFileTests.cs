@@ -88,7 +88,8 @@ public class DataPoolFileTests
         Assert.Empty(results.Where(r => r.Level == CheckLevel.Error).Select(r => string.Join(",", r.Columns)));
         // Ready for the FDB: the transfer state that follows PLAUSIBEL needs the FDB client (FDAFDBAuftraggeber).
         var plausibel = new StatusFDAFDB { Status = context.StatusLookupSet.Single(x => x.Code == 4), Aufnahme = aufnahme, Abgeschlossen = true, Timestamp = DateTime.Now };
-        new FDAFDBStatusValidator(aufnahme, context.StatusLookupSet.ToList(), [plausibel]).SetState(context.StatusLookupSet.Single(x => x.Code == 11), null, null, out _);
+        var aktualisiert = context.StatusLookupSet.Single(x => x.Code == 11);
+        Assert.Same(aktualisiert, new FDAFDBStatusValidator(aufnahme, context.StatusLookupSet.ToList(), [plausibel]).SetState(aktualisiert, null, null, out _).Status);
     }
 
     /// <summary>

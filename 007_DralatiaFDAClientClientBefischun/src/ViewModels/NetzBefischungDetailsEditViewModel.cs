@@ -26,7 +26,6 @@ public class NetzBefischungDetailsEditViewModel : ViewModel<DocumentViewGroup<Be
             ViewItemCore.ViewGroupCore.DocumentCore.BefischungType;
 
         LookupData = viewItem.ViewGroupCore.DocumentCore.LookupData;
-        KathodePosition = viewItem.ViewGroupCore.DocumentCore.Context.KathodePositionLookupSet;
         AddWeakEventListener(ViewItemCore.ViewGroupCore.Document, DocumentChanged);
     }
 
@@ -42,7 +41,6 @@ public class NetzBefischungDetailsEditViewModel : ViewModel<DocumentViewGroup<Be
 
     public NetzBefischungDetails NetzBefischungDetails { get; private set; }
     public LookupData LookupData { get; private set; } 
-    public IEnumerable<KathodePositionLookup> KathodePosition { get; private set; }
     public StreamValidatorNetzBefischungDetails Validation { get; private set; }
 
     private void DocumentChanged(object? sender, PropertyChangedEventArgs e)
