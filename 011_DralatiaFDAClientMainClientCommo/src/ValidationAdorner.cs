@@ -8,7 +8,8 @@ using Dralatia.FDA.Common.Validation;
 namespace Dralatia.FDA.Client.MainClient.Common;
 
 /// <summary>
-/// Frames the element that VisualTreeNavigator found for a CheckResult in the colour of its level.
+/// Frames the element that VisualTreeNavigator found for a CheckResult in the colour of its level;
+/// the frame carries the result's text as its tooltip (only the frame is hit, not the element inside).
 /// </summary>
 public class ValidationAdorner : Adorner
 {
@@ -17,7 +18,7 @@ public class ValidationAdorner : Adorner
     public ValidationAdorner(UIElement adornedElement, CheckResult checkResult) : base(adornedElement)
     {
         m_checkResult = checkResult;
-        IsHitTestVisible = false;
+        ToolTip = checkResult.Text;
     }
 
     protected override void OnRender(DrawingContext drawingContext)

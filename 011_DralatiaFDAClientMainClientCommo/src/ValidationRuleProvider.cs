@@ -11,7 +11,8 @@ namespace Dralatia.FDA.Client.MainClient.Common;
 /// <summary>
 /// Runs the ValidationTable on ValidationEntity, or else on the items of its type that the group's bindings
 /// start from or end on (a grid row's wrapper holds the entity), and hands the
-/// CheckResults as ErrorContent to the ErrorTemplate converters.
+/// CheckResults as ErrorContent to the ErrorTemplate converters. Only an Error makes the group
+/// invalid (an invalid row locks the DataGrid); warnings and notes show in the validation list.
 /// </summary>
 public class ValidationRuleProvider : ValidationRule
 {
@@ -40,6 +41,6 @@ public class ValidationRuleProvider : ValidationRule
                 : [];
 
         var results = entities.SelectMany(x => ValidationTable.Validate(x, false, CheckMode, CheckBefischungType)).ToList();
-        return results.Count == 0 ? ValidationResult.ValidResult : new ValidationResult(false, results);
+        return results.Any(x => x.Level == CheckLevel.Error) ? new ValidationResult(false, results) : ValidationResult.ValidResult;
     }
 }

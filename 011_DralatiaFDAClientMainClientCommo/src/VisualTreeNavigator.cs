@@ -34,8 +34,25 @@ public static class VisualTreeNavigator
         return dependencyProperties;
     }
 
+    private static ValidationAdorner s_adorner;
+    private static AdornerLayer s_adornerLayer;
+
+    /// <summary>Frames the element (only the latest navigation keeps its frame) and brings it into view.</summary>
+    private static bool Adorn(UIElement element, CheckResult checkResult)
+    {
+        s_adorner = new ValidationAdorner(element, checkResult);
+        s_adornerLayer = AdornerLayer.GetAdornerLayer(element);
+        s_adornerLayer.Add(s_adorner);
+        (element as FrameworkElement)?.BringIntoView();
+        return true;
+    }
+
     public static bool Navigate(DependencyObject parent, CheckResult checkResult)
     {
+        // the layer is kept, as the last frame's element may have left the visual tree with its view
+        s_adornerLayer?.Remove(s_adorner);
+        s_adornerLayer = null;
+
         var dataGrids = FindControls<DataGrid>(parent);
 
         foreach (var dataGrid in dataGrids)
@@ -61,9 +78,7 @@ public static class VisualTreeNavigator
 
         if (found)
         {
-            AdornerLayer.GetAdornerLayer(exactElementStack.First())
-                .Add(new ValidationAdorner(exactElementStack.First(), checkResult));
-            return true;
+            return Adorn(exactElementStack.First(), checkResult);
         }
 
         if (foundContext)
@@ -80,14 +95,11 @@ public static class VisualTreeNavigator
 
                 if (found)
                 {
-                    AdornerLayer.GetAdornerLayer(exactElementStack.First())
-                        .Add(new ValidationAdorner(exactElementStack.First(), checkResult));
-                    return true;
+                    return Adorn(exactElementStack.First(), checkResult);
                 }
                 else
                 {
-                    AdornerLayer.GetAdornerLayer(dataGridRow).Add(new ValidationAdorner(dataGridRow, checkResult));
-                    return true;
+                    return Adorn(dataGridRow, checkResult);
                 }
             }
         }
