@@ -197,7 +197,8 @@ namespace Dralatia.FDA.Common.Validation
 
             if (kind == CheckModeKind.Alles)
             {
-                if (entity.GetMethode() != Befischungsmethode.Kontrollbefischung)
+                if (entity.GetMethode() != Befischungsmethode.Kontrollbefischung &&
+                    entity.GetMethode() != Befischungsmethode.Schnorcheln)
                 {
                     if (entity.EBefischungDetails == null &&
                         entity.NetzBefischungDetails == null &&

@@ -85,6 +85,37 @@ public class ValidationTests
         Assert.Equal(["StreamValidatorBefischung_NullfangnichtmoeglichwenngleichzeitigFischdatenvorhandensind"], validator.ValidateForDataGrid(befischung, false, CheckModeKind.MinQualitativDaten).Select(r => r.Text));
     }
 
+    // Pins existing behaviour: the rule provider lets a row with only a Warning or an Information stay valid.
+    [Fact]
+    public void WarnsAboutALongFishAndInformsAboutAnEmptyHabitat()
+    {
+        var befischung = Survey();
+        var fisch = befischung.DurchgangSet.Single().FischSet.Single();
+        fisch.Laenge = 95;
+        var habitat = new Habitat { Habitattyp = new HabitattypLookup { Code = 240 }, AufnahmeInfo = befischung.Habitat.AufnahmeInfo };
+
+        IValidationTable fische = new StreamValidatorFische(Provider), habitate = new StreamValidatorHabitattyp(Provider);
+        Assert.Equal([CheckLevel.Warning], fische.Validate(fisch, false, CheckModeKind.MinQualitativDaten, CheckBefischungType.Gesamt).Select(r => r.Level));
+        Assert.Equal([CheckLevel.Information], habitate.Validate(habitat, false, CheckModeKind.MinQualitativDaten, CheckBefischungType.Gesamt).Select(r => r.Level));
+    }
+
+    [Fact]
+    public void ACompleteSchnorchelnRunNeedsNoDetailsButFangW()
+    {
+        var befischung = Survey();
+        befischung.SetMethode(Befischungsmethode.Schnorcheln, [new MethodeLookup { Code = 13 }]);
+        befischung.EBefischungDetails = null;
+        (befischung.HabitatKolk, befischung.HabitatFurt, befischung.HabitatRinner) = (20, 30, 50);
+        befischung.Strukturguete = new StrukturgueteLookup { Code = 1 };
+        var fisch = befischung.DurchgangSet.Single().FischSet.Single();
+        IValidationTable befischungen = new StreamValidatorBefischung(Provider), fische = new StreamValidatorFische(Provider);
+
+        Assert.Empty(befischungen.Validate(befischung, false, CheckModeKind.Alles, CheckBefischungType.Gesamt));
+        Assert.Equal(["Fische.FangW"], fische.Validate(fisch, false, CheckModeKind.Alles, CheckBefischungType.Gesamt).Select(r => r.Columns.Single()));
+        fisch.FangW = 0.5f;
+        Assert.Empty(fische.Validate(fisch, false, CheckModeKind.Alles, CheckBefischungType.Gesamt));
+    }
+
     [Fact]
     public void ValidatesManagementData()
     {

@@ -526,7 +526,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
       Befischungsmethode methode = befischung.GetMethode();
 
       // Befischungsmethode gesetzt?
-      if (methode == Befischungsmethode.Unkown)
+      if (befischung.Methode == null)
       {
         m_messageService.ShowMessage(m_shellService.ActiveShellView, m_localizationService.GetString("FischeEditViewModel_Msg_MethodeNichtGesetzt"));
         return;
@@ -685,7 +685,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
 
       Befischungsmethode methode = befischung.GetMethode();
 
-      if (methode == Befischungsmethode.Unkown)
+      if (befischung.Methode == null)
       {
         m_messageService.ShowMessage(m_shellService.ActiveShellView, m_localizationService.GetString("BefischungController_Msg_MethodeNichtGesetzt"));
         return;

@@ -365,6 +365,10 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
                 IsBerechnetVisible = Visibility.Visible;
                 IsFangWVisible = Visibility.Visible;
             }
+            else if (methodMainKat == BefischungHauptkategorie.Schnorcheln)
+            {
+                IsFangWVisible = Visibility.Visible;
+            }
 
             FischSet.Clear();
             m_orgDurchgaenge.Clear();
