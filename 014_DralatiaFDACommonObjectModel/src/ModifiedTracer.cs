@@ -3,7 +3,8 @@
  * ValueChanged for each property change of a followed entity, NavigationPropertyChanged for each
  * change of a followed collection. Entities that come into the graph later are followed as well.
  * Lookup tables (types named *Lookup) are reference data and are not entered. Values filled in by
- * a lazy load are followed but not reported, since loading is no edit.
+ * a lazy load are followed but not reported, since loading is no edit; nor is a change of
+ * IsInEditMode, which a grid raises by beginning, ending or cancelling an edit.
  */
 using System.Collections;
 using System.Collections.Specialized;
@@ -106,7 +107,7 @@ namespace Dralatia.FDA.Common.ObjectModel
                 isLoading = navProperty.IsLoading;
                 TraceNavigationProperty(navProperty);
             }
-            if (!isLoading)
+            if (!isLoading && e.PropertyName != nameof(EditableEntityBase.IsInEditMode))
                 ValueChanged?.Invoke(this, new ValueChangedEventArgs(entity, e));
         }
 

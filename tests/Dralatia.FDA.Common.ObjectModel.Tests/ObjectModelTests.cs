@@ -109,6 +109,30 @@ public class ObjectModelTests
         Assert.Empty(values);
     }
 
+    // A grid row that begins and cancels or ends an edit leaves the document unmodified; a change made in the edit marks it.
+    [Fact]
+    public void ModifiedTracerTakesNoEditModeChangeForAnEdit()
+    {
+        var strecke = new StreckeInfo();
+        var aufnahme = new AufnahmeInfo { IdAufnahme = 1 };
+        var habitat = new Habitat();
+        strecke.AufnahmeInfoSet.Add(aufnahme);
+        aufnahme.HabitatSet.Add(habitat);
+        var isModified = false;
+        new ModifiedTracer(null, strecke).ValueChanged += (s, e) => isModified = true;
+
+        habitat.BeginEdit();
+        habitat.CancelEdit();
+        habitat.BeginEdit();
+        habitat.EndEdit();
+        Assert.False(isModified);
+
+        habitat.BeginEdit();
+        habitat.ErgaenzendeBez = "Kolk";
+        habitat.EndEdit();
+        Assert.True(isModified);
+    }
+
     // The stocking date is optional: it can be cleared, which the validator reports as missing.
     [Fact]
     public void BesatzdatenDatumCanBeCleared()

@@ -217,6 +217,8 @@ namespace Dralatia.Avalon.Applications.ViewModels
                     }
 
                     m_viewServiceGroupItem = value;
+                    // Read before the views' tab takes the new views: it then selects the first one and writes it back.
+                    var activeMainView = m_viewServiceGroupItem?.ActiveMainView;
 
                     if (m_viewServiceGroupItem != null)
                     {
@@ -224,8 +226,6 @@ namespace Dralatia.Avalon.Applications.ViewModels
                         m_viewGroupSpecificMenuTabs = menuItemInfo.ViewGroupMenuItems;
                         AddMenuTabs(m_viewGroupSpecificMenuTabs);
                         AddWeakEventListener(m_viewGroupSpecificMenuTabs, ShellMenuTabListCollectionChanged);
-
-                        ActiveViewItem = m_viewServiceGroupItem.ActiveMainView;
 
                         AddWeakEventListener(m_viewServiceGroupItem, ViewServiceGroupItemPropertyChanged);
 
@@ -246,6 +246,7 @@ namespace Dralatia.Avalon.Applications.ViewModels
                         ViewCore.ContentViewState = ContentViewState.StartViewVisible;
                     }
                     RaisePropertyChanged();
+                    ActiveViewItem = activeMainView;
                 }
             }
         }
