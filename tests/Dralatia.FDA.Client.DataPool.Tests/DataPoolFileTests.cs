@@ -1,3 +1,4 @@
+using System.Globalization;
 using Dralatia.FDA.Common.ObjectModel;
 using Dralatia.FDA.Common.Validation;
 using Dralatia.FDA.Common.XmlAPI;
@@ -44,6 +45,33 @@ public class DataPoolFileTests
         Assert.NotEmpty(context.FliessGewaesserSet);
         // The net, trap and long-line screens offer these, and their validators require them.
         Assert.All(new IEnumerable<object>[] { context.NetzTypLookupSet, context.ReusenTypLookupSet, context.ReuseAusrichtungLookupSet, context.SeiteLookupSet, context.KathodePositionLookupSet }, Assert.NotEmpty);
+    }
+
+    /// <summary>
+    /// Every lookup row of the shipped pool that has a German text has an English one, so its Text, which the
+    /// screens list, is not blank under an English UI culture.
+    /// </summary>
+    [Fact]
+    public void EveryLookupRowOfTheShippedPoolHasAnEnglishText()
+    {
+        var pool = ShippedPool();
+        var culture = CultureInfo.CurrentUICulture;
+        CultureInfo.CurrentUICulture = CultureInfo.GetCultureInfo("en");
+        try
+        {
+            var blank = from set in pool.GetType().GetProperties()
+                        where set.Name.EndsWith("LookupSet")
+                        from row in (IEnumerable<object>)set.GetValue(pool)
+                        let type = row.GetType()
+                        where !string.IsNullOrEmpty(type.GetProperty("TextDE")?.GetValue(row) as string)
+                        where string.IsNullOrEmpty(type.GetProperty("TextEN")?.GetValue(row) as string) || string.IsNullOrEmpty(type.GetProperty("Text")?.GetValue(row) as string)
+                        select $"{type.Name} {type.GetProperty("Code")?.GetValue(row)}";
+            Assert.Empty(blank);
+        }
+        finally
+        {
+            CultureInfo.CurrentUICulture = culture;
+        }
     }
 
     /// <summary>
