@@ -16,6 +16,26 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml
             m_provider = provider;
         }
 
+        /// <summary>
+        /// Loads a data pool file and returns its entries; a file of another kind or version is refused.
+        /// </summary>
+        protected static XmlNodeList LoadDataPool(Stream inStream, XmlReaderSettings settings, string version)
+        {
+            var xmlDoc = new XmlDocument();
+            using (var reader = XmlReader.Create(inStream, settings))
+            {
+                xmlDoc.Load(reader);
+            }
+
+            var root = xmlDoc.DocumentElement;
+            if (root.Name != "DataPool" || root.GetAttribute("Version") != version)
+            {
+                throw new XmlParserException("Version of the XML file is not supported!");
+            }
+
+            return root.ChildNodes;
+        }
+
         protected string ConvertToString(object value) => v4.XmlDataExchangeSerializer.ConvertToString(value);
 
         protected object ConvertTo(string value, Type type) => v4.XmlDataExchangeSerializer.ConvertTo(value, type);

@@ -29,19 +29,7 @@ internal partial class XmlDataPoolSerializer : XmlDataPoolSerializerBase
     /// </summary>
     internal void Deserialize(Stream inStream)
     {
-        var xmlDoc = new XmlDocument();
-        using (var reader = XmlReader.Create(inStream, m_xmlSettings))
-        {
-            xmlDoc.Load(reader);
-        }
-
-        var root = xmlDoc.DocumentElement;
-        if (root.Name != "DataPool" || root.GetAttribute("Version") != "2")
-        {
-            throw new XmlParserException("Version of the XML file is not supported!");
-        }
-
-        ReadXmlNodes(root.ChildNodes);
+        ReadXmlNodes(LoadDataPool(inStream, m_xmlSettings, "2"));
         ApplyAssociations();
     }
 }

@@ -43,19 +43,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
     /// </summary>
     internal void Deserialize(Stream inStream)
     {
-        var xmlDoc = new XmlDocument();
-        using (var reader = XmlReader.Create(inStream, m_xmlSettings))
-        {
-            xmlDoc.Load(reader);
-        }
-
-        var root = xmlDoc.DocumentElement;
-        if (root.Name != "DataPool" || root.GetAttribute("Version") != "3")
-        {
-            throw new XmlParserException("Version of the XML file is not supported!");
-        }
-
-        ReadXmlNodes(root.ChildNodes);
+        ReadXmlNodes(LoadDataPool(inStream, m_xmlSettings, "3"));
         ApplyAssociations();
     }
   }
