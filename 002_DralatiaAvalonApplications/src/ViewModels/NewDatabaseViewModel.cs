@@ -32,8 +32,8 @@ namespace Dralatia.Avalon.Applications.ViewModels
             base.Close(dialogResult);
 
             var vm = ViewHelper.GetViewModel(m_selectedView) as INewDatabaseViewModel;
-            vm.Close();
-            DocumentSourceResult = vm.DocumentSourceResult;
+            vm?.Close();
+            DocumentSourceResult = vm?.DocumentSourceResult;
         }
 
         public bool CanClose()
