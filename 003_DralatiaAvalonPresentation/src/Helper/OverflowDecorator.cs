@@ -11,7 +11,7 @@ namespace Dralatia.Avalon.Presentation.Helper
             "Value",
             typeof(string),
             typeof(OverflowDecorator),
-            new UIPropertyMetadata(null));
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.AffectsMeasure));
 
         public static readonly DependencyProperty IsOverflowedProperty = DependencyProperty.RegisterAttached(
             "IsOverflowed",
@@ -47,11 +47,12 @@ namespace Dralatia.Avalon.Presentation.Helper
         {
             if (Child != null)
             {
-                if (string.IsNullOrEmpty(ConvertedValue))
+                if (ConvertedValue != this.Value)
                 {
                     ConvertedValue = this.Value;
                 }
 
+                IsOverflowed = false;
                 while (true)
                 {
                     var infiniteSpace = new Size(double.PositiveInfinity, double.PositiveInfinity);
@@ -103,7 +104,7 @@ namespace Dralatia.Avalon.Presentation.Helper
                     continue;
                 }
 
-                if (token == "..")
+                if (token == ".." || token == "...")
                     continue;
 
                 if (addEllipsis)
