@@ -6,6 +6,7 @@
 #region Using Directives
 
 using System;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Threading;
 
@@ -72,8 +73,17 @@ namespace Dralatia.Avalon.Shared.Threading
             if (Run != null)
             {
                 // With several Run handlers, only the last one's return value is kept; with none,
-                // Completed receives default(U).
-                result = Run(m_oParameter);
+                // or if a handler throws, Completed receives default(U).
+                try
+                {
+                    result = Run(m_oParameter);
+                }
+                catch (Exception ex)
+                {
+                    // The error is thrown again on the dispatcher's thread, where the application's
+                    // handler for unhandled errors reports it.
+                    m_mainThreadDispatcher.BeginInvoke(new Action(() => ExceptionDispatchInfo.Throw(ex)));
+                }
             }
             var completed = Completed;
             if (completed != null)
