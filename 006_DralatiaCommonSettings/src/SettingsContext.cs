@@ -107,6 +107,11 @@ namespace Dralatia.Common.Settings
         private bool _settingsCurrentUserWriteable = true;
 
         /// <summary>
+        /// True if a settings file failed to read at load, so the user files are not overwritten
+        /// </summary>
+        private bool _settingsReadFailed;
+
+        /// <summary>
         /// Holds all settings
         /// </summary>
         private readonly List<SettingsItem> _settingsItems = new List<SettingsItem>();
@@ -172,12 +177,12 @@ namespace Dralatia.Common.Settings
         /// <returns></returns>
         private static string CreateSettingsDefinitionsPath()
         {
-            // Appends the definitions file name to the local file path taken from the executing
-            // assembly's CodeBase URI; unlike the other two paths, the application name plays no
-            // part.
+            // Appends the definitions file name to the folder of the local file path taken from the
+            // executing assembly's CodeBase URI; unlike the other two paths, the application name
+            // plays no part.
             return string.IsNullOrEmpty(UserDefinitionPath)
                        ? Path.Combine(
-                           new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath,
+                           Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath),
                            DEFINITIONS_FILE_NAME)
                        : UserDefinitionPath;
         }
@@ -365,6 +370,11 @@ namespace Dralatia.Common.Settings
         /// <returns>the object of the setting</returns>
         public double GetSettingInt(string group1, string group2, string attribute, double defValue)
         {
+            if (FindSetting(group1, group2, attribute, (object)defValue) is int intValue)
+            {
+                return intValue;
+            }
+
             return Convert.ToDouble(FindSetting(group1, group2, attribute, defValue));
         }
 
@@ -448,8 +458,11 @@ namespace Dralatia.Common.Settings
 
                 // The current-user file is written first, so it is saved even if writing the
                 // all-users file afterwards throws.
-                WriteCurrentUserSettings(setCurUser);
-                WriteAllUserSettings(setAllUser);
+                if (!_settingsReadFailed)
+                {
+                    WriteCurrentUserSettings(setCurUser);
+                    WriteAllUserSettings(setAllUser);
+                }
 
                 // Only list items whose Scope is System end up in the definitions file; items
                 // loaded from that file were set to AllUsers by ReadDocument and go to the
@@ -586,7 +599,8 @@ namespace Dralatia.Common.Settings
 
             // The test compares exact runtime types, so other primitives such as long or float are
             // JSON-encoded; e.g. a long 5 is stored as the string "5" with IsSerialized set.
-            if (data.GetType() != typeof(string) &&
+            if (data != null &&
+                data.GetType() != typeof(string) &&
                 data.GetType() != typeof(int) &&
                 data.GetType() != typeof(double) &&
                 data.GetType() != typeof(bool) &&
@@ -727,6 +741,8 @@ namespace Dralatia.Common.Settings
             }
             catch
             {
+                // The user files were not fully read, so WriteSettings keeps them as they are.
+                set._settingsReadFailed = true;
             }
 
             // Writability is tested even after a read error; each test may create the settings
