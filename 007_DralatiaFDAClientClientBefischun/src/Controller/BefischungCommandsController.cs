@@ -1010,7 +1010,8 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
         ShowFischeEditViewCommand.Execute(fisch.Befischung);
 
         DispatcherHelper.DoEvents();
-        DialogViewItem dialogViewItem = m_befischungViewManager.DialogViewItemList.First(x => ReferenceEquals(x.ObjectItem, fisch.Befischung));
+        DialogViewItem dialogViewItem = m_befischungViewManager.DialogViewItemList.First(x => ReferenceEquals(x.ObjectItem, fisch.Befischung) &&
+                                                                                              x.ViewItem.View is IFischeEditView);
         naviagetSucceeded = VisualTreeNavigator.Navigate((DependencyObject)dialogViewItem.ViewItem.View, checkResult);
       }
 
