@@ -506,7 +506,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
 
             IMenuContextualGroup oekomContextualGroup = new MenuContextualGroup()
             {
-                Header = m_localizationService.GetString("BefischungController_ContextualTab_AdaptLeitbild"),
+                Header = m_localizationService.GetString("BefischungController_Tab_Oekomorpholige"),
                 Background = Brushes.Yellow,
                 BorderBrush = Brushes.Yellow
             };
