@@ -180,6 +180,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
         private void UpdateStreckenTemplateList()
         {
             m_streckenTemplateList.Clear();
+            AreStreckenAvailable = false;
 
             if (Document.StreckeInfo.FliessGewaesser == null)
             {
@@ -418,8 +419,6 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
 
         public void SetBefischungType(BefischungType befischungType)
         {
-            ResetBefischungType();
-
             if(Document.BefischungType != befischungType)
             {
                 var habitat = Document.AufnahmeInfo.HabitatSet.FirstOrDefault();
@@ -430,12 +429,14 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
                     {
                         if (m_messageService.ShowYesNoQuestion(m_localizationService.GetString("BefischungController_Msg_HabitatChanged")) == false)
                         {
-                            return;
+                            befischungType = Document.BefischungType;
                         }
                     }
                 }
             }
             
+            ResetBefischungType();
+
             Document.BefischungType = befischungType;
 
             switch (befischungType)
