@@ -260,33 +260,33 @@ namespace Dralatia.FDA.Common.DiagramData
             }
 
             /// <summary>
-            /// The length thresholds sit one above the range they select, so a maximum just below
-            /// 21 still gets the 0–20 range. Above 150 cm the axis ends exactly at the largest
+            /// The length thresholds include the upper end of the range they select, so a maximum
+            /// of exactly 20 still gets the 0–20 range. Above 150 cm the axis ends exactly at the largest
             /// length.
             /// </summary>
             public void SetAxis(XAxis xAxis, YAxis yAxis)
             {
                 //x Achse
                 xAxis.Scale.Min = 0;
-                if (m_maxLength < 21)
+                if (m_maxLength <= 20)
                 {
                     xAxis.Scale.Max = 20;
                     xAxis.Scale.MajorStep = 1;
                     xAxis.Scale.MinorStep = 1;
                 }
-                else if (m_maxLength < 61)
+                else if (m_maxLength <= 60)
                 {
                     xAxis.Scale.Max = 60;
                     xAxis.Scale.MajorStep = 2;
                     xAxis.Scale.MinorStep = 1;
                 }
-                else if (m_maxLength < 101)
+                else if (m_maxLength <= 100)
                 {
                     xAxis.Scale.Max = 100;
                     xAxis.Scale.MajorStep = 5;
                     xAxis.Scale.MinorStep = 1;
                 }
-                else if (m_maxLength < 151)
+                else if (m_maxLength <= 150)
                 {
                     xAxis.Scale.Max = 150;
                     xAxis.Scale.MajorStep = 5;
@@ -400,7 +400,7 @@ namespace Dralatia.FDA.Common.DiagramData
                 var myCurveValues = PointListCurve;
                 var myCurve = pane.AddCurve("", myCurveValues, Color.Red);
                 myCurve.Symbol.Type = SymbolType.None;
-                myCurve.Line.IsVisible = false;
+                myCurve.Line.IsVisible = true;
 
                 SetAxis(pane.XAxis, pane.YAxis);
 
@@ -424,15 +424,16 @@ namespace Dralatia.FDA.Common.DiagramData
             /// </summary>
             public Image GetDiagram(int width, int height)
             {
-                var bmp = new ZedGraphControl();
+                using (var bmp = new ZedGraphControl())
+                {
+                    bmp.Width = width;
+                    bmp.Height = height;
 
-                bmp.Width = width;
-                bmp.Height = height;
+                    SetDiagram(bmp.GraphPane);
+                    bmp.AxisChange();
 
-                SetDiagram(bmp.GraphPane);
-                bmp.AxisChange();
-
-                return bmp.GetImage();
+                    return bmp.GetImage();
+                }
             }
 
             /// <summary>
