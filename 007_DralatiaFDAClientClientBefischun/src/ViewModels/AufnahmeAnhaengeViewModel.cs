@@ -315,6 +315,12 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
                 if (this.Aufnahme.AnzeigeBild != null && this.Aufnahme.AnzeigeBild == bildViewItem.Bild)
                 {
                     this.Aufnahme.AnzeigeBild = this.Aufnahme.BildOrderSet.FirstOrDefault()?.Bild;
+                    var neuesAnzeigeBild = this.m_itemList.OfType<AufnahmeImageAnhangViewModel>()
+                        .FirstOrDefault(b => b != bildViewItem && b.Bild == this.Aufnahme.AnzeigeBild);
+                    if (neuesAnzeigeBild != null)
+                    {
+                        neuesAnzeigeBild.IsDefaultImage = true;
+                    }
                 }
 
                 this.m_itemList.Remove(bildViewItem);
