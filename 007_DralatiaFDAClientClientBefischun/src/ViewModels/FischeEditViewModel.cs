@@ -498,7 +498,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
                 FischItem f = sender as FischItem;
                 if (f != null)
                 {
-                    if (Durchgaenge < f.DurchgangNr)
+                    if (Durchgaenge < f.DurchgangNr || f.DurchgangNr < 1)
                     {
                         m_messageService.ShowError(m_shellService.ActiveShellView, m_localizationService.GetString("FischeEditViewModel_Msg_DurchgangNichtGefunden"));
                         f.DurchgangNr = Durchgaenge;
