@@ -223,7 +223,10 @@ public class VoreinstufungEditViewModel : ViewModel<DocumentViewGroup<Befischung
 
         foreach (BewertungItem dr in BewertungItems)
         {
-            dr.FischList.Clear();
+            while (dr.FischList.Count > 0)
+            {
+                dr.FischList.RemoveAt(dr.FischList.Count - 1);
+            }
         }
 
         TrackableCollection<BewAltersstruktur> aBewAltersstrukturSet = AufnahmeInfo.BewAltersstrukturSet;
