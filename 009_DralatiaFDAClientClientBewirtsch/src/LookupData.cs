@@ -15,6 +15,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications
       internal LookupData(IContext context)
       {
          m_context = context;
+         Kontakte = new ReadOnlyObservableCollection<Kontakt>(m_kontakte);
       }
 
       public LookupData(IContext context, ReadOnlyObservableCollection<Kontakt> kontakte) : this(context)
