@@ -61,6 +61,10 @@ namespace Dralatia.FDA.Client.MainClient.Common.Converters
                                 .FirstOrDefault();
                         }
                     }
+                    else if (errors[0].ErrorContent is string)
+                    {
+                        checkResult = new CheckResult(null, CheckLevel.Error, null, "", errors[0].ErrorContent as string);
+                    }
                     else
                     {
                         return null;
