@@ -122,12 +122,14 @@ namespace Dralatia.FDA.Common.DiagramData
 
         public System.Drawing.Image GetDiagram(int width, int height)
         {
-            ZedGraphControl control = new ZedGraphControl();
-            control.Width = width;
-            control.Height = height;
-            SetDiagram(control.GraphPane);
-            control.AxisChange();
-            return control.GetImage();
+            using (ZedGraphControl control = new ZedGraphControl())
+            {
+                control.Width = width;
+                control.Height = height;
+                SetDiagram(control.GraphPane);
+                control.AxisChange();
+                return control.GetImage();
+            }
         }
     }
 }
