@@ -101,7 +101,7 @@ namespace Dralatia.FDA.Common.DiagramData
                 case "ACI-GUE":
                     col = Color.Beige;
                     break;
-                case "ACI_NUD":
+                case "ACI-NUD":
                     col = Color.Bisque;
                     break;
                 case "ACI-RUT":
