@@ -73,25 +73,25 @@ namespace Dralatia.FDA.Common.DiagramData
 			public void SetAxis(XAxis xAxis, YAxis yAxis)
 			{
 				xAxis.Scale.Min = 0;
-				if (m_maxLength < 21)
+				if (m_maxLength <= 20)
 				{
 					xAxis.Scale.Max = 20;
 					xAxis.Scale.MajorStep = 1;
 					xAxis.Scale.MinorStep = 1;
 				}
-				else if (m_maxLength < 61)
+				else if (m_maxLength <= 60)
 				{
 					xAxis.Scale.Max = 60;
 					xAxis.Scale.MajorStep = 2;
 					xAxis.Scale.MinorStep = 1;
 				}
-				else if (m_maxLength < 101)
+				else if (m_maxLength <= 100)
 				{
 					xAxis.Scale.Max = 100;
 					xAxis.Scale.MajorStep = 5;
 					xAxis.Scale.MinorStep = 1;
 				}
-				else if (m_maxLength < 151)
+				else if (m_maxLength <= 150)
 				{
 					xAxis.Scale.Max = 150;
 					xAxis.Scale.MajorStep = 5;
@@ -192,7 +192,7 @@ namespace Dralatia.FDA.Common.DiagramData
 
 				var calculatedCurve = pane.AddCurve("", PointListCurve, Color.Red);
 				calculatedCurve.Symbol.Type = SymbolType.None;
-				calculatedCurve.Line.IsVisible = false;
+				calculatedCurve.Line.IsVisible = true;
 
 				SetAxis(pane.XAxis, pane.YAxis);
 
@@ -209,12 +209,13 @@ namespace Dralatia.FDA.Common.DiagramData
 
 			public Image GetDiagram(int width, int height)
 			{
-				var zed = new ZedGraphControl { Width = width, Height = height };
+				using (var zed = new ZedGraphControl { Width = width, Height = height })
+				{
+					SetDiagram(zed.GraphPane);
+					zed.AxisChange();
 
-				SetDiagram(zed.GraphPane);
-				zed.AxisChange();
-
-				return zed.GetImage();
+					return zed.GetImage();
+				}
 			}
 			#endregion
 

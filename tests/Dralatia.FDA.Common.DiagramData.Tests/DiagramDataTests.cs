@@ -80,10 +80,10 @@ public class DiagramDataTests
         Assert.Equal(60, hecht.XAxis.Scale.Max);
     }
 
-    // Length-weight (LaengenGewichtsRelationViewModel): a point per weighed fish; the curve of the survey's
-    // coefficients is added but its line stays hidden, as in the first commit.
+    // Length-weight (LaengenGewichtsRelationViewModel): a point per weighed fish and the line of the survey's
+    // coefficients.
     [Fact]
-    public void LengthWeightPlotsMeasuredFishAndHidesTheCalculatedCurve()
+    public void LengthWeightPlotsMeasuredFishAndDrawsTheCalculatedCurve()
     {
         var aufnahme = Survey(Fish(Barbe, 2, 20f, 80f), Fish(Barbe, 1, 30f, 250f), Fish(Barbe, 1, 25f, 150f, gewichtBerechnet: true),
                               Fish(Barbe, 1, 22f), Fish(Hecht, 1, 40f, 500f));
@@ -99,7 +99,7 @@ public class DiagramDataTests
                      Enumerable.Range(0, fish.Points.Count).Select(i => (fish.Points[i].X, fish.Points[i].Y)).ToArray());
         var curve = (LineItem)pane.CurveList[1];
         Assert.True(curve.Points.Count > 0);
-        Assert.False(curve.Line.IsVisible);
+        Assert.True(curve.Line.IsVisible);
         Assert.Equal(SymbolType.None, curve.Symbol.Type);
         Assert.Equal("Anzahl der Fische: 3", ((TextObj)Assert.Single(pane.GraphObjList)).Text);
     }
