@@ -129,6 +129,7 @@ namespace Dralatia.FDA.Common.DiagramData
         {
             private readonly List<float> m_list;
             private float m_maxFishLength;
+            private float m_maxFishLengthExt;
             private int m_maxFishPerLength;
             private int m_maxFishPerLengthExt;
             private readonly SortedDictionary<int, int> m_fishPerLength;
@@ -167,6 +168,8 @@ namespace Dralatia.FDA.Common.DiagramData
 
             public void AddFishExt(float length)
             {
+                if (m_maxFishLengthExt < length) m_maxFishLengthExt = length;
+
                 int l = (int)Math.Round(length + 0.5, MidpointRounding.AwayFromZero);
                 if (m_fishPerLengthExt.ContainsKey(l))
                 {
@@ -183,26 +186,31 @@ namespace Dralatia.FDA.Common.DiagramData
 
             public void SetAxis(XAxis xAxis, YAxis yAxis)
             {
+                SetAxis(xAxis, yAxis, m_maxFishLength, m_maxFishPerLength);
+            }
+
+            private void SetAxis(XAxis xAxis, YAxis yAxis, float maxFishLength, int maxFishPerLength)
+            {
                 xAxis.Scale.Min = 0;
-                if (m_maxFishLength < 20)
+                if (maxFishLength < 20)
                 {
                     xAxis.Scale.Max = 20;
                     xAxis.Scale.MajorStep = 1;
                     xAxis.Scale.MinorStep = 1;
                 }
-                else if (m_maxFishLength < 60)
+                else if (maxFishLength < 60)
                 {
                     xAxis.Scale.Max = 60;
                     xAxis.Scale.MajorStep = 5;
                     xAxis.Scale.MinorStep = 1;
                 }
-                else if (m_maxFishLength < 100)
+                else if (maxFishLength < 100)
                 {
                     xAxis.Scale.Max = 100;
                     xAxis.Scale.MajorStep = 5;
                     xAxis.Scale.MinorStep = 1;
                 }
-                else if (m_maxFishLength < 150)
+                else if (maxFishLength < 150)
                 {
                     xAxis.Scale.Max = 150;
                     xAxis.Scale.MajorStep = 5;
@@ -210,9 +218,9 @@ namespace Dralatia.FDA.Common.DiagramData
                 }
                 else
                 {
-                    m_maxFishLength++;
-                    float rest = m_maxFishLength%10;
-                    xAxis.Scale.Max = m_maxFishLength + 10 - rest;
+                    maxFishLength++;
+                    float rest = maxFishLength%10;
+                    xAxis.Scale.Max = maxFishLength + 10 - rest;
                     xAxis.Scale.MajorStep = 10;
                     xAxis.Scale.MinorStep = 5;
                 }
@@ -221,25 +229,25 @@ namespace Dralatia.FDA.Common.DiagramData
 
                 //YAchse
                 yAxis.Scale.Min = 0;
-                if (m_maxFishPerLength < 10)
+                if (maxFishPerLength < 10)
                 {
                     yAxis.Scale.Max = 10;
                     yAxis.Scale.MajorStep = 1;
                     yAxis.Scale.MinorStep = 1;
                 }
-                else if (m_maxFishPerLength < 30)
+                else if (maxFishPerLength < 30)
                 {
                     yAxis.Scale.Max = 30;
                     yAxis.Scale.MajorStep = 2;
                     yAxis.Scale.MinorStep = 1;
                 }
-                else if (m_maxFishPerLength < 50)
+                else if (maxFishPerLength < 50)
                 {
                     yAxis.Scale.Max = 50;
                     yAxis.Scale.MajorStep = 5;
                     yAxis.Scale.MinorStep = 1;
                 }
-                else if (m_maxFishPerLength < 100)
+                else if (maxFishPerLength < 100)
                 {
                     yAxis.Scale.Max = 100;
                     yAxis.Scale.MajorStep = 10;
@@ -247,9 +255,9 @@ namespace Dralatia.FDA.Common.DiagramData
                 }
                 else
                 {
-                    m_maxFishPerLength++;
-                    int rest = m_maxFishPerLength%10;
-                    yAxis.Scale.Max = m_maxFishPerLength + 10 - rest;
+                    maxFishPerLength++;
+                    int rest = maxFishPerLength%10;
+                    yAxis.Scale.Max = maxFishPerLength + 10 - rest;
                     yAxis.Scale.MajorStep = 10;
                     yAxis.Scale.MinorStep = 5;
                 }
@@ -274,10 +282,12 @@ namespace Dralatia.FDA.Common.DiagramData
 
             public Image GetDiagram(int width, int height)
             {
-                ZedGraphControl diagram = new ZedGraphControl {Width = width, Height = height};
-                SetDiagram(diagram.GraphPane);
-                diagram.AxisChange();
-                return diagram.GetImage();
+                using (ZedGraphControl diagram = new ZedGraphControl {Width = width, Height = height})
+                {
+                    SetDiagram(diagram.GraphPane);
+                    diagram.AxisChange();
+                    return diagram.GetImage();
+                }
             }
 
             public void SetDiagramExt(GraphPane pane)
@@ -296,15 +306,17 @@ namespace Dralatia.FDA.Common.DiagramData
                                 0.84F, 0.15F, CoordType.PaneFraction)
                         {FontSpec = {StringAlignment = StringAlignment.Far}};
                 pane.GraphObjList.Add(text);
-                SetAxis(pane.XAxis, pane.YAxis);
+                SetAxis(pane.XAxis, pane.YAxis, Math.Max(m_maxFishLength, m_maxFishLengthExt), Math.Max(m_maxFishPerLength, m_maxFishPerLengthExt));
             }
 
             public Image GetDiagramExt(int width, int height)
             {
-                ZedGraphControl diagram = new ZedGraphControl {Width = width, Height = height};
-                SetDiagramExt(diagram.GraphPane);
-                diagram.AxisChange();
-                return diagram.GetImage();
+                using (ZedGraphControl diagram = new ZedGraphControl {Width = width, Height = height})
+                {
+                    SetDiagramExt(diagram.GraphPane);
+                    diagram.AxisChange();
+                    return diagram.GetImage();
+                }
             }
 
             public void ExportToClipboard()
@@ -389,7 +401,7 @@ namespace Dralatia.FDA.Common.DiagramData
                 get
                 {
                     var pointList = new PointPairList();
-                    for (int i = 0; i < m_maxFishLength + 2; i++)
+                    for (int i = 0; i < Math.Max(m_maxFishLength, m_maxFishLengthExt) + 2; i++)
                     {
                         try
                         {
