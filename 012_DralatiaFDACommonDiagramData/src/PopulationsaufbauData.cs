@@ -117,12 +117,13 @@ namespace Dralatia.FDA.Common.DiagramData
 
 		public Image GetDiagram(int width, int height)
 		{
-			var zed = new ZedGraphControl { Width = width, Height = height };
+			using (var zed = new ZedGraphControl { Width = width, Height = height })
+			{
+				SetDiagram(zed.GraphPane);
+				zed.AxisChange();
 
-			SetDiagram(zed.GraphPane);
-			zed.AxisChange();
-			
-			return zed.GetImage();
+				return zed.GetImage();
+			}
 		}
 	}
 }
