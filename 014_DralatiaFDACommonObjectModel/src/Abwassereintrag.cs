@@ -284,7 +284,7 @@ public class Abwassereintrag : EditableEntityBase, IValidateableObject
         {
             m_deleting = true;
                 
-            FliessGewaesser.AbwassereintragSet.Remove(this);
+            FliessGewaesser?.AbwassereintragSet.Remove(this);
   
             if (m_dataProvider is not null)
             {
