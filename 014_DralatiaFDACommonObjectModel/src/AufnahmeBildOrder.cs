@@ -219,7 +219,8 @@ namespace Dralatia.FDA.Common.ObjectModel
 
                 // Detaches the record from its sampling's BildOrderSet first, while the link is
                 // still in place, and only then drops it from tracking.
-                this.AufnahmeInfo.BildOrderSet.Remove(this);
+                if (this.AufnahmeInfo != null && this.AufnahmeInfo.BildOrderSet != null)
+                    this.AufnahmeInfo.BildOrderSet.Remove(this);
 
                 // Remove all tracking entities.
                 if (m_dataProvider != null)
