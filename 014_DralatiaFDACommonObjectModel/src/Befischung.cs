@@ -583,9 +583,11 @@ namespace Dralatia.FDA.Common.ObjectModel
             {
                 m_deleting = true;
 
-                // Habitat is dereferenced without a check, so this line expects a habitat to be
-                // assigned.
-                Habitat.BefischungSet.Remove(this);
+                // The survey is detached only when a habitat is assigned.
+                if (Habitat != null)
+                {
+                    Habitat.BefischungSet.Remove(this);
+                }
 
 
                 if (this.DurchgangSet != null)
