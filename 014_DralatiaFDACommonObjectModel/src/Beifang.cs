@@ -374,7 +374,10 @@ namespace Dralatia.FDA.Common.ObjectModel
 			try
 			{
 				m_deleting = true;
-				this.Befischung.BeifaengSet.Remove(this);				
+				if (this.Befischung != null)
+				{
+					this.Befischung.BeifaengSet.Remove(this);
+				}
 				if (m_dataProvider != null)
 				{
 					m_dataProvider.RemoveEntity(this);
