@@ -478,9 +478,9 @@ namespace Dralatia.FDA.Common.ObjectModel
 			try
 			{
 				m_deleting = true;
-				// Delete expects AufnahmeInfo to be set; a null survey throws here, before the
-				// data provider is reached.
-				AufnahmeInfo.BerAufnahmeSet.Remove(this);
+				// When no survey is set, there is no set to remove the entity from, and the
+				// data provider is still reached.
+				AufnahmeInfo?.BerAufnahmeSet.Remove(this);
 				// Without a data provider, the entity is still removed from its survey's set but
 				// is not passed on for removal.
 				if(m_dataProvider != null)
