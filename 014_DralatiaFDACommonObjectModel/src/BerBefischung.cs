@@ -320,8 +320,7 @@ namespace Dralatia.FDA.Common.ObjectModel
                 // Löschungsvorgang starten
                 m_deleting = true;
                 // Both parents are read before any removal, so each Remove uses the reference held
-                // when Delete began. Both must be non-null, because the next lines dereference
-                // them without a check.
+                // when Delete began. A parent that is not assigned is skipped.
                 AufnahmeInfo AufnahmeInfoLocal = this.AufnahmeInfo;
                 Befischung BefischungLocal = this.Befischung;
 
@@ -329,9 +328,9 @@ namespace Dralatia.FDA.Common.ObjectModel
                 // Removal from AufnahmeInfo comes first, then from Befischung. An exception in the
                 // first call skips the second call and the provider step, and leaves m_deleting to
                 // the finally block.
-                AufnahmeInfoLocal.BerBefischungSet.Remove(this);
+                if (AufnahmeInfoLocal != null) AufnahmeInfoLocal.BerBefischungSet.Remove(this);
 
-                BefischungLocal.BerBefischungSet.Remove(this);
+                if (BefischungLocal != null) BefischungLocal.BerBefischungSet.Remove(this);
 
                 // Without a data provider, the row is only taken out of its parent sets.
                 if (m_dataProvider != null)
