@@ -375,7 +375,10 @@ namespace Dralatia.FDA.Common.ObjectModel
 		    {
 		        m_deleting = true;
 				// Uses the survey set's public Remove, whereas the fixups use RemoveInternal.
-				this.AufnahmeInfo.BerHabitattypSet.Remove(this);
+				if (this.AufnahmeInfo != null)
+				{
+					this.AufnahmeInfo.BerHabitattypSet.Remove(this);
+				}
 			    // Without a data provider, the record only leaves the survey's set.
 			    if (m_dataProvider != null)
                 {
