@@ -270,7 +270,10 @@ namespace Dralatia.FDA.Common.ObjectModel
             try
 		    {
 		        m_deleting = true;
-				this.Fischereirevier.BesatzdatenSet.Remove(this);
+				if (this.Fischereirevier != null)
+				{
+					this.Fischereirevier.BesatzdatenSet.Remove(this);
+				}
 			    if (m_dataProvider != null)
                 {
                     m_dataProvider.RemoveEntity(this);
