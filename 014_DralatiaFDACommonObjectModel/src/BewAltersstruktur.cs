@@ -284,14 +284,14 @@ public class BewAltersstruktur : EditableEntityBase, IValidateableObject
             // Break recursion.
             return;
         }
-        // AufnahmeInfo must be set before Delete is called, since its set is used without a null
-        // check; the finally block resets m_deleting in every case, so a failed attempt does not
+        // AufnahmeInfo may be unset, in which case no survey collection is touched; the finally
+        // block resets m_deleting in every case, so a failed attempt does not
         // cause later calls to be skipped.
         try
         {
             m_deleting = true;
             // Fixup collection properties.
-            this.AufnahmeInfo.BewAltersstrukturSet.Remove(this);
+            this.AufnahmeInfo?.BewAltersstrukturSet?.Remove(this);
             
             // Without a data provider, only the in-memory link to the survey record is removed.
             if (this.m_dataProvider != null)
