@@ -970,9 +970,8 @@ namespace Dralatia.FDA.Common.ObjectModel
             {
                 // Set before either removal step, so re-entry during both of them is caught.
                 m_deleting = true;
-                // Requires a linked sample whose BewertungFIASet is not null, because the member
-                // accesses on both run unconditionally.
-                this.AufnahmeInfo.BewertungFIASet.Remove(this);  
+                // Skipped when no sample is linked or its BewertungFIASet is null.
+                if (this.AufnahmeInfo != null && this.AufnahmeInfo.BewertungFIASet != null) this.AufnahmeInfo.BewertungFIASet.Remove(this);  
                 // m_dataProvider is inherited. When it is null this step is skipped, and the
                 // record stays only out of the sample's set.
                 if (m_dataProvider != null) m_dataProvider.RemoveEntity(this);  
