@@ -463,8 +463,7 @@ namespace Dralatia.FDA.Common.ObjectModel
     	/// <summary>
     	/// Removes this habitat from its survey first, then deletes each child in the three
     	/// collections, and finally removes itself from the data provider if one is set.
-    	/// AufnahmeInfo must be assigned before calling Delete, because its HabitatSet is used
-    	/// directly.
+    	/// If AufnahmeInfo is not assigned, the removal from a survey is skipped.
     	/// </summary>
     	public override void Delete()
         {
@@ -478,7 +477,7 @@ namespace Dralatia.FDA.Common.ObjectModel
 	        try
 	        {
 	            m_deleting = true;
-	            AufnahmeInfo.HabitatSet.Remove(this);
+	            if (AufnahmeInfo != null) AufnahmeInfo.HabitatSet.Remove(this);
 	            if (BefischungSet != null)
 	            {
 	                // ToArray takes a snapshot first because a child's Delete may remove that
