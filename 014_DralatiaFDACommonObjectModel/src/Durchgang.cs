@@ -188,7 +188,10 @@ namespace Dralatia.FDA.Common.ObjectModel
                 m_deleting = true;
                 // Runs with m_deleting already set, so if removal from the parent's DurchgangSet
                 // leads back into Delete, the nested call returns at once.
-                Befischung.DurchgangSet.Remove(this);
+                if (Befischung != null)
+                {
+                    Befischung.DurchgangSet.Remove(this);
+                }
                if(FischSet != null)
                 {
                     // Iterates over an array copy, so the loop still visits every fish even if a
