@@ -128,7 +128,7 @@ public class EhemMessstelle : EditableEntityBase, IValidateableObject
         try
         {
             m_deleting = true;
-            Strecke.EhemMessstelleSet.Remove(this);
+            Strecke?.EhemMessstelleSet.Remove(this);
             m_dataProvider?.RemoveEntity(this);
         }
         finally
