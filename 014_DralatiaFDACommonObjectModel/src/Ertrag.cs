@@ -246,7 +246,8 @@ namespace Dralatia.FDA.Common.ObjectModel
     		try
     		{
     			m_deleting = true;;
-    		    this.Fischereirevier.ErtragSet.Remove(this);;
+    		    if (this.Fischereirevier != null)
+    		        this.Fischereirevier.ErtragSet.Remove(this);;
     		
     		
     			// Without a data provider, the record is only detached from its district.
