@@ -450,7 +450,14 @@ namespace Dralatia.FDA.Common.ObjectModel
             try
             {
                 m_deleting = true;
-                Durchgang.FischSet.Remove(this);
+                if (Durchgang != null)
+                {
+                    Durchgang.FischSet.Remove(this);
+                }
+                if (Befischung != null)
+                {
+                    Befischung.FischSet.Remove(this);
+                }
                 if (m_dataProvider != null)
                 {
                     m_dataProvider.RemoveEntity(this);
