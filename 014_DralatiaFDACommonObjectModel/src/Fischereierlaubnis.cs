@@ -160,7 +160,10 @@ namespace Dralatia.FDA.Common.ObjectModel
                 m_deleting = true;
                 // The permit leaves its district's set before it leaves the data provider. The
                 // provider step is skipped when no provider is attached.
-                this.Fischereirevier.FischereierlaubnisSet.Remove(this); 
+                if (this.Fischereirevier != null)
+                {
+                    this.Fischereirevier.FischereierlaubnisSet.Remove(this);
+                }
         		if (m_dataProvider != null) 
                 {
         			m_dataProvider.RemoveEntity(this);
