@@ -205,7 +205,10 @@ namespace Dralatia.FDA.Common.ObjectModel
                 m_deleting = true;
                 // The observation leaves its section's set before it leaves the data provider. The
                 // provider step is skipped when no provider is attached.
-                this.Strecke.FischpraedatorSet.Remove(this); 
+                if ((this.Strecke != null) && (this.Strecke.FischpraedatorSet != null)) 
+                {
+                    this.Strecke.FischpraedatorSet.Remove(this); 
+                }
         		if (m_dataProvider != null) 
                 {
         			m_dataProvider.RemoveEntity(this);
