@@ -314,7 +314,8 @@ namespace Dralatia.FDA.Common.ObjectModel
 				m_deleting = true;
 
 				// Remove from contained collection(s)
-				AufnahmeInfo.GildenanteilSet.Remove(this);
+				if ((AufnahmeInfo != null) && (AufnahmeInfo.GildenanteilSet != null))
+					AufnahmeInfo.GildenanteilSet.Remove(this);
 
 				// Remove from database (if possible)
 				if (m_dataProvider != null) m_dataProvider.RemoveEntity(this);
