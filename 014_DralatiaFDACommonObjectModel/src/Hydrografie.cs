@@ -289,7 +289,10 @@ namespace Dralatia.FDA.Common.ObjectModel
             {
                 m_deleting = true;
 
-                StreckeInfo.HydrografieSet.Remove(this);
+                if (StreckeInfo != null && StreckeInfo.HydrografieSet != null)
+                {
+                    StreckeInfo.HydrografieSet.Remove(this);
+                }
         
                 if (HydrografieDatenSet != null)
                 {
