@@ -168,7 +168,11 @@ namespace Dralatia.FDA.Common.ObjectModel
             {
                 m_deleting = true;
 
-                Hydrografie.HydrografieDatenSet.Remove(this);
+                if (Hydrografie != null
+                    && Hydrografie.HydrografieDatenSet != null)
+                {
+                    Hydrografie.HydrografieDatenSet.Remove(this);
+                }
         
                 if (m_dataProvider != null)
                 {
