@@ -433,7 +433,10 @@ namespace Dralatia.FDA.Common.ObjectModel
             try
             {
                 m_deleting = true;
-                Aufnahme.StatusFDAFDBSet.Remove(this);
+                if (Aufnahme != null)
+                {
+                    Aufnahme.StatusFDAFDBSet.Remove(this);
+                }
                 if (m_dataProvider != null)
                 {
                     m_dataProvider.RemoveEntity(this);
