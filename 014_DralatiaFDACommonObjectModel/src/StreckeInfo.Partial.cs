@@ -58,7 +58,10 @@ namespace Dralatia.FDA.Common.ObjectModel
                 var streckeSee = this.StreckeSee;
                 var streckeKomplex = this.StreckeDetail;
 
-                fliessGewaesser.StreckeInfoSet.Remove(this);
+                if (fliessGewaesser != null)
+                {
+                    fliessGewaesser.StreckeInfoSet.Remove(this);
+                }
 
                 // Delete navigation properties
                 if (streckeDetail != null)
