@@ -652,7 +652,7 @@ namespace Dralatia.FDA.Common.ObjectModel
             try
             {
                 m_deleting = true;
-                FliessGewaesser.WanderhindernisSet.Remove(this);
+                FliessGewaesser?.WanderhindernisSet?.Remove(this);
                 if (m_dataProvider != null)
                 {
                     m_dataProvider.RemoveEntity(this);
