@@ -100,7 +100,7 @@ namespace Dralatia.FDA.Common.Validation
                 case "ACI-GUE":
                     eColor = Color.Beige;
                     break;
-                case "ACI_NUD":
+                case "ACI-NUD":
                     eColor = Color.Bisque;
                     break;
                 case "ACI-RUT":
