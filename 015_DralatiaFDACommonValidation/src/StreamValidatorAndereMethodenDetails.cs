@@ -36,7 +36,7 @@ public class StreamValidatorAndereMethodenDetails : ValidatorTable<AndereMethode
             checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, ["AndereMethodenDetails.LeineLaenge", "AndereMethodenDetails.Hakenzahl"], m_localizationProvider.GetString("StreamValidatorAndereMethodenDetails_Mehrwie2HakenproMetergibtesnichtHakenanzahlistzuhoch")));
         }
 
-        if (entity.VorfAbgerissen != null && entity.Hakenzahl != null && (int?)entity.VorfAbgerissen >= (int?)entity.Hakenzahl)
+        if (entity.VorfAbgerissen != null && entity.Hakenzahl != null && (int?)entity.VorfAbgerissen > (int?)entity.Hakenzahl)
         {
             checkResultList.Add(new CheckResult(this, CheckLevel.Error, entity, ["AndereMethodenDetails.Hakenzahl", "AndereMethodenDetails.VorfAbgerissen"], m_localizationProvider.GetString("StreamValidatorAndereMethodenDetails_DieAnzahlderabgerissenenHakenisthoeheralsdieHakenzahlBittekorrigieren")));
         }
