@@ -36,7 +36,8 @@ public class StreamValidatorFischDetails : ValidatorTable<FischDetails>
         int bef_Mag6 = entity.MagInhPflanzlich.HasValue == false ? 0 : entity.MagInhPflanzlich.Value;
         int bef_Mag7 = entity.MagInhDetritus.HasValue == false ? 0 : entity.MagInhDetritus.Value;
         int bef_Mag8 = entity.MagInhChiropuppen.HasValue == false ? 0 : entity.MagInhChiropuppen.Value;
-        if (bef_Mag1 + bef_Mag2 + bef_Mag3 + bef_Mag4 + bef_Mag5 + bef_Mag6 + bef_Mag7 + bef_Mag8 != 100)
+        bool bef_MagErfasst = entity.MagInhDrift.HasValue || entity.MagInhBodenfauna.HasValue || entity.MagInhZooplankton.HasValue || entity.MagInhFisch.HasValue || entity.MagInhAnflug.HasValue || entity.MagInhPflanzlich.HasValue || entity.MagInhDetritus.HasValue || entity.MagInhChiropuppen.HasValue;
+        if (bef_MagErfasst && bef_Mag1 + bef_Mag2 + bef_Mag3 + bef_Mag4 + bef_Mag5 + bef_Mag6 + bef_Mag7 + bef_Mag8 != 100)
         {
             result.Add(new CheckResult(this, CheckLevel.Error, entity,["FischDetails.MagInhDrift", "FischDetails.MagInhBodenfauna", "FischDetails.MagInhZooplankton", "FischDetails.MagInhFisch", "FischDetails.MagInhAnflug", "FischDetails.MagInhPflanzlich", "FischDetails.MagInhDetritus", "FischDetails.MagInhChiropuppen"], m_localizationProvider.GetString("StreamValidatorFischDetails_Mageninhaltmusszusammen100ergeben")));
 
