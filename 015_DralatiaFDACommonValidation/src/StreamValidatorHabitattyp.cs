@@ -31,7 +31,7 @@ public class StreamValidatorHabitattyp : ValidatorTable<Habitat>
             {
                 uniqueHabitatTypes.Add(habitat.IdHabitattyp);
             }
-            else
+            else if (ReferenceEquals(habitat, entity))
             {
                 result.Add(new CheckResult(this, CheckLevel.Error, habitat, "Habitattypen.Habitattyp", m_localizationProvider.GetString("StreamValidatorHabitattypen_DerHabitattypwurdedoppeltvergeben")));
             }
