@@ -28,6 +28,10 @@ internal partial class XmlDataExchangeSerializer
  
       var typeName = element.GetAttribute("Type");
       var entityType = typeof(EntityBase).Assembly.GetType(typeof(EntityBase).Namespace + "." + typeName);
+      if (entityType == null)
+      {
+        throw new XmlParserException(element.Name + " references the unknown type " + typeName + ".");
+      }
 
       var referencedObjects = m_provider.GetType().GetMethod("GetData")
                               !.MakeGenericMethod(entityType)
@@ -39,7 +43,7 @@ internal partial class XmlDataExchangeSerializer
       var keys = new Dictionary<string, string>();
 
       foreach (var keyElements in element.ChildNodes
-        .Cast<XmlElement>())
+        .OfType<XmlElement>())
       {
         if (keyElements.Name != "Key")
         {
@@ -49,9 +53,15 @@ internal partial class XmlDataExchangeSerializer
         keys.Add(keyElements.GetAttribute("Name"), keyElements.GetAttribute("Value"));
       }
 
-      return (T) referencedEntities
-        .Where(property => property.Keys.All((y) => y.Value.Equals(Convert.ChangeType(keys[y.PropertyName], y.ValueType))))
-        .First();
+      var entity = referencedEntities
+        .Where(property => property.Keys.All((y) => keys.ContainsKey(y.PropertyName) && object.Equals(y.Value, Convert.ChangeType(keys[y.PropertyName], y.ValueType))))
+        .FirstOrDefault();
+      if (entity == null)
+      {
+        throw new XmlParserException(element.Name + " of type " + typeName + " does not match a known entity.");
+      }
+
+      return (T) entity;
     }
     #endregion
   }
