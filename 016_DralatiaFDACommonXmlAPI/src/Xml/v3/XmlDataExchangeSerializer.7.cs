@@ -19,6 +19,10 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
             //first check type of reference
             var typeName = xmlReferenceElement.GetAttribute("Type");
             var type = typeof(EntityBase).Assembly.GetType($"{typeof(EntityBase).Namespace}.{typeName}");
+            if (type == null || !typeof(EntityBase).IsAssignableFrom(type))
+            {
+                throw new XmlParserException($"{xmlReferenceElement.Name} has an invalid Type {typeName}.");
+            }
 
             //get all properties
             var properties =
@@ -28,7 +32,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
 
             //collect all keys from association
             var keys = new Dictionary<string, string>();
-            foreach (XmlElement reference in xmlReferenceElement.ChildNodes)
+            foreach (XmlElement reference in xmlReferenceElement.ChildNodes.OfType<XmlElement>())
             {
                 if (reference.Name != "Key")
                 {
@@ -39,7 +43,12 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
                 keys.Add(reference.GetAttribute("Name"), reference.GetAttribute("Value"));
             }
             
-            return (T)list.Where(property => property.Keys.All(y => y.Value.Equals(Convert.ChangeType(keys[y.PropertyName], y.ValueType)))).First();            
+            var match = list.Where(property => property.Keys.All(y => keys.TryGetValue(y.PropertyName, out var keyValue) && object.Equals(y.Value, Convert.ChangeType(keyValue, y.ValueType)))).FirstOrDefault();
+            if (match == null)
+            {
+                throw new XmlParserException($"{xmlReferenceElement.Name} of Type {typeName} references no existing entity.");
+            }
+            return (T)match;            
         }
     }
 }
