@@ -61,7 +61,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v4
             if (projectType == 1)
             {
                 StreckeInfo strecke = null;
-                foreach (XmlElement element in ((XmlElement)xmlList[0]).ChildNodes)
+                foreach (XmlElement element in ((XmlElement)xmlList[0]).ChildNodes.OfType<XmlElement>())
                 {
                     if (element.Name == typeof(StreckeInfo).Name)
                     {
@@ -336,7 +336,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v4
             Type type = typeof(EntityBase).Assembly.GetType(typeof(EntityBase).Namespace + "." + typeStr);
             List<EntityBase> list = ((IEnumerable)(m_provider.GetType().GetMethod("GetData").MakeGenericMethod(type).Invoke(m_provider, null) as ICollection)).Cast<EntityBase>().ToList();
             Dictionary<string, string> keys = new Dictionary<string, string>();
-            foreach (XmlElement node in newNode.ChildNodes)
+            foreach (XmlElement node in newNode.ChildNodes.OfType<XmlElement>())
             {
                 if (node.Name != "Key")
                 {
