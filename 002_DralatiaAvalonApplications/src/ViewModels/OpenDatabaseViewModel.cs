@@ -46,8 +46,8 @@ namespace Dralatia.Avalon.Applications.ViewModels
         {
             base.Close(dialogResult);
             var databaseModel = ViewHelper.GetViewModel(m_selectedView) as IOpenDatabaseViewModel;
-            databaseModel!.Close();
-            DocumentSourceResult = databaseModel.DocumentSourceResult;
+            databaseModel?.Close();
+            DocumentSourceResult = databaseModel?.DocumentSourceResult;
         }
 
         public bool CanClose()
