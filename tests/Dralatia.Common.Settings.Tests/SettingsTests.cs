@@ -48,4 +48,51 @@ public class SettingsTests
                 if (Directory.Exists(Path.GetDirectoryName(dir))) Directory.Delete(Path.GetDirectoryName(dir), true);
         }
     }
+
+    // A definitions file next to the assembly gives defaults; an int there is read by the double getter, and saving null over it clears it.
+    [Fact]
+    public void DefinitionsNextToTheAssemblyAreReadAndANullSaveClearsTheValue()
+    {
+        var app = "FDA.SettingsTest." + Guid.NewGuid().ToString("N");
+        var definitions = Path.Combine(Path.GetDirectoryName(typeof(SettingsContext).Assembly.Location)!, "Definitions2.xml");
+        File.WriteAllText(definitions,
+            "<ArrayOfSettingsItem xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">" +
+            "<SettingsItem><IsSerialized>false</IsSerialized><Group1>Shell</Group1><Group2>Window</Group2><Attribute>PositionWidth</Attribute>" +
+            "<Data xsi:type=\"xsd:int\">800</Data><Scope>System</Scope></SettingsItem></ArrayOfSettingsItem>");
+        try
+        {
+            var ctx = SettingsContext.LoadSettings(app);
+            Assert.Equal(800.0, ctx.GetSettingInt("Shell", "Window", "PositionWidth", 0.0));
+            ctx.SaveSetting(ScopeSetting.CurrentUser, "Shell", "Window", "PositionWidth", (object)null);
+            Assert.Equal(0.0, ctx.GetSettingInt("Shell", "Window", "PositionWidth", 0.0));
+        }
+        finally
+        {
+            File.Delete(definitions);
+            foreach (var dir in new[] { Path.GetDirectoryName(SettingsContext.CreateSettingsCurrentUserPath(app)), Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), app) })
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+
+    // A current-user file that cannot be read is left as it is by the next write, and saves still go through.
+    [Fact]
+    public void UnreadableUserFileIsNotOverwritten()
+    {
+        var app = "FDA.SettingsTest." + Guid.NewGuid().ToString("N");
+        var userFile = SettingsContext.CreateSettingsCurrentUserPath(app);
+        Directory.CreateDirectory(Path.GetDirectoryName(userFile)!);
+        File.WriteAllText(userFile, "<ArrayOfSettingsItem><SettingsItem>");
+        try
+        {
+            var ctx = SettingsContext.LoadSettings(app);
+            ctx.SaveSetting(ScopeSetting.CurrentUser, "Shell", "Localization", "CurrentCulture", "de");
+            ctx.WriteSettings();
+            Assert.Equal("<ArrayOfSettingsItem><SettingsItem>", File.ReadAllText(userFile));
+        }
+        finally
+        {
+            foreach (var dir in new[] { Path.GetDirectoryName(userFile), Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), app) })
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
 }
