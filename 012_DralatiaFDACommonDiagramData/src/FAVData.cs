@@ -172,12 +172,14 @@ namespace Dralatia.FDA.Common.DiagramData
 
         public System.Drawing.Image GetAbundanzDiagram(int width, int height)
         {
-            ZedGraphControl control = new ZedGraphControl();
-            control.Width = width;
-            control.Height = height;
-            SetAbundanzDiagram(control.GraphPane);
-            control.AxisChange();
-            return control.GetImage();
+            using (ZedGraphControl control = new ZedGraphControl())
+            {
+                control.Width = width;
+                control.Height = height;
+                SetAbundanzDiagram(control.GraphPane);
+                control.AxisChange();
+                return control.GetImage();
+            }
         }
 
         public PieItem[] SetBiomasseDiagram(GraphPane pane)
@@ -257,12 +259,14 @@ namespace Dralatia.FDA.Common.DiagramData
 
         public System.Drawing.Image GetBiomasseDiagram(int width, int height)
         {
-            ZedGraphControl control = new ZedGraphControl();
-            control.Width = width;
-            control.Height = height;
-            SetBiomasseDiagram(control.GraphPane);
-            control.AxisChange();
-            return control.GetImage();
+            using (ZedGraphControl control = new ZedGraphControl())
+            {
+                control.Width = width;
+                control.Height = height;
+                SetBiomasseDiagram(control.GraphPane);
+                control.AxisChange();
+                return control.GetImage();
+            }
         }
     }
 }
