@@ -56,10 +56,12 @@ namespace Dralatia.FDA.Common.DiagramData
 
         public Image GetNahrungsgildeDiagram(int width, int height)
         {
-            ZedGraphControl diagram = new ZedGraphControl {Width = width, Height = height};
-            SetNahrungsgildeDiagram(diagram.GraphPane);
-            diagram.AxisChange();
-            return diagram.GetImage();
+            using (ZedGraphControl diagram = new ZedGraphControl {Width = width, Height = height})
+            {
+                SetNahrungsgildeDiagram(diagram.GraphPane);
+                diagram.AxisChange();
+                return diagram.GetImage();
+            }
         }
 
         public PieItem[] SetLaichgildeDiagram(GraphPane pane)
@@ -84,10 +86,12 @@ namespace Dralatia.FDA.Common.DiagramData
 
         public Image GetLaichgildeDiagram(int width, int height)
         {
-            ZedGraphControl diagram = new ZedGraphControl {Width = width, Height = height};
-            SetLaichgildeDiagram(diagram.GraphPane);
-            diagram.AxisChange();
-            return diagram.GetImage();
+            using (ZedGraphControl diagram = new ZedGraphControl {Width = width, Height = height})
+            {
+                SetLaichgildeDiagram(diagram.GraphPane);
+                diagram.AxisChange();
+                return diagram.GetImage();
+            }
         }
 
         public PieItem[] SetStroemungsgildeDiagram(GraphPane pane)
@@ -112,10 +116,12 @@ namespace Dralatia.FDA.Common.DiagramData
 
         public Image GetStroemungsgildeDiagram(int width, int height)
         {
-            ZedGraphControl diagram = new ZedGraphControl {Width = width, Height = height};
-            SetStroemungsgildeDiagram(diagram.GraphPane);
-            diagram.AxisChange();
-            return diagram.GetImage();
+            using (ZedGraphControl diagram = new ZedGraphControl {Width = width, Height = height})
+            {
+                SetStroemungsgildeDiagram(diagram.GraphPane);
+                diagram.AxisChange();
+                return diagram.GetImage();
+            }
         }
 
         public void ExportNahrungsgildeToClipboard()
