@@ -78,6 +78,17 @@ public class DiagramDataTests
         Assert.Equal(1, Ys(hecht.CurveList[0]).Sum());
         Assert.Equal(1, hecht.CurveList[0].Points[31].Y);
         Assert.Equal(60, hecht.XAxis.Scale.Max);
+
+        // Drawing again gives the same axis; the extended diagram holds the calculated counts, also beyond the measured fish.
+        var big = new LfdData(new FdaStrings(), Survey(Fish(Hecht, 1, 158f)))["HE"];
+        Assert.Equal(160, Draw(big.SetDiagram).XAxis.Scale.Max);
+        Assert.Equal(160, Draw(big.SetDiagram).XAxis.Scale.Max);
+        var ext = new LfdData(new FdaStrings(), Survey(new Fisch { FischArt = Barbe, Anzahl = 1, Laenge = 10.2f, BerechnetAnzahl = 12 },
+                                                       new Fisch { FischArt = Barbe, Laenge = 25f, BerechnetAnzahl = 2 }));
+        var extPane = Draw(ext["BA"].SetDiagramExt);
+        Assert.Equal(new[] { 12.0, 2.0 }, Ys(extPane.CurveList[1]).Where(y => y > 0).ToArray());
+        Assert.Equal(60, extPane.XAxis.Scale.Max);
+        Assert.Equal(30, extPane.YAxis.Scale.Max);
     }
 
     // Length-weight (LaengenGewichtsRelationViewModel): a point per weighed fish and the line of the survey's
@@ -139,5 +150,10 @@ public class DiagramDataTests
         Assert.Equal(new[] { ("Barbus barbus", 90.0), ("Esox lucius", 10.0) }, Shares(dominance));
         Assert.Equal("Biomasseverteilung", biomass.Title.Text);
         Assert.Equal(new[] { ("Barbus barbus", 30.0), ("Esox lucius", 70.0) }, Shares(biomass));
+
+        // A species listed in the fixed colours gets its own colour.
+        var sturgeon = new Befischung();
+        sturgeon.BerBefischungSet.Add(new BerBefischung { FischArt = new FischArt { ArtCode = "ACI-NUD", WissName = "Acipenser nudiventris" }, AbundanzAnteil = 100f });
+        Assert.Equal(Color.Bisque, ((PieItem)Draw(p => new FavData(new FdaStrings(), sturgeon).SetAbundanzDiagram(p)).CurveList[0]).Fill.Color);
     }
 }
