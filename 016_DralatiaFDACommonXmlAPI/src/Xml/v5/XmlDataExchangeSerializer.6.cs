@@ -104,7 +104,7 @@ internal partial class XmlDataExchangeSerializer
     if (projectType == 1)
     {
       StreckeInfo streckeInfo = null;
-      foreach (XmlElement node in nodes[0].ChildNodes)
+      foreach (XmlElement node in nodes[0].ChildNodes.OfType<XmlElement>())
       {
         if (node.Name == typeof(StreckeInfo).Name)
         {
@@ -154,7 +154,7 @@ internal partial class XmlDataExchangeSerializer
 
     if (projectType == 2)
     {
-      return new ProjectInfo(DeserializeFischereirevier((XmlElement)nodes[0].LastChild, blobReader));
+      return new ProjectInfo(DeserializeFischereirevier(nodes[0].ChildNodes.OfType<XmlElement>().LastOrDefault(), blobReader));
     }
 
     throw new XmlParserException("The project type is not supported the this application.");
@@ -381,9 +381,13 @@ internal partial class XmlDataExchangeSerializer
     var typeName = xmlEntity.GetAttribute("Type");
 
     var type = typeof(EntityBase).Assembly.GetType(typeof(EntityBase).Namespace + "." + typeName);
+    if (type == null)
+    {
+      throw new XmlParserException(xmlEntity.Name + " references the unknown type " + typeName + ".");
+    }
     var results = (m_provider.GetType().GetMethod("GetData").MakeGenericMethod(type).Invoke(m_provider, null) as System.Collections.ICollection).Cast<EntityBase>().ToList();
     var keys = new Dictionary<string, string>();
-    foreach (XmlElement xmlKey in xmlEntity.ChildNodes)
+    foreach (XmlElement xmlKey in xmlEntity.ChildNodes.OfType<XmlElement>())
     {
       if (xmlKey.Name != "Key")
       {
@@ -393,7 +397,13 @@ internal partial class XmlDataExchangeSerializer
       keys.Add(xmlKey.GetAttribute("Name"), xmlKey.GetAttribute("Value"));
     }
 
-    return (T)results.Where(property => property.Keys.All(y => y.Value.Equals(Convert.ChangeType(keys[y.PropertyName], y.ValueType)))).First();
+    var entity = results.Where(property => property.Keys.All(y => keys.ContainsKey(y.PropertyName) && object.Equals(y.Value, Convert.ChangeType(keys[y.PropertyName], y.ValueType)))).FirstOrDefault();
+    if (entity == null)
+    {
+      throw new XmlParserException(xmlEntity.Name + " of type " + typeName + " does not match a known entity.");
+    }
+
+    return (T)entity;
   }
 
   #endregion
