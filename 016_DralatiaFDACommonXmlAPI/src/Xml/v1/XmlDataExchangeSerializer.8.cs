@@ -21,10 +21,14 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v1
 
             var typeName = nodeElement.GetAttribute("Type");
             var type = typeof(EntityBase).Assembly.GetType(typeof(EntityBase).Namespace + "." + typeName);
+            if (type == null)
+            {
+                throw new XmlParserException(nodeElement.Name + " references the unknown type " + typeName + ".");
+            }
             List<EntityBase?> entities = (m_provider.GetType().GetMethod("GetData")!.MakeGenericMethod(type!).Invoke(m_provider, null) as ICollection)!.Cast<EntityBase>().ToList();
 
             var keys = new Dictionary<string, string>();
-            foreach (XmlElement keyChild in nodeElement!.ChildNodes)
+            foreach (XmlElement keyChild in nodeElement!.ChildNodes.OfType<XmlElement>())
             {
                 if (keyChild.Name != "Key")
                 {
@@ -33,8 +37,14 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v1
                 keys.Add(keyChild.GetAttribute("Name"), keyChild.GetAttribute("Value"));
             }
 
-            return (T)entities!.Where(property =>
-                property!.Keys.All(y => y!.Value.Equals(Convert.ChangeType(keys[y!.PropertyName], y.ValueType!)))).First()!;
+            var entity = entities!.Where(property =>
+                property!.Keys.All(y => keys.ContainsKey(y!.PropertyName) && object.Equals(y.Value, Convert.ChangeType(keys[y.PropertyName], y.ValueType!)))).FirstOrDefault();
+            if (entity == null)
+            {
+                throw new XmlParserException(nodeElement.Name + " of type " + typeName + " does not match a known entity.");
+            }
+
+            return (T)entity;
         }
 
         #endregion
