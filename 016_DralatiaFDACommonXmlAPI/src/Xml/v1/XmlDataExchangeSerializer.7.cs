@@ -445,7 +445,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v1
             {
                 StreckeInfo streckeInfo = null;
 
-                foreach (XmlElement xmlElement in nodeList[0].ChildNodes)
+                foreach (XmlElement xmlElement in nodeList[0].ChildNodes.OfType<XmlElement>())
                 {
                     if (xmlElement.Name == typeof(StreckeInfo).Name)
                     {
@@ -494,7 +494,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v1
             }
             else if (projectType == (Int32) ProjectType.Fischereirevier)
             {
-                var entity = DeserializeFischereirevier((XmlElement) nodeList[0].LastChild);
+                var entity = DeserializeFischereirevier(nodeList[0].ChildNodes.OfType<XmlElement>().LastOrDefault());
 
                 return new ProjectInfo(entity);
             }
