@@ -363,7 +363,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v2
             if (projectType == 1)
             {
                 StreckeInfo toBeReturned = null;
-                foreach (XmlElement xmlElement in nodes[0].ChildNodes)
+                foreach (XmlElement xmlElement in nodes[0].ChildNodes.OfType<XmlElement>())
                 {
                     if (xmlElement.Name == typeof(StreckeInfo).Name)
                     {
@@ -414,7 +414,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v2
 
             if (projectType == 2)
             {
-                var target = DeserializeFischereirevier((XmlElement)nodes[0].LastChild);
+                var target = DeserializeFischereirevier(nodes[0].ChildNodes.OfType<XmlElement>().LastOrDefault());
                 return new ProjectInfo(target);
             }
 
