@@ -266,7 +266,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
             if(projectTypeId == 1)
             {
                 StreckeInfo streckeInfo = null;
-                foreach (XmlElement xmlNode in dataExchangeNodes[0].ChildNodes)
+                foreach (XmlElement xmlNode in dataExchangeNodes[0].ChildNodes.OfType<XmlElement>())
                 {
                     if (xmlNode.Name == typeof(StreckeInfo).Name)
                     {
@@ -309,7 +309,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
             }
             else if (projectTypeId == 2)
             {
-                return new ProjectInfo(DeserializeFischereirevier((XmlElement)dataExchangeNodes[0].LastChild));
+                return new ProjectInfo(DeserializeFischereirevier(dataExchangeNodes[0].ChildNodes.OfType<XmlElement>().LastOrDefault()));
             }
             else
             {
