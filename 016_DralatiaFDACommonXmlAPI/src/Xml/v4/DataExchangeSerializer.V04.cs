@@ -109,7 +109,7 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v4
             }
             else if (projectType == 2)
             {
-                return new ProjectInfo(DeserializeFischereirevier((XmlElement)xmlList[0].LastChild, blobReader));
+                return new ProjectInfo(DeserializeFischereirevier(xmlList[0].ChildNodes.OfType<XmlElement>().LastOrDefault(), blobReader));
             }
 
             throw new XmlParserException("The project type is not supported the this application.");
@@ -334,6 +334,10 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v4
 
             string typeStr = newNode.GetAttribute("Type");
             Type type = typeof(EntityBase).Assembly.GetType(typeof(EntityBase).Namespace + "." + typeStr);
+            if (type == null)
+            {
+                throw new XmlParserException(newNode.Name + " references the unknown type " + typeStr + ".");
+            }
             List<EntityBase> list = ((IEnumerable)(m_provider.GetType().GetMethod("GetData").MakeGenericMethod(type).Invoke(m_provider, null) as ICollection)).Cast<EntityBase>().ToList();
             Dictionary<string, string> keys = new Dictionary<string, string>();
             foreach (XmlElement node in newNode.ChildNodes.OfType<XmlElement>())
@@ -346,7 +350,13 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v4
                 keys.Add(node.GetAttribute("Name"), node.GetAttribute("Value"));
             }
             
-            return (T)list.Where(property => property.Keys.All(y => y.Value.Equals(Convert.ChangeType(keys[y.PropertyName], y.ValueType)))).First();
+            EntityBase entity = list.Where(property => property.Keys.All(y => keys.ContainsKey(y.PropertyName) && object.Equals(y.Value, Convert.ChangeType(keys[y.PropertyName], y.ValueType)))).FirstOrDefault();
+            if (entity == null)
+            {
+                throw new XmlParserException(newNode.Name + " of type " + typeStr + " does not match a known entity.");
+            }
+
+            return (T)entity;
         }
     }
 }
