@@ -203,6 +203,24 @@ public class XmlContextTests
         Assert.NotNull(strecke.HydrografieAktuell);
     }
 
+    [Theory]
+    [InlineData("1", "http://schemas.fisheries.example/FDA/2011/08/DataExchange")]
+    [InlineData("2", "http://schemas.fisheries.example/FDA/2011/08/DataExchange")]
+    [InlineData("3", "http://schemas.dataexchange.example/FDA/2011/08/DataExchange")]
+    [InlineData("4", "http://schemas.fishdata.example/FDA/2017/01/DataExchange")]
+    [InlineData("5", "http://schemas.fisheries.example/FDA/2017/06/DataExchange")]
+    public void CommentsInAProjectFileAreSkipped(string version, string ns)
+    {
+        var context = Pool("<FliessGewaesser IdGewaesser=\"1\" Name=\"Inn\" Timestamp=\"\" />");
+        var strecke = $"<DataExchange Version=\"{version}\" ProjectType=\"1\" xmlns=\"{ns}\"><!-- Au --><StreckeInfo IdStrecke=\"7\" StreckenName=\"Au\" Laenge=\"100\" Breite=\"5.5\" Timestamp=\"\">"
+            + "<FliessGewaesser><Reference Type=\"FliessGewaesser\"><!-- Inn --><Key Name=\"IdGewaesser\" Value=\"1\" /></Reference></FliessGewaesser></StreckeInfo></DataExchange>";
+        var revier = $"<DataExchange Version=\"{version}\" ProjectType=\"2\" xmlns=\"{ns}\">"
+            + "<Fischereirevier IdRevier=\"3\" IdGewaesser=\"1\" FlussKmVon=\"1\" FlussKmBis=\"2\" einufrigLi=\"false\" einufrigRe=\"false\" Timestamp=\"\" /><!-- Ende --></DataExchange>";
+
+        Assert.Same(context.FliessGewaesserSet.Single(), ((StreckeInfo)context.ReadProjectFile(Text(strecke)).Entity).FliessGewaesser);
+        Assert.Equal(3, ((Fischereirevier)new XmlContext().ReadProjectFile(Text(revier)).Entity).IdRevier);
+    }
+
     [Fact]
     public void CloneFromContextCopiesTheEntriesWithTheirReferences()
     {
