@@ -117,6 +117,16 @@ public class ValidationTests
     }
 
     [Fact]
+    public void DetailsWithinTheRulesAreValid()
+    {
+        // A fish whose stomach was not examined, and a line that lost every hook.
+        IValidationTable fischDetails = new StreamValidatorFischDetails(Provider), andereMethoden = new StreamValidatorAndereMethodenDetails(Provider);
+
+        Assert.Empty(fischDetails.Validate(new FischDetails(), false, CheckModeKind.Alles, CheckBefischungType.Gesamt));
+        Assert.Empty(andereMethoden.Validate(new AndereMethodenDetails { Hakenzahl = 50, VorfAbgerissen = 50 }, false, CheckModeKind.MinQualitativDaten, CheckBefischungType.Gesamt));
+    }
+
+    [Fact]
     public void ValidatesManagementData()
     {
         var besatz = new Besatzdaten { ArtCode = "BF", Laenge = 12 };
