@@ -319,11 +319,10 @@ namespace Dralatia.FDA.Common.DiagramData
                 {
                     // Beyond 150 cm the maximum is raised by one and rounded up to the next
                     // multiple of ten: 153.2 becomes 154.2, the remainder is 4.2, and the maximum
-                    // is 160. The increment is stored back in the field, so it persists after this
-                    // call.
-                    m_maxFishLength++;
-                    var div = m_maxFishLength % 10;
-                    xAxis.Scale.Max = m_maxFishLength + 10 - div;
+                    // is 160. The field keeps its value, so a second call gives the same axis.
+                    var maxFishLength = m_maxFishLength + 1;
+                    var div = maxFishLength % 10;
+                    xAxis.Scale.Max = maxFishLength + 10 - div;
                     xAxis.Scale.MajorStep = 10;
                     xAxis.Scale.MinorStep = 5;
                 }
@@ -359,10 +358,10 @@ namespace Dralatia.FDA.Common.DiagramData
                 {
                     // Counts are rounded the same way: 123 becomes 124, the remainder is 4, and
                     // the maximum is 130; 129 becomes 130, the remainder is 0, and the maximum is
-                    // 140. This increment is also kept in the field.
-                    m_maxFishPerLength++;
-                    var div = m_maxFishPerLength % 10;
-                    yAxis.Scale.Max = m_maxFishPerLength + 10 - div;
+                    // 140. The field keeps its value here too.
+                    var maxFishPerLength = m_maxFishPerLength + 1;
+                    var div = maxFishPerLength % 10;
+                    yAxis.Scale.Max = maxFishPerLength + 10 - div;
                     yAxis.Scale.MajorStep = 10;
                     yAxis.Scale.MinorStep = 5;
                 }
@@ -411,16 +410,18 @@ namespace Dralatia.FDA.Common.DiagramData
             /// </summary>
             public Image GetDiagram(int width, int height)
             {
-                var bmp = new ZedGraphControl();
-                //größe
-                bmp.Width = width;
-                bmp.Height = height;
+                using (var bmp = new ZedGraphControl())
+                {
+                    //größe
+                    bmp.Width = width;
+                    bmp.Height = height;
 
-                SetDiagram(bmp.GraphPane);
+                    SetDiagram(bmp.GraphPane);
 
-                bmp.AxisChange();
+                    bmp.AxisChange();
 
-                return bmp.GetImage();
+                    return bmp.GetImage();
+                }
             }
 
             /// <summary>
@@ -461,16 +462,18 @@ namespace Dralatia.FDA.Common.DiagramData
 
             public Image GetDiagramExt(int width, int height)
             {
-                var bmp = new ZedGraphControl();
-                //größe
-                bmp.Width = width;
-                bmp.Height = height;
+                using (var bmp = new ZedGraphControl())
+                {
+                    //größe
+                    bmp.Width = width;
+                    bmp.Height = height;
 
-                SetDiagramExt(bmp.GraphPane);
+                    SetDiagramExt(bmp.GraphPane);
 
-                bmp.AxisChange();
+                    bmp.AxisChange();
 
-                return bmp.GetImage();
+                    return bmp.GetImage();
+                }
             }
 
             /// <summary>
