@@ -1133,7 +1133,6 @@ namespace Dralatia.FDA.Common.ObjectModel
             try
             {
                 m_deleting = true;
-                // there has to be 1 StreckeInfo
                 StreckeInfo selfTmpStreckeInfo = this.StreckeInfo;
 
                 // The single children are read into locals before anything is removed, so the
@@ -1145,10 +1144,12 @@ namespace Dralatia.FDA.Common.ObjectModel
                 
                 AufnahmeDetails selfTmpAufnahmeDetails = this.AufnahmeDetails;
 
-                // Delete needs a linked StreckeInfo: with none, this call dereferences null and
-                // throws before any child is deleted. The record leaves its StreckeInfo's set
-                // before any of its children are deleted.
-                selfTmpStreckeInfo.AufnahmeInfoSet.Remove(this);
+                // The record leaves its StreckeInfo's set, when one is linked, before any of its
+                // children are deleted.
+                if (selfTmpStreckeInfo != null)
+                {
+                    selfTmpStreckeInfo.AufnahmeInfoSet.Remove(this);
+                }
                 // Each single child is deleted only when one is linked; a missing child is
                 // skipped.
                 if (selfTmpAufnahmePersonen != null)
