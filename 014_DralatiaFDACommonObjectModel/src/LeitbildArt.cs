@@ -195,9 +195,10 @@ namespace Dralatia.FDA.Common.ObjectModel
             try
             {
                 m_deleting = true;
-                // Leitbildkatalog must be set. If it is null, this line throws, the finally block
-                // still clears m_deleting and the data provider is not called.
-                Leitbildkatalog.LeitbildArtSet.Remove(this);
+                if (Leitbildkatalog != null)
+                {
+                    Leitbildkatalog.LeitbildArtSet.Remove(this);
+                }
                 // Without a data provider, the entry is only detached from its catalogue's
                 // collection.
                 if (m_dataProvider != null)
