@@ -142,6 +142,21 @@ public class ObjectModelTests
         Assert.Null(besatz.Datum);
     }
 
+    // A fish of a new grid row has its survey but no pass yet: deleting it takes it out of the survey and reaches the provider.
+    [Fact]
+    public void DeletingAFishWithoutAPassLeavesItsSurveyAndReachesTheProvider()
+    {
+        var removed = new List<EntityBase>();
+        var provider = RecordingProvider.Create(removed);
+        var befischung = new Befischung { DataProvider = provider };
+        var fisch = new Fisch { DataProvider = provider, Befischung = befischung };
+
+        fisch.Delete();
+
+        Assert.DoesNotContain(fisch, befischung.FischSet);
+        Assert.Single(removed, fisch);
+    }
+
     // A context that holds only the lookup table a test needs: ReplaceValues finds "<Type>Set" by reflection.
     public class LookupContext : DispatchProxy
     {
@@ -156,5 +171,26 @@ public class ObjectModelTests
 
         protected override object Invoke(MethodInfo targetMethod, object[] args) =>
             targetMethod.Name == "get_HabitattypLookupSet" ? m_lookups.AsQueryable() : throw new NotSupportedException(targetMethod.Name);
+    }
+
+    // A provider of new entities that records what is removed from it.
+    public class RecordingProvider : DispatchProxy
+    {
+        private List<EntityBase> m_removed;
+
+        public static IDataProvider Create(List<EntityBase> removed)
+        {
+            var provider = DispatchProxy.Create<IDataProvider, RecordingProvider>();
+            ((RecordingProvider)(object)provider).m_removed = removed;
+            return provider;
+        }
+
+        protected override object Invoke(MethodInfo targetMethod, object[] args)
+        {
+            if (targetMethod.Name == nameof(IDataProvider.RemoveEntity))
+                m_removed.Add((EntityBase)args[0]);
+            return targetMethod.Name == nameof(IDataProvider.GetObjectState) ? ObjectState.Added
+                : targetMethod.ReturnType == typeof(bool) ? false : null;
+        }
     }
 }
