@@ -435,10 +435,10 @@ public class DocumentController : ControllerBase
 
                     if (ex is AsyncOperationFailedException && ex.InnerException is FileNotFoundException)
                     {
-                        var r = m_recentDocumentList.RecentFiles.FirstOrDefault(x => 0 == string.Compare(x.Path, documentSource.GetDocumentFullName(), true));
-                        if (r != null)
+                        var recentFile = m_recentDocumentList.RecentFiles.FirstOrDefault(x => 0 == string.Compare(x.Path, documentSource.GetDocumentFullName(), true));
+                        if (recentFile != null)
                         {
-                            m_recentDocumentList.Remove(r);
+                            m_recentDocumentList.Remove(recentFile);
                         }
                     }
 
