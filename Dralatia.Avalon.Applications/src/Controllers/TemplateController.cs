@@ -51,7 +51,7 @@ namespace Dralatia.Avalon.Applications.Controllers
             m_documentController = documentController;
 
             m_saveAsTemplateCommand = new DelegateCommand(OnSaveAsTemplateCommand, OnCanSaveAsTemplateCommand);
-            m_openTemplateCommand = new DelegateCommand(OnOpenTemplateCommand, (Func<object, bool>)null);
+            m_openTemplateCommand = new DelegateCommand(OnOpenTemplateCommand, null);
             
             templateService.SaveAsTemplateCommand = m_saveAsTemplateCommand;
             templateService.OpenTemplateCommand = m_openTemplateCommand;

@@ -41,7 +41,7 @@ public class PresentationService : DataModel, IPresentationService
         ViewGroupMenuTabList = new ReadOnlyObservableCollection<PresentationServiceGroupItem>(m_groupItems);
         m_shellMenuTabList = new ObservableCollection<IMenuTab>();
         ShellMenuTabList = new ReadOnlyObservableCollection<IMenuTab>(m_shellMenuTabList);
-        AddWeakEventListener((INotifyCollectionChanged)viewService.ViewServiceGroupItemList, ViewServiceGroupItemListCollectionChanged);
+        AddWeakEventListener(viewService.ViewServiceGroupItemList, ViewServiceGroupItemListCollectionChanged);
     }
 
     public void InitializeCultures()
