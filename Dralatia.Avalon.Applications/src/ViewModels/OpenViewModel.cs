@@ -10,7 +10,7 @@ namespace Dralatia.Avalon.Applications.ViewModels
     public class OpenViewModel : ViewModel<IOpenDataView>
     {
         [ImportingConstructor]
-        public OpenViewModel(IOpenDataView newDataView, IDocumentService documentService) : base(newDataView)
+        public OpenViewModel(IOpenDataView openDataView, IDocumentService documentService) : base(openDataView)
         {
             DocumentService = documentService;
         }
