@@ -34,8 +34,7 @@ namespace Dralatia.Avalon.Shared.Threading
             // Captures the creating thread's dispatcher, so the worker must be built on the UI
             // thread for Completed to run there.
             m_mainThreadDispatcher = Dispatcher.CurrentDispatcher;
-            var ts = new ThreadStart(th_work);
-            m_thread = new Thread(ts);
+            m_thread = new Thread(new ThreadStart(ThreadWork));
         }
         #endregion
 
@@ -67,7 +66,7 @@ namespace Dralatia.Avalon.Shared.Threading
         #endregion
 
         #region Private Methods
-        void th_work()
+        void ThreadWork()
         {
             var result = default(U);
             if (Run != null)
