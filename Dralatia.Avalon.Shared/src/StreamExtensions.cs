@@ -12,13 +12,13 @@ namespace Dralatia.Avalon.Shared
 {
     public static class StreamExtensions
     {
-        public static BitmapImage ToBitmapImage(this Stream _this)
+        public static BitmapImage ToBitmapImage(this Stream stream)
         {
             var bitmapImage = new BitmapImage();
             // Settings such as StreamSource are only accepted between BeginInit and EndInit, which
             // starts the load.
             bitmapImage.BeginInit();
-            bitmapImage.StreamSource = _this;
+            bitmapImage.StreamSource = stream;
             bitmapImage.EndInit();
 
             return bitmapImage;
