@@ -138,10 +138,9 @@ namespace Dralatia.Avalon.Presentation.Helper
         {
             var components = new Stack<string>();
 
-            string p = path;
-            while (!string.IsNullOrEmpty(p))
+            while (!string.IsNullOrEmpty(path))
             {
-                var filename = Path.GetFileName(p);
+                var filename = Path.GetFileName(path);
                 if (!string.IsNullOrEmpty(filename))
                 {
                     components.Push(filename);
@@ -149,10 +148,10 @@ namespace Dralatia.Avalon.Presentation.Helper
                 else
                 {
                     // Means there was a ending backslash
-                    components.Push(Path.GetPathRoot(p));
+                    components.Push(Path.GetPathRoot(path));
                 }
 
-                p = Path.GetDirectoryName(p);
+                path = Path.GetDirectoryName(path);
             }
 
             return components;
