@@ -171,17 +171,17 @@ public class PresentationService : DataModel, IPresentationService
         switch (e.Action)
         {
             case NotifyCollectionChangedAction.Add:
-                foreach (ViewServiceGroupItem aItem in e.NewItems)
+                foreach (ViewServiceGroupItem viewServiceGroupItem in e.NewItems)
                 {
-                    m_groupItems.Add(new PresentationServiceGroupItem(aItem));
+                    m_groupItems.Add(new PresentationServiceGroupItem(viewServiceGroupItem));
                 }
 
                 break;
 
             case NotifyCollectionChangedAction.Remove:
-                foreach (ViewServiceGroupItem aItem in e.OldItems)
+                foreach (ViewServiceGroupItem viewServiceGroupItem in e.OldItems)
                 {
-                    foreach (var groupItem in m_groupItems.ToArray().Where(x => x.ViewServiceGroupItem == aItem))
+                    foreach (var groupItem in m_groupItems.ToArray().Where(x => x.ViewServiceGroupItem == viewServiceGroupItem))
                     {
                         m_groupItems.Remove(groupItem);
                     }
