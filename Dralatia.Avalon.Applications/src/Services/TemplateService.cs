@@ -19,7 +19,7 @@ public class TemplateService : DataModel, ITemplateService
 {
     #region Fields
 
-    private ObservableCollection<TemplateFile>           m_list;
+    private ObservableCollection<TemplateFile>           m_templateList;
     private ISettingsService                             m_settingsService;
     private ICommand                                     m_saveAsTemplateCommand;
     private ICommand                                     m_openTemplateCommand;
@@ -31,8 +31,8 @@ public class TemplateService : DataModel, ITemplateService
     {
         m_settingsService = settingsService;
 
-        m_list = new ObservableCollection<TemplateFile>();
-        TemplateList = new ReadOnlyObservableCollection<TemplateFile>(m_list);
+        m_templateList = new ObservableCollection<TemplateFile>();
+        TemplateList = new ReadOnlyObservableCollection<TemplateFile>(m_templateList);
 
         AreDocumentTypesAvailable = documentTypes.Any(x => x.CanUserSaveAsTemplate());
         if (AreDocumentTypesAvailable)
@@ -80,12 +80,12 @@ public class TemplateService : DataModel, ITemplateService
             throw new System.InvalidOperationException(string.Format("The file {0} does not exist.", filePath));
         }
 
-        if (m_list.Where(x => string.Compare(filePath, x.FilePath, true) == 0).Count() > 0)
+        if (m_templateList.Where(x => string.Compare(filePath, x.FilePath, true) == 0).Count() > 0)
         {
             throw new System.InvalidOperationException(string.Format("The file {0} does already exist.", filePath));
         }
                 
-        m_list.Add(new TemplateFile(filePath)); 
+        m_templateList.Add(new TemplateFile(filePath)); 
     }
 
     public ReadOnlyObservableCollection<TemplateFile> TemplateList { get; private set; }
@@ -94,7 +94,7 @@ public class TemplateService : DataModel, ITemplateService
 
     private void LoadTemplateList()
     {
-        m_list.Clear();
+        m_templateList.Clear();
 
         //Search Templates Documents
         var fileInfo = new FileInfo(m_settingsService.GetSettingsCurrentUserPath());
@@ -103,7 +103,7 @@ public class TemplateService : DataModel, ITemplateService
         {
             foreach (var file in Directory.GetFiles(templatePath, string.Format(ConfigurationManager.AppSettings["TemplateFilePattern"], "*")))
             {
-                m_list.Add(new TemplateFile(file));
+                m_templateList.Add(new TemplateFile(file));
             }
         }
     }
