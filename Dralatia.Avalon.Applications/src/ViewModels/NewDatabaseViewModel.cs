@@ -72,10 +72,10 @@ namespace Dralatia.Avalon.Applications.ViewModels
                 SelectedView = null;
                 if (documentType != null)
                 {
-                    var exportFactoryFirstOrDefault = m_newDatabaseViewModelFactories.FirstOrDefault(x => x.Metadata.DocumentType == documentType.GetType());
-                    if (exportFactoryFirstOrDefault != null)
+                    var newDatabaseViewModelFactory = m_newDatabaseViewModelFactories.FirstOrDefault(x => x.Metadata.DocumentType == documentType.GetType());
+                    if (newDatabaseViewModelFactory != null)
                     {
-                        var vm = exportFactoryFirstOrDefault.CreateExport().Value;
+                        var vm = newDatabaseViewModelFactory.CreateExport().Value;
                         vm.OkCommand = OkCommand;
                         SelectedView = vm.View;
                     }
