@@ -109,9 +109,9 @@ namespace Dralatia.Avalon.Applications.ViewModels
                 SelectedView = null;
                 if (SelectedDocumentType != null)
                 {
-                    var factory = 
+                    var export = 
                         m_openDatabaseViewModelFactories.Single(x => x.Metadata.DocumentType == SelectedDocumentType.GetType()).CreateExport();
-                    var instance = factory.Value;
+                    var instance = export.Value;
                     instance.OkCommand = OkCommand;
                     SelectedView = instance.View;
                 }
