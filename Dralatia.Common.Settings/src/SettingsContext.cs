@@ -680,9 +680,9 @@ namespace Dralatia.Common.Settings
                             // A null XmlResolver stops the reader from resolving external entities
                             // or DTD references named in the file.
                             XmlReader reader = new XmlTextReader(fs) { XmlResolver = null };
-                            SettingsSerializer setAllUser = (SettingsSerializer)x.Deserialize(reader);
+                            SettingsSerializer setDefinitions = (SettingsSerializer)x.Deserialize(reader);
 
-                            foreach (SettingsItem ser in setAllUser)
+                            foreach (SettingsItem ser in setDefinitions)
                             {
                                 // Every definition item is set to AllUsers whatever scope the file
                                 // holds, so definitions act as defaults that the all-users and
