@@ -667,7 +667,7 @@ namespace Dralatia.Common.Settings
             try
             {
                 // One serializer for SettingsSerializer is reused for all three files.
-                XmlSerializer x = new XmlSerializer(typeof(SettingsSerializer));
+                XmlSerializer serializer = new XmlSerializer(typeof(SettingsSerializer));
 
                 if (File.Exists(pathDefinitions))
                 {
@@ -680,7 +680,7 @@ namespace Dralatia.Common.Settings
                             // A null XmlResolver stops the reader from resolving external entities
                             // or DTD references named in the file.
                             XmlReader reader = new XmlTextReader(fs) { XmlResolver = null };
-                            SettingsSerializer setDefinitions = (SettingsSerializer)x.Deserialize(reader);
+                            SettingsSerializer setDefinitions = (SettingsSerializer)serializer.Deserialize(reader);
 
                             foreach (SettingsItem ser in setDefinitions)
                             {
@@ -703,7 +703,7 @@ namespace Dralatia.Common.Settings
                         if (fs.Length > 0)
                         {
                             XmlReader reader = new XmlTextReader(fs) { XmlResolver = null };
-                            SettingsSerializer setAllUser = (SettingsSerializer)x.Deserialize(reader);
+                            SettingsSerializer setAllUser = (SettingsSerializer)serializer.Deserialize(reader);
 
                             foreach (SettingsItem ser in setAllUser)
                             {
@@ -727,7 +727,7 @@ namespace Dralatia.Common.Settings
                         if (fs.Length > 0)
                         {
                             XmlReader reader = new XmlTextReader(fs) { XmlResolver = null };
-                            SettingsSerializer setCurUser = (SettingsSerializer)x.Deserialize(reader);
+                            SettingsSerializer setCurUser = (SettingsSerializer)serializer.Deserialize(reader);
 
                             foreach (SettingsItem ser in setCurUser)
                             {
