@@ -192,11 +192,11 @@ namespace Dralatia.Avalon.Applications.Services
         }
       }
 
-      if (retVal is Stream s)
+      if (retVal is Stream stream)
       {
         var image = new BitmapImage();
         image.BeginInit();
-        image.StreamSource = s;
+        image.StreamSource = stream;
         image.EndInit();
 
         return image;
