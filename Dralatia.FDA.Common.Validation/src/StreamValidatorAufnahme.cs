@@ -114,7 +114,7 @@ public class StreamValidatorAufnahme : ValidatorTable<AufnahmeInfo>
             var hasProblemsOnDefaultHabitat = false;
             foreach (var habitat in entity.HabitatSet)
             {
-                if (habitat.IdHabitattyp != 230 && habitat.IdHabitattyp != 240) hasProblemsOnDefaultHabitat = true;
+                if (habitat.IdHabitattyp != (byte)HabitatTypeEnum.Fliessgewaesser && habitat.IdHabitattyp != (byte)HabitatTypeEnum.Fischpass) hasProblemsOnDefaultHabitat = true;
             }
             if (hasProblemsOnDefaultHabitat)
             {
