@@ -98,20 +98,20 @@ namespace Dralatia.FDA.Common.Validation
             return errors;
         }
 
-        private List<CheckResult> ValidateDriftnetz(NetzBefischungDetails enitity, CheckModeKind eKind)
+        private List<CheckResult> ValidateDriftnetz(NetzBefischungDetails entity, CheckModeKind eKind)
         {
             var errors = new List<CheckResult>();
             if (eKind != CheckModeKind.Alles)
                 return errors;
 
-            if (!enitity.Grundkontakt.HasValue)
-                errors.Add(new CheckResult(this, CheckLevel.Error, enitity, new string[] { "NetzBefischungDetails.Grundkontakt" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeinenEintragauswaehlen")));
-            if (!enitity.Hoehe.HasValue)
-                errors.Add(new CheckResult(this, CheckLevel.Error, enitity, new string[] { "NetzBefischungDetails.Hoehe" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineNetzhoeheeingeben")));
-            if (!enitity.Laenge.HasValue)
-                errors.Add(new CheckResult(this, CheckLevel.Error, enitity, new string[] { "NetzBefischungDetails.Laenge" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineNetzlaengeeingeben")));
-            if (enitity.IdNetzTyp == 0)
-                errors.Add(new CheckResult(this, CheckLevel.Error, enitity, new string[] { "NetzBefischungDetails.NetzTyp" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeinenNetztypauswaehlen")));
+            if (!entity.Grundkontakt.HasValue)
+                errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "NetzBefischungDetails.Grundkontakt" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeinenEintragauswaehlen")));
+            if (!entity.Hoehe.HasValue)
+                errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "NetzBefischungDetails.Hoehe" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineNetzhoeheeingeben")));
+            if (!entity.Laenge.HasValue)
+                errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "NetzBefischungDetails.Laenge" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeineNetzlaengeeingeben")));
+            if (entity.IdNetzTyp == 0)
+                errors.Add(new CheckResult(this, CheckLevel.Error, entity, new string[] { "NetzBefischungDetails.NetzTyp" }, m_localizationProvider.GetString("StreamValidatorNetzBefischungDetails_BitteeinenNetztypauswaehlen")));
             
             return errors;
         }
