@@ -167,16 +167,16 @@ namespace Dralatia.FDA.Common.ObjectModel
 
             text += GetType().Name + " ";
 
-            string t = "";
+            string keys = "";
             foreach (PropertyItem p in (from x in m_properties.Values where x.IsKey select x))
             {
-                if (!string.IsNullOrEmpty(t))
+                if (!string.IsNullOrEmpty(keys))
                 {
-                    t += ", ";
+                    keys += ", ";
                 }
-                t += $"{p.PropertyName} {p.Value}";
+                keys += $"{p.PropertyName} {p.Value}";
             }
-            text += "(" + t + ")";
+            text += "(" + keys + ")";
 
             return text;
         }
