@@ -25,11 +25,11 @@ namespace Dralatia.FDA.Common.DiagramData
                 if (row.Anteil.HasValue)
                 {
                     if (row.Stroemungsgilde != null)
-                        m_stroemungsGilde.Add(row.Stroemungsgilde.Text, (double)row.Anteil.Value);
+                        m_stroemungsGilde.Add(row.Stroemungsgilde.Text, row.Anteil.Value);
                     if (row.Nahrungsgilde != null)
-                        m_nahrungsGilde.Add(row.Nahrungsgilde.Text, (double)row.Anteil.Value);
+                        m_nahrungsGilde.Add(row.Nahrungsgilde.Text, row.Anteil.Value);
                     if (row.Laichgilde != null)
-                        m_laichGilde.Add(row.Laichgilde.Text, (double)row.Anteil.Value);
+                        m_laichGilde.Add(row.Laichgilde.Text, row.Anteil.Value);
                 }
             }
         }

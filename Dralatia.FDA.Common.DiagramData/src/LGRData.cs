@@ -377,12 +377,12 @@ namespace Dralatia.FDA.Common.DiagramData
 
 				if (m_data.ContainsKey(code))
 				{
-					m_data[code].AddFish((float)row.Laenge.Value, (float)row.Gewicht.Value);
+					m_data[code].AddFish(row.Laenge.Value, row.Gewicht.Value);
 				}
 				else
 				{
 					var diagram = new DiagramData(m_localizationProvider, code);
-					diagram.AddFish((float)row.Laenge.Value, (float)row.Gewicht.Value);
+					diagram.AddFish(row.Laenge.Value, row.Gewicht.Value);
 					m_data.Add(code, diagram);
 				}
 			}

@@ -70,12 +70,12 @@ namespace Dralatia.FDA.Common.DiagramData
                 {
                     if (m_data.ContainsKey(code))
                     {
-                        m_data[code].AddFish((float)row.Laenge.Value);
+                        m_data[code].AddFish(row.Laenge.Value);
                     }
                     else
                     {
                         DiagramData data = new DiagramData(m_localizationProvider, code);
-                        data.AddFish((float)row.Laenge.Value);
+                        data.AddFish(row.Laenge.Value);
                         m_data.Add(code, data);
                     }
                 }
@@ -86,12 +86,12 @@ namespace Dralatia.FDA.Common.DiagramData
                     {
                         if (m_data.ContainsKey(code))
                         {
-                            m_data[code].AddFishExt((float)row.Laenge.Value);
+                            m_data[code].AddFishExt(row.Laenge.Value);
                         }
                         else
                         {
                             DiagramData data = new DiagramData(m_localizationProvider, code);
-                            data.AddFishExt((float)row.Laenge.Value);
+                            data.AddFishExt(row.Laenge.Value);
                             m_data.Add(code, data);
                         }
                     }
