@@ -13,12 +13,12 @@ namespace Dralatia.FDA.Common.DiagramData
         private readonly ILocalizationProvider m_localizationProvider;
         private readonly Dictionary<string, string> m_species = new Dictionary<string, string>();
 
-        public FavData(IContext manager, ILocalizationProvider localizationProvider, int aufnahmeId)
+        public FavData(IContext context, ILocalizationProvider localizationProvider, int aufnahmeId)
         {
             m_localizationProvider = localizationProvider;
             m_abundanz = new Dictionary<string, float>();
             m_biomasse = new Dictionary<string, float>();
-            foreach (BerAufnahme data in manager.BerAufnahmeSet.Where(x => x.IdAufnahme == aufnahmeId))
+            foreach (BerAufnahme data in context.BerAufnahmeSet.Where(x => x.IdAufnahme == aufnahmeId))
             {
                 if (!m_species.ContainsKey(data.FischArt.WissName))
                 {
@@ -66,13 +66,13 @@ namespace Dralatia.FDA.Common.DiagramData
 
         public string ExportAbundanzDataAsString()
         {
-            string descr = Environment.NewLine;
+            string newLine = Environment.NewLine;
             string tab = "\t";
-            string clip = m_localizationProvider.GetString("FAVData_Dominanz") + descr;
-            clip += m_localizationProvider.GetString("FAVData_FischartAnzahl") + descr;
+            string clip = m_localizationProvider.GetString("FAVData_Dominanz") + newLine;
+            clip += m_localizationProvider.GetString("FAVData_FischartAnzahl") + newLine;
             foreach (KeyValuePair<string, float> item in m_abundanz)
             {
-                clip += item.Key + tab + item.Value + descr;
+                clip += item.Key + tab + item.Value + newLine;
             }
             return clip;
         }
@@ -84,13 +84,13 @@ namespace Dralatia.FDA.Common.DiagramData
 
         public string ExportBiomasseDataAsString()
         {
-            string descr = Environment.NewLine;
+            string newLine = Environment.NewLine;
             string tab = "\t";
-            string clip = m_localizationProvider.GetString("FAVData_Biomasseverteilung") + descr;
-            clip += m_localizationProvider.GetString("FAVData_FischartAnzahl") + descr;
+            string clip = m_localizationProvider.GetString("FAVData_Biomasseverteilung") + newLine;
+            clip += m_localizationProvider.GetString("FAVData_FischartAnzahl") + newLine;
             foreach (KeyValuePair<string, float> item in m_biomasse)
             {
-                clip += item.Key + tab + item.Value + descr;
+                clip += item.Key + tab + item.Value + newLine;
             }
             return clip;
         }
@@ -99,13 +99,13 @@ namespace Dralatia.FDA.Common.DiagramData
         {
             List<PieItem> pies = new List<PieItem>();
 
-            SortedList<string, double> d = new SortedList<string, double>();
+            SortedList<string, double> sortedShares = new SortedList<string, double>();
             foreach (KeyValuePair<string, float> item in m_abundanz)
             {
-                d.Add(item.Key, item.Value);
+                sortedShares.Add(item.Key, item.Value);
             }
 
-            foreach (KeyValuePair<string, double> pair in d)
+            foreach (KeyValuePair<string, double> pair in sortedShares)
             {
                 PieItem pie = pane.AddPieSlice(pair.Value, Constants.FishColor(m_species[pair.Key]), 0.01, pair.Key);
 
@@ -113,7 +113,7 @@ namespace Dralatia.FDA.Common.DiagramData
                 pie.LabelDetail.FontSpec.IsItalic = true;
                 pie.LabelDetail.FontSpec.Border.IsVisible = false;
 
-                if (d.Count >= 10)
+                if (sortedShares.Count >= 10)
                 {
                     if (pie.Value < 2)
                     {
@@ -137,7 +137,7 @@ namespace Dralatia.FDA.Common.DiagramData
                         }
                     }
                 }
-                else if (d.Count >= 5)
+                else if (sortedShares.Count >= 5)
                 {
                     if (pie.Value < 1)
                     {
@@ -152,11 +152,11 @@ namespace Dralatia.FDA.Common.DiagramData
             pane.Chart.Fill.Type = FillType.None;
             pane.Legend.Position = LegendPos.Right;
             pane.Legend.Fill = new Fill(System.Drawing.Color.White, System.Drawing.Color.White, 45F);
-            if (d.Count < 10)
+            if (sortedShares.Count < 10)
             {
                 pane.Legend.FontSpec.Size = 12;
             }
-            else if (d.Count < 20)
+            else if (sortedShares.Count < 20)
             {
                 pane.Legend.FontSpec.Size = 10;
             }
@@ -186,13 +186,13 @@ namespace Dralatia.FDA.Common.DiagramData
         {
             List<PieItem> pies = new List<PieItem>();
 
-            SortedList<string, double> d = new SortedList<string, double>();
+            SortedList<string, double> sortedShares = new SortedList<string, double>();
             foreach (KeyValuePair<string, float> item in m_biomasse)
             {
-                d.Add(item.Key, item.Value);
+                sortedShares.Add(item.Key, item.Value);
             }
 
-            foreach (KeyValuePair<string, double> pair in d)
+            foreach (KeyValuePair<string, double> pair in sortedShares)
             {
                 PieItem pie = pane.AddPieSlice(pair.Value, Constants.FishColor(m_species[pair.Key]), 0.01, pair.Key);
 
@@ -200,7 +200,7 @@ namespace Dralatia.FDA.Common.DiagramData
                 pie.LabelDetail.FontSpec.IsItalic = true;
                 pie.LabelDetail.FontSpec.Border.IsVisible = false;
 
-                if (d.Count >= 10)
+                if (sortedShares.Count >= 10)
                 {
                     if (pie.Value < 2)
                     {
@@ -224,7 +224,7 @@ namespace Dralatia.FDA.Common.DiagramData
                         }
                     }
                 }
-                else if (d.Count >= 5)
+                else if (sortedShares.Count >= 5)
                 {
                     if (pie.Value < 1)
                     {
@@ -239,11 +239,11 @@ namespace Dralatia.FDA.Common.DiagramData
             pane.Chart.Fill.Type = FillType.None;
             pane.Legend.Position = LegendPos.Right;
             pane.Legend.Fill = new Fill(System.Drawing.Color.White, System.Drawing.Color.White, 45F);
-            if (d.Count < 10)
+            if (sortedShares.Count < 10)
             {
                 pane.Legend.FontSpec.Size = 12;
             }
-            else if (d.Count < 20)
+            else if (sortedShares.Count < 20)
             {
                 pane.Legend.FontSpec.Size = 10;
             }
