@@ -16,9 +16,9 @@ namespace Dralatia.FDA.Common.DiagramData
 		{
 			m_localizationProvider = localizationProvider;
 
-			var crewView = context.PopulationsaufbauViewSet.Where(x => x.IdAufnahme == aufnahmeId).OrderBy(x => x.StatusSortierung).ThenBy(x=>x.Bewertung).ThenBy(x => x.SpeciesCode);
+			var populationsaufbauViews = context.PopulationsaufbauViewSet.Where(x => x.IdAufnahme == aufnahmeId).OrderBy(x => x.StatusSortierung).ThenBy(x=>x.Bewertung).ThenBy(x => x.SpeciesCode);
 			
-			foreach(var view in crewView)
+			foreach(var view in populationsaufbauViews)
 			{
 				if(!m_species.ContainsKey(view.SpeciesCode))
 				{
@@ -35,10 +35,10 @@ namespace Dralatia.FDA.Common.DiagramData
 						}
 						else
 						{
-							var d = new Dictionary<string, int>() {
+							var bewertungen = new Dictionary<string, int>() {
 															  { view.SpeciesCode, view.Bewertung.Value }
 														  };
-							m_data.Add(view.Status, d);
+							m_data.Add(view.Status, bewertungen);
 						}
 					}
 				}
