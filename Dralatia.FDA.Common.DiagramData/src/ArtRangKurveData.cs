@@ -61,10 +61,10 @@ namespace Dralatia.FDA.Common.DiagramData
 
         private struct DataItem
         {
-            public DataItem(string sc, int a)
+            public DataItem(string speciesCode, int anzahl)
             {
-                SpeciesCode = sc;
-                Anzahl = a;
+                SpeciesCode = speciesCode;
+                Anzahl = anzahl;
             }
 
             public string SpeciesCode { get; }
