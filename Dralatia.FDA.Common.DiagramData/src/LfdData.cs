@@ -152,36 +152,36 @@ namespace Dralatia.FDA.Common.DiagramData
 
                 if (m_maxFishLength < length) m_maxFishLength = length;
 
-                int l = (int)Math.Round(length + 0.5, MidpointRounding.AwayFromZero);
-                if (m_fishPerLength.ContainsKey(l))
+                int lengthClass = (int)Math.Round(length + 0.5, MidpointRounding.AwayFromZero);
+                if (m_fishPerLength.ContainsKey(lengthClass))
                 {
-                    m_fishPerLength[l]++;
+                    m_fishPerLength[lengthClass]++;
                 }
                 else
                 {
-                    m_fishPerLength.Add(l, 1);
+                    m_fishPerLength.Add(lengthClass, 1);
                 }
 
-                if (m_fishPerLength[l] > m_maxFishPerLength)
-                    m_maxFishPerLength = m_fishPerLength[l];
+                if (m_fishPerLength[lengthClass] > m_maxFishPerLength)
+                    m_maxFishPerLength = m_fishPerLength[lengthClass];
             }
 
             public void AddFishExt(float length)
             {
                 if (m_maxFishLengthExt < length) m_maxFishLengthExt = length;
 
-                int l = (int)Math.Round(length + 0.5, MidpointRounding.AwayFromZero);
-                if (m_fishPerLengthExt.ContainsKey(l))
+                int lengthClass = (int)Math.Round(length + 0.5, MidpointRounding.AwayFromZero);
+                if (m_fishPerLengthExt.ContainsKey(lengthClass))
                 {
-                    m_fishPerLengthExt[l]++;
+                    m_fishPerLengthExt[lengthClass]++;
                 }
                 else
                 {
-                    m_fishPerLengthExt.Add(l, 1);
+                    m_fishPerLengthExt.Add(lengthClass, 1);
                 }
 
-                if (m_fishPerLengthExt[l] > m_maxFishPerLengthExt)
-                    m_maxFishPerLengthExt = m_fishPerLengthExt[l];
+                if (m_fishPerLengthExt[lengthClass] > m_maxFishPerLengthExt)
+                    m_maxFishPerLengthExt = m_fishPerLengthExt[lengthClass];
             }
 
             public void SetAxis(XAxis xAxis, YAxis yAxis)
