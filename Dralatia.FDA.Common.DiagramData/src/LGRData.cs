@@ -187,8 +187,8 @@ namespace Dralatia.FDA.Common.DiagramData
 				pane.Chart.Fill = new Fill(Color.White, Color.LightGoldenrodYellow, 45.0F);
 				pane.Fill = new Fill(Color.White, Color.FromArgb(227, 172, 53), 45.0F);
 
-				var curveList = pane.AddCurve("", PointListFish, Color.DarkBlue);
-				curveList.Line.IsVisible = false;
+				var fishCurve = pane.AddCurve("", PointListFish, Color.DarkBlue);
+				fishCurve.Line.IsVisible = false;
 
 				var calculatedCurve = pane.AddCurve("", PointListCurve, Color.Red);
 				calculatedCurve.Symbol.Type = SymbolType.None;
@@ -197,14 +197,14 @@ namespace Dralatia.FDA.Common.DiagramData
 				SetAxis(pane.XAxis, pane.YAxis);
 
 				// text obj
-				var to = new TextObj($"{m_localizationProvider.GetString("LGRData_AnzahlderFische")}{FishCount}", 0.84F, 0.15F, CoordType.PaneFraction)
+				var text = new TextObj($"{m_localizationProvider.GetString("LGRData_AnzahlderFische")}{FishCount}", 0.84F, 0.15F, CoordType.PaneFraction)
 				{
 					FontSpec =
 					{
 						StringAlignment = StringAlignment.Far
 					}
 				};
-				pane.GraphObjList.Add(to);
+				pane.GraphObjList.Add(text);
 			}
 
 			public Image GetDiagram(int width, int height)
@@ -313,23 +313,23 @@ namespace Dralatia.FDA.Common.DiagramData
 			m_localizationProvider = localizationProvider;
 			m_data = new Dictionary<string, DiagramData>();
 
-			foreach (var hRow in aufnahme.HabitatSet)
+			foreach (var habitat in aufnahme.HabitatSet)
 			{
-				foreach (var eRow in hRow.BefischungSet)
+				foreach (var befischung in habitat.BefischungSet)
 				{
-					foreach (var dRow in eRow.DurchgangSet)
+					foreach (var durchgang in befischung.DurchgangSet)
 					{
-						foreach (var fRow in dRow.FischSet)
+						foreach (var fisch in durchgang.FischSet)
 						{
-							AddFish(fRow);
+							AddFish(fisch);
 						}
 					}
 				}
 			}
 
-			foreach (var rRow in aufnahme.BerAufnahmeSet)
+			foreach (var berAufnahme in aufnahme.BerAufnahmeSet)
 			{
-				SetBerAufnahme(rRow);
+				SetBerAufnahme(berAufnahme);
 			}
 		}
 
@@ -338,17 +338,17 @@ namespace Dralatia.FDA.Common.DiagramData
 			m_localizationProvider = localizationProvider;
 			m_data = new Dictionary<string, DiagramData>();
 
-			foreach (var dRow in befischung.DurchgangSet)
+			foreach (var durchgang in befischung.DurchgangSet)
 			{
-				foreach (var fRow in dRow.FischSet)
+				foreach (var fisch in durchgang.FischSet)
 				{
-					AddFish(fRow);
+					AddFish(fisch);
 				}
 			}
 
-			foreach (var rRow in befischung.BerBefischungSet)
+			foreach (var berBefischung in befischung.BerBefischungSet)
 			{
-				SetBerBefischung(rRow);
+				SetBerBefischung(berBefischung);
 			}
 		}
 		#endregion
