@@ -23,7 +23,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
         private readonly IViewService m_viewService;
         private readonly IMessageService m_messageService;
         private readonly IPresentationService m_presentationService;
-        private readonly ILocalizationService m_localiziationService;
+        private readonly ILocalizationService m_localizationService;
         private readonly IFileDialogService m_fileDialogService;
 
         private readonly List<BewirtschaftungViewModel> m_viewModelList;
@@ -57,7 +57,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
 
             using (new BusyIndicator(m_shellService))
             {
-                m_shellService.BusyMessage = m_localiziationService.GetString("General_Wait");
+                m_shellService.BusyMessage = m_localizationService.GetString("General_Wait");
                 viewModel.SetView(viewModel.FliessgewaesserSelectViewItem);
             }
         }
@@ -70,7 +70,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
 
             using (new BusyIndicator(m_shellService))
             {
-                m_shellService.BusyMessage = m_localiziationService.GetString("General_Wait");
+                m_shellService.BusyMessage = m_localizationService.GetString("General_Wait");
                 viewModel.SetView(viewModel.RevierEditViewItem);
             }
         }
@@ -83,7 +83,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
 
             using (new BusyIndicator(m_shellService))
             {
-                m_shellService.BusyMessage = m_localiziationService.GetString("General_Wait");
+                m_shellService.BusyMessage = m_localizationService.GetString("General_Wait");
                 viewModel.SetView(viewModel.FischbesatzEditViewItem);
             }
         }
@@ -96,7 +96,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
 
             using (new BusyIndicator(m_shellService))
             {
-                m_shellService.BusyMessage = m_localiziationService.GetString("General_Wait");
+                m_shellService.BusyMessage = m_localizationService.GetString("General_Wait");
                 viewModel.SetView(viewModel.EntnahmeEditViewItem);
             }
         }
@@ -109,7 +109,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
 
             using (new BusyIndicator(m_shellService))
             {
-                m_shellService.BusyMessage = m_localiziationService.GetString("General_Wait");
+                m_shellService.BusyMessage = m_localizationService.GetString("General_Wait");
                 viewModel.SetView(viewModel.FangkartenEditViewItem);
             }
         }
@@ -132,7 +132,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
             m_viewService = viewService;
             m_messageService = messageService;
             m_presentationService = presentationService;
-            m_localiziationService = localizationService;
+            m_localizationService = localizationService;
             m_fileDialogService = fileDialogService;
 
             m_viewModelList = new List<BewirtschaftungViewModel>();
@@ -180,26 +180,26 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
         {
             var menuTab = new MenuTab()
             {
-                Header = m_localiziationService.GetString("BewirtschaftungController_Tab_Bewirtschaftung"),
+                Header = m_localizationService.GetString("BewirtschaftungController_Tab_Bewirtschaftung"),
                 ReduceOrder = "View"
             };
 
             IMenuGroup viewGroup = new MenuGroup()
             {
                 Name = "View",
-                Header = m_localiziationService.GetString("BewirtschaftungController_Group_Ansicht"),
+                Header = m_localizationService.GetString("BewirtschaftungController_Group_Ansicht"),
             };
 
             menuTab.AddMenuGroup(viewGroup);
 
             IMenuButton menuButton = new MenuButton
             {
-                Header = m_localiziationService.GetString("BewirtschaftungController_FliessgewaesserSelect_Header"),
-                ToolTipTitle = m_localiziationService.GetString("BewirtschaftungController_FliessgewaesserSelect_Header"),
+                Header = m_localizationService.GetString("BewirtschaftungController_FliessgewaesserSelect_Header"),
+                ToolTipTitle = m_localizationService.GetString("BewirtschaftungController_FliessgewaesserSelect_Header"),
                 ToolTipDescription =
-                    m_localiziationService.GetString(
+                    m_localizationService.GetString(
                         "BewirtschaftungController_FliessgewaesserSelect_ToolTipDescription"),
-                    Icon = m_localiziationService.GetObject("View.ico"),
+                    Icon = m_localizationService.GetObject("View.ico"),
                 DataContext = selectViewItem,
                 Command = m_showFliessgewaesserSelectCommand,
                 CommandParameter = selectViewItem
@@ -209,12 +209,12 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
 
             menuButton = new MenuButton
             {
-                Header = m_localiziationService.GetString("BewirtschaftungController_Revierdaten_Header"),
-                ToolTipTitle = m_localiziationService.GetString("BewirtschaftungController_Revierdaten_Header"),
+                Header = m_localizationService.GetString("BewirtschaftungController_Revierdaten_Header"),
+                ToolTipTitle = m_localizationService.GetString("BewirtschaftungController_Revierdaten_Header"),
                 ToolTipDescription =
-                    m_localiziationService.GetString(
+                    m_localizationService.GetString(
                         "BewirtschaftungController_Revierdaten_ToolTipDescription"),
-                    Icon = m_localiziationService.GetObject("View.ico"),
+                    Icon = m_localizationService.GetObject("View.ico"),
                 DataContext = selectViewItem,
                 Command = m_showRevierEditCommand,
                 CommandParameter = selectViewItem
@@ -224,12 +224,12 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
             
             menuButton = new MenuButton
             {
-                Header = m_localiziationService.GetString("BewirtschaftungController_Fischbesatz_Header"),
-                ToolTipTitle = m_localiziationService.GetString("BewirtschaftungController_Fischbesatz_Header"),
+                Header = m_localizationService.GetString("BewirtschaftungController_Fischbesatz_Header"),
+                ToolTipTitle = m_localizationService.GetString("BewirtschaftungController_Fischbesatz_Header"),
                 ToolTipDescription =
-                    m_localiziationService.GetString(
+                    m_localizationService.GetString(
                         "BewirtschaftungController_Fischbesatz_ToolTipDescription"),
-                Icon = m_localiziationService.GetObject("View.ico"),
+                Icon = m_localizationService.GetObject("View.ico"),
                 DataContext = selectViewItem,
                 Command = m_showFischbesatzEditCommand,
                 CommandParameter = selectViewItem
@@ -238,12 +238,12 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
             viewGroup.AddMenuItem(menuButton);
             menuButton = new MenuButton
             {
-                Header = m_localiziationService.GetString("BewirtschaftungController_Entnahme_Header"),
-                ToolTipTitle = m_localiziationService.GetString("BewirtschaftungController_Entnahme_Header"),
+                Header = m_localizationService.GetString("BewirtschaftungController_Entnahme_Header"),
+                ToolTipTitle = m_localizationService.GetString("BewirtschaftungController_Entnahme_Header"),
                 ToolTipDescription =
-                    m_localiziationService.GetString(
+                    m_localizationService.GetString(
                         "BewirtschaftungController_Entnahme_ToolTipDescription"),
-                Icon = m_localiziationService.GetObject("View.ico"),
+                Icon = m_localizationService.GetObject("View.ico"),
                 DataContext = selectViewItem,
                 Command = m_showEntnahmeEditCommand,
                 CommandParameter = selectViewItem
@@ -253,12 +253,12 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
 
             menuButton = new MenuButton
             {
-                Header = m_localiziationService.GetString("BewirtschaftungController_Fangkarten_Header"),
-                ToolTipTitle = m_localiziationService.GetString("BewirtschaftungController_Fangkarten_Header"),
+                Header = m_localizationService.GetString("BewirtschaftungController_Fangkarten_Header"),
+                ToolTipTitle = m_localizationService.GetString("BewirtschaftungController_Fangkarten_Header"),
                 ToolTipDescription =
-                    m_localiziationService.GetString(
+                    m_localizationService.GetString(
                         "BewirtschaftungController_Fangkarten_ToolTipDescription"),
-                Icon = m_localiziationService.GetObject("View.ico"),
+                Icon = m_localizationService.GetObject("View.ico"),
                 DataContext = selectViewItem,
                 Command = m_showFangkartenEditCommand,
                 CommandParameter = selectViewItem

@@ -12,7 +12,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
     [Export]
     public class BewirtschaftungViewModel
     {
-        private readonly ILocalizationService m_localiziationService;
+        private readonly ILocalizationService m_localizationService;
         private readonly IFileDialogService m_fileDialogService;
         private readonly IMessageService m_messageService;
         private readonly IViewService m_viewService;
@@ -40,7 +40,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
             ExportFactory<IFangkartenEditView> fangkartenEditViewFactory
             )
         {
-            m_localiziationService = localizationService;
+            m_localizationService = localizationService;
             m_viewService = viewService;
             m_documentService = documentService;
             m_fileDialogService = fileDialogService;
@@ -85,36 +85,36 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
         {
             var view = m_fliessGewaesserSelectViewFactory.CreateExport().Value;
             FliessgewaesserSelectViewItem = new ViewItem<DocumentViewGroup<BewirtschaftungDocument>, IFliessGewaesserSelectView>(ViewGroup, view,
-                m_localiziationService.GetString("BefischungController_View_FliessgewaesserSelect"));
+                m_localizationService.GetString("BefischungController_View_FliessgewaesserSelect"));
             new FliessGewaesserSelectViewModel(FliessgewaesserSelectViewItem).PropertyChanged +=
                 fliessGewaesserSelectViewModel_PropertyChanged;
 
             var revierEditView = m_revierEditViewFactory.CreateExport().Value;
             RevierEditViewItem = new ViewItem<DocumentViewGroup<BewirtschaftungDocument>, IRevierEditView>(ViewGroup,
                 revierEditView,
-                m_localiziationService.GetString("BefischungController_View_RevierEditView"));
-            new RevierEditViewModel(RevierEditViewItem, m_localiziationService, Document.Fischereirevier);
+                m_localizationService.GetString("BefischungController_View_RevierEditView"));
+            new RevierEditViewModel(RevierEditViewItem, m_localizationService, Document.Fischereirevier);
 
             var fischbesatzEditView = m_fischbesatzEditViewFactory.CreateExport().Value;
             FischbesatzEditViewItem =
                 new ViewItem<DocumentViewGroup<BewirtschaftungDocument>, IFischbesatzEditView>(ViewGroup,
                     fischbesatzEditView,
-                    m_localiziationService.GetString("BefischungController_View_FischbesatzEditView"));
-            new FischbesatzEditViewModel(FischbesatzEditViewItem, m_localiziationService, Document.Fischereirevier);
+                    m_localizationService.GetString("BefischungController_View_FischbesatzEditView"));
+            new FischbesatzEditViewModel(FischbesatzEditViewItem, m_localizationService, Document.Fischereirevier);
 
             var entnahmeEditViewView = m_entnahmeEditViewFactory.CreateExport().Value;
             EntnahmeEditViewItem =
                 new ViewItem<DocumentViewGroup<BewirtschaftungDocument>, IEntnahmeEditView>(ViewGroup,
                     entnahmeEditViewView,
-                    m_localiziationService.GetString("BefischungController_View_EntnahmeEditView"));
-            new EntnahmeEditViewModel(EntnahmeEditViewItem, m_localiziationService, Document.Fischereirevier);
+                    m_localizationService.GetString("BefischungController_View_EntnahmeEditView"));
+            new EntnahmeEditViewModel(EntnahmeEditViewItem, m_localizationService, Document.Fischereirevier);
 
             var fangkartenEditView = m_fangkartenEditViewFactory.CreateExport().Value;
             FangkartenEditViewItem =
                 new ViewItem<DocumentViewGroup<BewirtschaftungDocument>, IFangkartenEditView>(ViewGroup,
                     fangkartenEditView,
-                    m_localiziationService.GetString("BefischungController_View_FangkartenEditView"));
-            new FangkartenEditViewModel(FangkartenEditViewItem, m_localiziationService, Document.Fischereirevier);
+                    m_localizationService.GetString("BefischungController_View_FangkartenEditView"));
+            new FangkartenEditViewModel(FangkartenEditViewItem, m_localizationService, Document.Fischereirevier);
 
 
             m_viewService.AddView(FliessgewaesserSelectViewItem);
