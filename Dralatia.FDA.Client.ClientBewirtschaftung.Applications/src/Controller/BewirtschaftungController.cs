@@ -165,8 +165,8 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
             var bewirtschaftungDocument = document as BewirtschaftungDocument;
             if (bewirtschaftungDocument != null)
             {
-                var result = m_viewModelList.First(x => x.Document == bewirtschaftungDocument);
-                m_viewModelList.Remove(result);
+                var viewModel = m_viewModelList.First(x => x.Document == bewirtschaftungDocument);
+                m_viewModelList.Remove(viewModel);
             }
         }
 
@@ -176,7 +176,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
 
         #endregion
 
-        private void CreateMenu(BewirtschaftungViewModel selectViewItem)
+        private void CreateMenu(BewirtschaftungViewModel viewModel)
         {
             var menuTab = new MenuTab()
             {
@@ -200,9 +200,9 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
                     m_localizationService.GetString(
                         "BewirtschaftungController_FliessgewaesserSelect_ToolTipDescription"),
                     Icon = m_localizationService.GetObject("View.ico"),
-                DataContext = selectViewItem,
+                DataContext = viewModel,
                 Command = m_showFliessgewaesserSelectCommand,
-                CommandParameter = selectViewItem
+                CommandParameter = viewModel
             };
 
             viewGroup.AddMenuItem(menuButton);
@@ -215,9 +215,9 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
                     m_localizationService.GetString(
                         "BewirtschaftungController_Revierdaten_ToolTipDescription"),
                     Icon = m_localizationService.GetObject("View.ico"),
-                DataContext = selectViewItem,
+                DataContext = viewModel,
                 Command = m_showRevierEditCommand,
-                CommandParameter = selectViewItem
+                CommandParameter = viewModel
             };
 
             viewGroup.AddMenuItem(menuButton);
@@ -230,9 +230,9 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
                     m_localizationService.GetString(
                         "BewirtschaftungController_Fischbesatz_ToolTipDescription"),
                 Icon = m_localizationService.GetObject("View.ico"),
-                DataContext = selectViewItem,
+                DataContext = viewModel,
                 Command = m_showFischbesatzEditCommand,
-                CommandParameter = selectViewItem
+                CommandParameter = viewModel
             };
 
             viewGroup.AddMenuItem(menuButton);
@@ -244,9 +244,9 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
                     m_localizationService.GetString(
                         "BewirtschaftungController_Entnahme_ToolTipDescription"),
                 Icon = m_localizationService.GetObject("View.ico"),
-                DataContext = selectViewItem,
+                DataContext = viewModel,
                 Command = m_showEntnahmeEditCommand,
-                CommandParameter = selectViewItem
+                CommandParameter = viewModel
             };
 
             viewGroup.AddMenuItem(menuButton);
@@ -259,16 +259,16 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
                     m_localizationService.GetString(
                         "BewirtschaftungController_Fangkarten_ToolTipDescription"),
                 Icon = m_localizationService.GetObject("View.ico"),
-                DataContext = selectViewItem,
+                DataContext = viewModel,
                 Command = m_showFangkartenEditCommand,
-                CommandParameter = selectViewItem
+                CommandParameter = viewModel
             };
 
             viewGroup.AddMenuItem(menuButton);
 
-            m_presentationService.AddViewGroupMenuTab(selectViewItem.ViewGroup, menuTab);
+            m_presentationService.AddViewGroupMenuTab(viewModel.ViewGroup, menuTab);
 
-            m_presentationService.SetDefaultMenuTab(selectViewItem.FliessgewaesserSelectViewItem, menuTab);
+            m_presentationService.SetDefaultMenuTab(viewModel.FliessgewaesserSelectViewItem, menuTab);
         }
     }
 }
