@@ -83,8 +83,8 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
 
         private void InitViews()
         {
-            var view = m_fliessGewaesserSelectViewFactory.CreateExport().Value;
-            FliessgewaesserSelectViewItem = new ViewItem<DocumentViewGroup<BewirtschaftungDocument>, IFliessGewaesserSelectView>(ViewGroup, view,
+            var fliessGewaesserSelectView = m_fliessGewaesserSelectViewFactory.CreateExport().Value;
+            FliessgewaesserSelectViewItem = new ViewItem<DocumentViewGroup<BewirtschaftungDocument>, IFliessGewaesserSelectView>(ViewGroup, fliessGewaesserSelectView,
                 m_localizationService.GetString("BefischungController_View_FliessgewaesserSelect"));
             new FliessGewaesserSelectViewModel(FliessgewaesserSelectViewItem).PropertyChanged +=
                 fliessGewaesserSelectViewModel_PropertyChanged;
@@ -102,10 +102,10 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Controller
                     m_localizationService.GetString("BefischungController_View_FischbesatzEditView"));
             new FischbesatzEditViewModel(FischbesatzEditViewItem, m_localizationService, Document.Fischereirevier);
 
-            var entnahmeEditViewView = m_entnahmeEditViewFactory.CreateExport().Value;
+            var entnahmeEditView = m_entnahmeEditViewFactory.CreateExport().Value;
             EntnahmeEditViewItem =
                 new ViewItem<DocumentViewGroup<BewirtschaftungDocument>, IEntnahmeEditView>(ViewGroup,
-                    entnahmeEditViewView,
+                    entnahmeEditView,
                     m_localizationService.GetString("BefischungController_View_EntnahmeEditView"));
             new EntnahmeEditViewModel(EntnahmeEditViewItem, m_localizationService, Document.Fischereirevier);
 
