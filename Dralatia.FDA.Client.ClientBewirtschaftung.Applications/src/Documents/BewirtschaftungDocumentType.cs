@@ -51,11 +51,11 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Documents
         {
             try
             {
-                var ofds = documentSource as FileDocumentSource;
+                var fileDocumentSource = documentSource as FileDocumentSource;
 
                 var xmlContext = new XmlContext();
                 ProjectTypeInfo? projectType = null;
-                using (Stream s = new FileStream(ofds.FileName, FileMode.Open, FileAccess.Read))
+                using (Stream s = new FileStream(fileDocumentSource.FileName, FileMode.Open, FileAccess.Read))
                 {
                     projectType = xmlContext.ReadProjectType(s);
                 }
@@ -90,9 +90,9 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Documents
 
         protected override IDocument NewCreateCore(DocumentSource documentSource)
         {
-            var paDocumentSource = documentSource as FileDocumentSource;
+            var fileDocumentSource = documentSource as FileDocumentSource;
 
-            var document = new BewirtschaftungDocument(this, paDocumentSource, this.m_dataPoolService);
+            var document = new BewirtschaftungDocument(this, fileDocumentSource, this.m_dataPoolService);
             document.FullName = string.Format(CultureInfo.CurrentCulture, "Document {0}{1}",
                 ++m_documentCount, FileExtension);
             return document;
@@ -100,17 +100,17 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.Documents
 
         protected override IDocument OpenCore(DocumentSource documentSource)
         {
-            var paDocumentSource = documentSource as FileDocumentSource;
-            var bewirtschaftungDocument = new BewirtschaftungDocument(this, paDocumentSource, this.m_dataPoolService);
+            var fileDocumentSource = documentSource as FileDocumentSource;
+            var bewirtschaftungDocument = new BewirtschaftungDocument(this, fileDocumentSource, this.m_dataPoolService);
             m_documentCount++;
             return bewirtschaftungDocument;
         }
 
         protected override void SaveCore(IDocument document, DocumentSource documentSource)
         {
-            var paDocumentSource = documentSource as FileDocumentSource;
+            var fileDocumentSource = documentSource as FileDocumentSource;
 
-            ((BewirtschaftungDocument) document).Save(paDocumentSource.FileName);
+            ((BewirtschaftungDocument) document).Save(fileDocumentSource.FileName);
         }
     }
 }
