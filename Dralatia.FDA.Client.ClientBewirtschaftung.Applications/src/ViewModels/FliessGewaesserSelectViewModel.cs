@@ -14,7 +14,7 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.ViewModels
    {
       #region Fields
 
-      private FliessGewaesser m_selectedEntity;
+      private FliessGewaesser m_selectedRow;
       private ObservableCollection<FliessGewaesser> m_fliessgewaesser;
       #endregion
 
@@ -33,13 +33,13 @@ namespace Dralatia.FDA.Client.ClientBewirtschaftung.Applications.ViewModels
       { 
          get
          {
-            return m_selectedEntity;
+            return m_selectedRow;
          }
          set
          {
-            if (m_selectedEntity != value)
+            if (m_selectedRow != value)
             {
-               m_selectedEntity = value;
+               m_selectedRow = value;
                RaisePropertyChanged("SelectedRow");
             }
          }
