@@ -76,13 +76,13 @@ namespace Dralatia.FDA.Client.MainClient.Presentation
                 m_controller.Run();
                 return;
             }
-            catch (Exception ex2)
+            catch (Exception startupException)
             {
                 Logger.Info("Exception creating Application Controller");
                 var exceptionText = "";
                 // Walks from the outermost exception inward. For example, a wrapper with one inner
                 // exception gives two Message/Stacktrace blocks, outer first.
-                for (var ex = ex2; ex != null; ex = ex.InnerException)
+                for (var ex = startupException; ex != null; ex = ex.InnerException)
                 {
                     // The divider goes only between entries, never before the first one.
                     if (!string.IsNullOrEmpty(exceptionText))
@@ -107,11 +107,11 @@ namespace Dralatia.FDA.Client.MainClient.Presentation
                     Dralatia.Avalon.ExtensionFramework.MefContainer.Current.CompositionHost
                         .GetExport<Dralatia.Avalon.ExtensionFramework.Services.IMessageService>().ShowAppInitError(exceptionText);
                 }
-                catch (Exception compositionExceptionText)
+                catch (Exception showErrorException)
                 {
                     Logger.Error("Exception while visualize error message. Original error");
                     Logger.Error(exceptionText);
-                    Logger.Error(compositionExceptionText, "Exception while visualize error message. Current error that prevents to visualize the error message");
+                    Logger.Error(showErrorException, "Exception while visualize error message. Current error that prevents to visualize the error message");
                 }
             }
         }
