@@ -6,11 +6,11 @@ using ZedGraph;
 
 namespace Dralatia.FDA.Common.DiagramData.Tests;
 
-// Each diagram is built as 007's diagram view models build it (a provider that answers from the FDA strings and
+// Each diagram is built as the Befischung diagram view models build it (a provider that answers from the FDA strings and
 // the survey), drawn on a GraphPane under Mono, and read back from the pane.
 public class DiagramDataTests
 {
-    // The program's LocalizationProvider hands GetString to the LocalizationService, which asks 013's FDALocalizations.
+    // The program's LocalizationProvider hands GetString to the LocalizationService, which asks the FDA strings' FDALocalizations.
     private sealed class FdaStrings : ILocalizationProvider
     {
         private readonly FDALocalizations m_provider = new FDALocalizations();
