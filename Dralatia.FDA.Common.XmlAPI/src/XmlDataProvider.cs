@@ -287,8 +287,8 @@ namespace Dralatia.FDA.Common.XmlAPI
         /// <param name="stream"> output stream</param>
         public void WriteDataPool(IContext serviceContext, Stream stream)
         {
-            var fiepool = new XmlDataPool(this);
-            fiepool.WriteFile(serviceContext, stream);
+            var xmlPool = new XmlDataPool(this);
+            xmlPool.WriteFile(serviceContext, stream);
         }
 
         /// <summary>
@@ -297,8 +297,8 @@ namespace Dralatia.FDA.Common.XmlAPI
         /// <param name="stream">output stream</param>
         public void WriteContactDataPool(Stream stream)
         {
-            var fiepool = new XmlDataPool(this);
-            fiepool.WriteContactFile(stream);
+            var xmlPool = new XmlDataPool(this);
+            xmlPool.WriteContactFile(stream);
         }
 
         /// <summary>
@@ -308,8 +308,8 @@ namespace Dralatia.FDA.Common.XmlAPI
         /// <param name="stream"> output stream</param>
         public void WriteProjectFile(ProjectInfo projectInfo, Stream stream)
         {
-            var fiepool = new XmlDataExchange(this);
-            fiepool.WriteFile(projectInfo, stream);
+            var exchange = new XmlDataExchange(this);
+            exchange.WriteFile(projectInfo, stream);
         }
 
         public void AttachEntity<T>(T entity, bool recursive = false) where T : EntityBase
