@@ -23,103 +23,103 @@ internal partial class XmlDataExchangeSerializer
     /// <param name="blobReader">Reader instance to read attachments</param>
     private AndereMethodenDetails DeserializeAndereMethodenDetails(XmlElement xmlElement, IBlobReader blobReader)
     {
-        var ett = new AndereMethodenDetails();
+        var entity = new AndereMethodenDetails();
 
-        ett.IdBefischung = (int)ConvertTo(xmlElement.GetAttribute("IdBefischung"), typeof(int));
+        entity.IdBefischung = (int)ConvertTo(xmlElement.GetAttribute("IdBefischung"), typeof(int));
         if (xmlElement.HasAttribute("FlussKm"))
         {
-            ett.FlussKm = (float)ConvertTo(xmlElement.GetAttribute("FlussKm"), typeof(float));
+            entity.FlussKm = (float)ConvertTo(xmlElement.GetAttribute("FlussKm"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("XKoord"))
         {
-            ett.XKoord = (double)ConvertTo(xmlElement.GetAttribute("XKoord"), typeof(double));
+            entity.XKoord = (double)ConvertTo(xmlElement.GetAttribute("XKoord"), typeof(double));
         }
 
         if (xmlElement.HasAttribute("YKoord"))
         {
-            ett.YKoord = (double)ConvertTo(xmlElement.GetAttribute("YKoord"), typeof(double));
+            entity.YKoord = (double)ConvertTo(xmlElement.GetAttribute("YKoord"), typeof(double));
         }
 
         if (xmlElement.HasAttribute("LeineNr"))
         {
-            ett.LeineNr = (string)ConvertTo(xmlElement.GetAttribute("LeineNr"), typeof(string));
+            entity.LeineNr = (string)ConvertTo(xmlElement.GetAttribute("LeineNr"), typeof(string));
         }
 
         if (xmlElement.HasAttribute("LeineLaenge"))
         {
-            ett.LeineLaenge = (byte)ConvertTo(xmlElement.GetAttribute("LeineLaenge"), typeof(byte));
+            entity.LeineLaenge = (byte)ConvertTo(xmlElement.GetAttribute("LeineLaenge"), typeof(byte));
         }
 
         if (xmlElement.HasAttribute("Hakenzahl"))
         {
-            ett.Hakenzahl = (byte)ConvertTo(xmlElement.GetAttribute("Hakenzahl"), typeof(byte));
+            entity.Hakenzahl = (byte)ConvertTo(xmlElement.GetAttribute("Hakenzahl"), typeof(byte));
         }
 
         if (xmlElement.HasAttribute("Hakengroesse"))
         {
-            ett.Hakengroesse = (byte)ConvertTo(xmlElement.GetAttribute("Hakengroesse"), typeof(byte));
+            entity.Hakengroesse = (byte)ConvertTo(xmlElement.GetAttribute("Hakengroesse"), typeof(byte));
         }
 
         if (xmlElement.HasAttribute("IdKoeder"))
         {
-            ett.IdKoeder = (byte)ConvertTo(xmlElement.GetAttribute("IdKoeder"), typeof(byte));
+            entity.IdKoeder = (byte)ConvertTo(xmlElement.GetAttribute("IdKoeder"), typeof(byte));
         }
 
         if (xmlElement.HasAttribute("Vorfachstaerke"))
         {
-            ett.Vorfachstaerke = (float)ConvertTo(xmlElement.GetAttribute("Vorfachstaerke"), typeof(float));
+            entity.Vorfachstaerke = (float)ConvertTo(xmlElement.GetAttribute("Vorfachstaerke"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("Faengigkeit"))
         {
-            ett.Faengigkeit = (bool)ConvertTo(xmlElement.GetAttribute("Faengigkeit"), typeof(bool));
+            entity.Faengigkeit = (bool)ConvertTo(xmlElement.GetAttribute("Faengigkeit"), typeof(bool));
         }
 
         if (xmlElement.HasAttribute("VorfAbgerissen"))
         {
-            ett.VorfAbgerissen = (byte)ConvertTo(xmlElement.GetAttribute("VorfAbgerissen"), typeof(byte));
+            entity.VorfAbgerissen = (byte)ConvertTo(xmlElement.GetAttribute("VorfAbgerissen"), typeof(byte));
         }
 
         if (xmlElement.HasAttribute("Beginn"))
         {
-            ett.Beginn = (DateTime)ConvertTo(xmlElement.GetAttribute("Beginn"), typeof(DateTime));
+            entity.Beginn = (DateTime)ConvertTo(xmlElement.GetAttribute("Beginn"), typeof(DateTime));
         }
 
         if (xmlElement.HasAttribute("Ende"))
         {
-            ett.Ende = (DateTime)ConvertTo(xmlElement.GetAttribute("Ende"), typeof(DateTime));
+            entity.Ende = (DateTime)ConvertTo(xmlElement.GetAttribute("Ende"), typeof(DateTime));
         }
 
         if (xmlElement.HasAttribute("Expositionstiefe"))
         {
-            ett.Expositionstiefe = (float)ConvertTo(xmlElement.GetAttribute("Expositionstiefe"), typeof(float));
+            entity.Expositionstiefe = (float)ConvertTo(xmlElement.GetAttribute("Expositionstiefe"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("IdUferseite"))
         {
-            ett.IdUferseite = (string)ConvertTo(xmlElement.GetAttribute("IdUferseite"), typeof(string));
+            entity.IdUferseite = (string)ConvertTo(xmlElement.GetAttribute("IdUferseite"), typeof(string));
         }
 
         if (xmlElement.HasAttribute("MinAbstandUfer"))
         {
-            ett.MinAbstandUfer = (float)ConvertTo(xmlElement.GetAttribute("MinAbstandUfer"), typeof(float));
+            entity.MinAbstandUfer = (float)ConvertTo(xmlElement.GetAttribute("MinAbstandUfer"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("MaxAbstandUfer"))
         {
-            ett.MaxAbstandUfer = (float)ConvertTo(xmlElement.GetAttribute("MaxAbstandUfer"), typeof(float));
+            entity.MaxAbstandUfer = (float)ConvertTo(xmlElement.GetAttribute("MaxAbstandUfer"), typeof(float));
         }
 
-        ett.Timestamp = (byte[])ConvertTo(xmlElement.GetAttribute("Timestamp"), typeof(byte[]));
+        entity.Timestamp = (byte[])ConvertTo(xmlElement.GetAttribute("Timestamp"), typeof(byte[]));
         if (xmlElement.HasAttribute("Bemerkung"))
         {
-            ett.Bemerkung = (string)ConvertTo(xmlElement.GetAttribute("Bemerkung"), typeof(string));
+            entity.Bemerkung = (string)ConvertTo(xmlElement.GetAttribute("Bemerkung"), typeof(string));
         }
 
-        m_provider.AttachEntity(ett, false);
+        m_provider.AttachEntity(entity, false);
 
-        return ett;
+        return entity;
     }
 
     /// <summary>
@@ -235,16 +235,16 @@ internal partial class XmlDataExchangeSerializer
     /// <param name="blobReader">Reader instance to read attachments</param>
     private AufnahmeAnhang DeserializeAufnahmeAnhang(XmlElement xmlElement, IBlobReader blobReader)
     {
-        var ett = new AufnahmeAnhang();
+        var entity = new AufnahmeAnhang();
 
-        ett.IdAnhang = (int)ConvertTo(xmlElement.GetAttribute("IdAnhang"), typeof(int));
-        ett.Filename = (string)ConvertTo(xmlElement.GetAttribute("Filename"), typeof(string));
-        ett.Binary = blobReader.GetBlob("AufnahmeAnhang", "Binary", (string)ConvertTo(xmlElement.GetAttribute("BinaryKey"), typeof(string)));
-        ett.Timestamp = (byte[])ConvertTo(xmlElement.GetAttribute("Timestamp"), typeof(byte[]));
+        entity.IdAnhang = (int)ConvertTo(xmlElement.GetAttribute("IdAnhang"), typeof(int));
+        entity.Filename = (string)ConvertTo(xmlElement.GetAttribute("Filename"), typeof(string));
+        entity.Binary = blobReader.GetBlob("AufnahmeAnhang", "Binary", (string)ConvertTo(xmlElement.GetAttribute("BinaryKey"), typeof(string)));
+        entity.Timestamp = (byte[])ConvertTo(xmlElement.GetAttribute("Timestamp"), typeof(byte[]));
 
-        m_provider.AttachEntity(ett, false);
+        m_provider.AttachEntity(entity, false);
 
-        return ett;
+        return entity;
     }
 
     /// <summary>
@@ -275,68 +275,68 @@ internal partial class XmlDataExchangeSerializer
     /// <param name="blobReader">Reader instance to read attachments</param>
     private AufnahmeChemie DeserializeAufnahmeChemie(XmlElement xmlElement, IBlobReader blobReader)
     {
-        var ett = new AufnahmeChemie();
+        var entity = new AufnahmeChemie();
 
-        ett.IdAufnahme = (int)ConvertTo(xmlElement.GetAttribute("IdAufnahme"), typeof(int));
+        entity.IdAufnahme = (int)ConvertTo(xmlElement.GetAttribute("IdAufnahme"), typeof(int));
         if (xmlElement.HasAttribute("IdWasserGuete"))
         {
-            ett.IdWasserGuete = (byte)ConvertTo(xmlElement.GetAttribute("IdWasserGuete"), typeof(byte));
+            entity.IdWasserGuete = (byte)ConvertTo(xmlElement.GetAttribute("IdWasserGuete"), typeof(byte));
         }
 
         if (xmlElement.HasAttribute("Lufttemperatur"))
         {
-            ett.Lufttemperatur = (float)ConvertTo(xmlElement.GetAttribute("Lufttemperatur"), typeof(float));
+            entity.Lufttemperatur = (float)ConvertTo(xmlElement.GetAttribute("Lufttemperatur"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("LufttemperaturJan"))
         {
-            ett.LufttemperaturJan = (float)ConvertTo(xmlElement.GetAttribute("LufttemperaturJan"), typeof(float));
+            entity.LufttemperaturJan = (float)ConvertTo(xmlElement.GetAttribute("LufttemperaturJan"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("LufttemperaturJuli"))
         {
-            ett.LufttemperaturJuli = (float)ConvertTo(xmlElement.GetAttribute("LufttemperaturJuli"), typeof(float));
+            entity.LufttemperaturJuli = (float)ConvertTo(xmlElement.GetAttribute("LufttemperaturJuli"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("pH"))
         {
-            ett.pH = (float)ConvertTo(xmlElement.GetAttribute("pH"), typeof(float));
+            entity.pH = (float)ConvertTo(xmlElement.GetAttribute("pH"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("Leitfaehigkeit"))
         {
-            ett.Leitfaehigkeit = (float)ConvertTo(xmlElement.GetAttribute("Leitfaehigkeit"), typeof(float));
+            entity.Leitfaehigkeit = (float)ConvertTo(xmlElement.GetAttribute("Leitfaehigkeit"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("Phosphor"))
         {
-            ett.Phosphor = (float)ConvertTo(xmlElement.GetAttribute("Phosphor"), typeof(float));
+            entity.Phosphor = (float)ConvertTo(xmlElement.GetAttribute("Phosphor"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("BSB5"))
         {
-            ett.BSB5 = (float)ConvertTo(xmlElement.GetAttribute("BSB5"), typeof(float));
+            entity.BSB5 = (float)ConvertTo(xmlElement.GetAttribute("BSB5"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("SBV"))
         {
-            ett.SBV = (float)ConvertTo(xmlElement.GetAttribute("SBV"), typeof(float));
+            entity.SBV = (float)ConvertTo(xmlElement.GetAttribute("SBV"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("Ammonium"))
         {
-            ett.Ammonium = (float)ConvertTo(xmlElement.GetAttribute("Ammonium"), typeof(float));
+            entity.Ammonium = (float)ConvertTo(xmlElement.GetAttribute("Ammonium"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("WasserTemperatur"))
         {
-            ett.WasserTemperatur = (float)ConvertTo(xmlElement.GetAttribute("WasserTemperatur"), typeof(float));
+            entity.WasserTemperatur = (float)ConvertTo(xmlElement.GetAttribute("WasserTemperatur"), typeof(float));
         }
 
 
-        m_provider.AttachEntity(ett, false);
+        m_provider.AttachEntity(entity, false);
 
-        return ett;
+        return entity;
     }
 
     /// <summary>
@@ -416,229 +416,229 @@ internal partial class XmlDataExchangeSerializer
     /// <param name="blobReader">Reader instance to read attachments</param>
     private AufnahmeDetails DeserializeAufnahmeDetails(XmlElement xmlElement, IBlobReader blobReader)
     {
-        var ett = new AufnahmeDetails();
+        var entity = new AufnahmeDetails();
 
-        ett.IdAufnahme = (int)ConvertTo(xmlElement.GetAttribute("IdAufnahme"), typeof(int));
+        entity.IdAufnahme = (int)ConvertTo(xmlElement.GetAttribute("IdAufnahme"), typeof(int));
         if (xmlElement.HasAttribute("IdMaxWassertiefe"))
         {
-            ett.IdMaxWassertiefe = (byte)ConvertTo(xmlElement.GetAttribute("IdMaxWassertiefe"), typeof(byte));
+            entity.IdMaxWassertiefe = (byte)ConvertTo(xmlElement.GetAttribute("IdMaxWassertiefe"), typeof(byte));
         }
 
         if (xmlElement.HasAttribute("Niederschlag"))
         {
-            ett.Niederschlag = (string)ConvertTo(xmlElement.GetAttribute("Niederschlag"), typeof(string));
+            entity.Niederschlag = (string)ConvertTo(xmlElement.GetAttribute("Niederschlag"), typeof(string));
         }
 
         if (xmlElement.HasAttribute("Windstaerke"))
         {
-            ett.Windstaerke = (string)ConvertTo(xmlElement.GetAttribute("Windstaerke"), typeof(string));
+            entity.Windstaerke = (string)ConvertTo(xmlElement.GetAttribute("Windstaerke"), typeof(string));
         }
 
-        ett.BerichtGesendet = (bool)ConvertTo(xmlElement.GetAttribute("BerichtGesendet"), typeof(bool));
+        entity.BerichtGesendet = (bool)ConvertTo(xmlElement.GetAttribute("BerichtGesendet"), typeof(bool));
         if (xmlElement.HasAttribute("Bewoelkung"))
         {
-            ett.Bewoelkung = (string)ConvertTo(xmlElement.GetAttribute("Bewoelkung"), typeof(string));
+            entity.Bewoelkung = (string)ConvertTo(xmlElement.GetAttribute("Bewoelkung"), typeof(string));
         }
 
         if (xmlElement.HasAttribute("FRevier"))
         {
-            ett.FRevier = (string)ConvertTo(xmlElement.GetAttribute("FRevier"), typeof(string));
+            entity.FRevier = (string)ConvertTo(xmlElement.GetAttribute("FRevier"), typeof(string));
         }
 
         if (xmlElement.HasAttribute("ShannonWiener"))
         {
-            ett.ShannonWiener = (double)ConvertTo(xmlElement.GetAttribute("ShannonWiener"), typeof(double));
+            entity.ShannonWiener = (double)ConvertTo(xmlElement.GetAttribute("ShannonWiener"), typeof(double));
         }
 
         if (xmlElement.HasAttribute("Verein"))
         {
-            ett.Verein = (string)ConvertTo(xmlElement.GetAttribute("Verein"), typeof(string));
+            entity.Verein = (string)ConvertTo(xmlElement.GetAttribute("Verein"), typeof(string));
         }
 
         if (xmlElement.HasAttribute("IdMittlWassertiefe"))
         {
-            ett.IdMittlWassertiefe = (byte)ConvertTo(xmlElement.GetAttribute("IdMittlWassertiefe"), typeof(byte));
+            entity.IdMittlWassertiefe = (byte)ConvertTo(xmlElement.GetAttribute("IdMittlWassertiefe"), typeof(byte));
         }
 
         if (xmlElement.HasAttribute("IdTruebung"))
         {
-            ett.IdTruebung = (byte)ConvertTo(xmlElement.GetAttribute("IdTruebung"), typeof(byte));
+            entity.IdTruebung = (byte)ConvertTo(xmlElement.GetAttribute("IdTruebung"), typeof(byte));
         }
 
         if (xmlElement.HasAttribute("JahrNeuVerpachtung"))
         {
-            ett.JahrNeuVerpachtung = (string)ConvertTo(xmlElement.GetAttribute("JahrNeuVerpachtung"), typeof(string));
+            entity.JahrNeuVerpachtung = (string)ConvertTo(xmlElement.GetAttribute("JahrNeuVerpachtung"), typeof(string));
         }
 
         if (xmlElement.HasAttribute("IdAktFischRegion"))
         {
-            ett.IdAktFischRegion = (byte)ConvertTo(xmlElement.GetAttribute("IdAktFischRegion"), typeof(byte));
+            entity.IdAktFischRegion = (byte)ConvertTo(xmlElement.GetAttribute("IdAktFischRegion"), typeof(byte));
         }
 
         if (xmlElement.HasAttribute("AktBreite"))
         {
-            ett.AktBreite = (float)ConvertTo(xmlElement.GetAttribute("AktBreite"), typeof(float));
+            entity.AktBreite = (float)ConvertTo(xmlElement.GetAttribute("AktBreite"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("AktFischRegBem"))
         {
-            ett.AktFischRegBem = (string)ConvertTo(xmlElement.GetAttribute("AktFischRegBem"), typeof(string));
+            entity.AktFischRegBem = (string)ConvertTo(xmlElement.GetAttribute("AktFischRegBem"), typeof(string));
         }
 
         if (xmlElement.HasAttribute("WeitergabeFDB"))
         {
-            ett.WeitergabeFDB = (bool)ConvertTo(xmlElement.GetAttribute("WeitergabeFDB"), typeof(bool));
+            entity.WeitergabeFDB = (bool)ConvertTo(xmlElement.GetAttribute("WeitergabeFDB"), typeof(bool));
         }
 
         if (xmlElement.HasAttribute("BenetzteBreite"))
         {
-            ett.BenetzteBreite = (float)ConvertTo(xmlElement.GetAttribute("BenetzteBreite"), typeof(float));
+            entity.BenetzteBreite = (float)ConvertTo(xmlElement.GetAttribute("BenetzteBreite"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("Sichttiefe"))
         {
-            ett.Sichttiefe = (float)ConvertTo(xmlElement.GetAttribute("Sichttiefe"), typeof(float));
+            entity.Sichttiefe = (float)ConvertTo(xmlElement.GetAttribute("Sichttiefe"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("IdWasserFuehrung"))
         {
-            ett.IdWasserFuehrung = (string)ConvertTo(xmlElement.GetAttribute("IdWasserFuehrung"), typeof(string));
+            entity.IdWasserFuehrung = (string)ConvertTo(xmlElement.GetAttribute("IdWasserFuehrung"), typeof(string));
         }
 
         if (xmlElement.HasAttribute("Aequitaet"))
         {
-            ett.Aequitaet = (double)ConvertTo(xmlElement.GetAttribute("Aequitaet"), typeof(double));
+            entity.Aequitaet = (double)ConvertTo(xmlElement.GetAttribute("Aequitaet"), typeof(double));
         }
 
         if (xmlElement.HasAttribute("HyAkBioAbweichung"))
         {
-            ett.HyAkBioAbweichung = (float)ConvertTo(xmlElement.GetAttribute("HyAkBioAbweichung"), typeof(float));
+            entity.HyAkBioAbweichung = (float)ConvertTo(xmlElement.GetAttribute("HyAkBioAbweichung"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("IdBefischbarkeit"))
         {
-            ett.IdBefischbarkeit = (byte)ConvertTo(xmlElement.GetAttribute("IdBefischbarkeit"), typeof(byte));
+            entity.IdBefischbarkeit = (byte)ConvertTo(xmlElement.GetAttribute("IdBefischbarkeit"), typeof(byte));
         }
 
         if (xmlElement.HasAttribute("FRIgesamt"))
         {
-            ett.FRIgesamt = (double)ConvertTo(xmlElement.GetAttribute("FRIgesamt"), typeof(double));
+            entity.FRIgesamt = (double)ConvertTo(xmlElement.GetAttribute("FRIgesamt"), typeof(double));
         }
 
         if (xmlElement.HasAttribute("IdDatenquelle"))
         {
-            ett.IdDatenquelle = (short)ConvertTo(xmlElement.GetAttribute("IdDatenquelle"), typeof(short));
+            entity.IdDatenquelle = (short)ConvertTo(xmlElement.GetAttribute("IdDatenquelle"), typeof(short));
         }
 
         if (xmlElement.HasAttribute("HyAkBiomasse"))
         {
-            ett.HyAkBiomasse = (float)ConvertTo(xmlElement.GetAttribute("HyAkBiomasse"), typeof(float));
+            entity.HyAkBiomasse = (float)ConvertTo(xmlElement.GetAttribute("HyAkBiomasse"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("Bemerkung"))
         {
-            ett.Bemerkung = (string)ConvertTo(xmlElement.GetAttribute("Bemerkung"), typeof(string));
+            entity.Bemerkung = (string)ConvertTo(xmlElement.GetAttribute("Bemerkung"), typeof(string));
         }
 
-        ett.Berechnet = (bool)ConvertTo(xmlElement.GetAttribute("Berechnet"), typeof(bool));
+        entity.Berechnet = (bool)ConvertTo(xmlElement.GetAttribute("Berechnet"), typeof(bool));
         if (xmlElement.HasAttribute("DiskussionBAWIGF"))
         {
-            ett.DiskussionBAWIGF = (string)ConvertTo(xmlElement.GetAttribute("DiskussionBAWIGF"), typeof(string));
+            entity.DiskussionBAWIGF = (string)ConvertTo(xmlElement.GetAttribute("DiskussionBAWIGF"), typeof(string));
         }
 
-        ett.Bewertet = (bool)ConvertTo(xmlElement.GetAttribute("Bewertet"), typeof(bool));
+        entity.Bewertet = (bool)ConvertTo(xmlElement.GetAttribute("Bewertet"), typeof(bool));
         if (xmlElement.HasAttribute("IdFDAFDBAuftraggeber"))
         {
-            ett.IdFDAFDBAuftraggeber = (short)ConvertTo(xmlElement.GetAttribute("IdFDAFDBAuftraggeber"), typeof(short));
+            entity.IdFDAFDBAuftraggeber = (short)ConvertTo(xmlElement.GetAttribute("IdFDAFDBAuftraggeber"), typeof(short));
         }
 
-        ett.BewertetEFI = (bool)ConvertTo(xmlElement.GetAttribute("BewertetEFI"), typeof(bool));
+        entity.BewertetEFI = (bool)ConvertTo(xmlElement.GetAttribute("BewertetEFI"), typeof(bool));
         if (xmlElement.HasAttribute("Freigegeben"))
         {
-            ett.Freigegeben = (bool)ConvertTo(xmlElement.GetAttribute("Freigegeben"), typeof(bool));
+            entity.Freigegeben = (bool)ConvertTo(xmlElement.GetAttribute("Freigegeben"), typeof(bool));
         }
 
         if (xmlElement.HasAttribute("DiskussionBearbeiter"))
         {
-            ett.DiskussionBearbeiter = (string)ConvertTo(xmlElement.GetAttribute("DiskussionBearbeiter"), typeof(string));
+            entity.DiskussionBearbeiter = (string)ConvertTo(xmlElement.GetAttribute("DiskussionBearbeiter"), typeof(string));
         }
 
-        ett.DSKontrolliert = (bool)ConvertTo(xmlElement.GetAttribute("DSKontrolliert"), typeof(bool));
+        entity.DSKontrolliert = (bool)ConvertTo(xmlElement.GetAttribute("DSKontrolliert"), typeof(bool));
         if (xmlElement.HasAttribute("HyAkAbuAbweichung"))
         {
-            ett.HyAkAbuAbweichung = (float)ConvertTo(xmlElement.GetAttribute("HyAkAbuAbweichung"), typeof(float));
+            entity.HyAkAbuAbweichung = (float)ConvertTo(xmlElement.GetAttribute("HyAkAbuAbweichung"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("KommentarSchaetzung"))
         {
-            ett.KommentarSchaetzung = (string)ConvertTo(xmlElement.GetAttribute("KommentarSchaetzung"), typeof(string));
+            entity.KommentarSchaetzung = (string)ConvertTo(xmlElement.GetAttribute("KommentarSchaetzung"), typeof(string));
         }
 
-        ett.Datenschutz = (bool)ConvertTo(xmlElement.GetAttribute("Datenschutz"), typeof(bool));
+        entity.Datenschutz = (bool)ConvertTo(xmlElement.GetAttribute("Datenschutz"), typeof(bool));
         if (xmlElement.HasAttribute("WRRLGesamt"))
         {
-            ett.WRRLGesamt = (float)ConvertTo(xmlElement.GetAttribute("WRRLGesamt"), typeof(float));
+            entity.WRRLGesamt = (float)ConvertTo(xmlElement.GetAttribute("WRRLGesamt"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("HyAkAbundanz"))
         {
-            ett.HyAkAbundanz = (float)ConvertTo(xmlElement.GetAttribute("HyAkAbundanz"), typeof(float));
+            entity.HyAkAbundanz = (float)ConvertTo(xmlElement.GetAttribute("HyAkAbundanz"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("WRRLPhytoBenthos"))
         {
-            ett.WRRLPhytoBenthos = (float)ConvertTo(xmlElement.GetAttribute("WRRLPhytoBenthos"), typeof(float));
+            entity.WRRLPhytoBenthos = (float)ConvertTo(xmlElement.GetAttribute("WRRLPhytoBenthos"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("SchaetzungZustand"))
         {
-            ett.SchaetzungZustand = (float)ConvertTo(xmlElement.GetAttribute("SchaetzungZustand"), typeof(float));
+            entity.SchaetzungZustand = (float)ConvertTo(xmlElement.GetAttribute("SchaetzungZustand"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("WRRLMakroZooBenthos"))
         {
-            ett.WRRLMakroZooBenthos = (float)ConvertTo(xmlElement.GetAttribute("WRRLMakroZooBenthos"), typeof(float));
+            entity.WRRLMakroZooBenthos = (float)ConvertTo(xmlElement.GetAttribute("WRRLMakroZooBenthos"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("WRRLChemie"))
         {
-            ett.WRRLChemie = (float)ConvertTo(xmlElement.GetAttribute("WRRLChemie"), typeof(float));
+            entity.WRRLChemie = (float)ConvertTo(xmlElement.GetAttribute("WRRLChemie"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("IdErhebungsGrund"))
         {
-            ett.IdErhebungsGrund = (short)ConvertTo(xmlElement.GetAttribute("IdErhebungsGrund"), typeof(short));
+            entity.IdErhebungsGrund = (short)ConvertTo(xmlElement.GetAttribute("IdErhebungsGrund"), typeof(short));
         }
 
         if (xmlElement.HasAttribute("WRRLMakroPhyten"))
         {
-            ett.WRRLMakroPhyten = (float)ConvertTo(xmlElement.GetAttribute("WRRLMakroPhyten"), typeof(float));
+            entity.WRRLMakroPhyten = (float)ConvertTo(xmlElement.GetAttribute("WRRLMakroPhyten"), typeof(float));
         }
 
         if (xmlElement.HasAttribute("BemerkungIntern"))
         {
-            ett.BemerkungIntern = (string)ConvertTo(xmlElement.GetAttribute("BemerkungIntern"), typeof(string));
+            entity.BemerkungIntern = (string)ConvertTo(xmlElement.GetAttribute("BemerkungIntern"), typeof(string));
         }
 
         if (xmlElement.HasAttribute("FIAfinalBegruendung"))
         {
-            ett.FIAfinalBegruendung = (string)ConvertTo(xmlElement.GetAttribute("FIAfinalBegruendung"), typeof(string));
+            entity.FIAfinalBegruendung = (string)ConvertTo(xmlElement.GetAttribute("FIAfinalBegruendung"), typeof(string));
         }
 
-        ett.BerichtNeuerstellen = (bool)ConvertTo(xmlElement.GetAttribute("BerichtNeuerstellen"), typeof(bool));
+        entity.BerichtNeuerstellen = (bool)ConvertTo(xmlElement.GetAttribute("BerichtNeuerstellen"), typeof(bool));
         if (xmlElement.HasAttribute("TransferAG"))
         {
-            ett.TransferAG = (DateTime)ConvertTo(xmlElement.GetAttribute("TransferAG"), typeof(DateTime));
+            entity.TransferAG = (DateTime)ConvertTo(xmlElement.GetAttribute("TransferAG"), typeof(DateTime));
         }
 
         if (xmlElement.HasAttribute("TransferIGF"))
         {
-            ett.TransferIGF = (DateTime)ConvertTo(xmlElement.GetAttribute("TransferIGF"), typeof(DateTime));
+            entity.TransferIGF = (DateTime)ConvertTo(xmlElement.GetAttribute("TransferIGF"), typeof(DateTime));
         }
 
 
-        m_provider.AttachEntity(ett, false);
+        m_provider.AttachEntity(entity, false);
 
-        return ett;
+        return entity;
     }
 }
