@@ -73,19 +73,19 @@ internal class FdaPackageReader : FdaPackage, IBlobReader
             // The document is parsed once here only to validate the root element and read its
             // attributes. The serializers later read from Document again.
             var document = XDocument.Load(documentStream);
-            var tmp = document.Elements().FirstOrDefault(x => x.Name.LocalName == "DataExchange");
-            if (tmp == null)
+            var dataExchangeElement = document.Elements().FirstOrDefault(x => x.Name.LocalName == "DataExchange");
+            if (dataExchangeElement == null)
             {
                 throw new InvalidDataExchangeFileException("The file is not a valid data exchange file.");
             }
 
-            var versionAttribute = tmp.Attribute("Version");
+            var versionAttribute = dataExchangeElement.Attribute("Version");
             if (versionAttribute == null)
             {
                 throw new InvalidDataExchangeFileException("The file is not a valid data exchange file. No version number has been found.");
             }
 
-            var projectTypeAttribute = tmp.Attribute("ProjectType");
+            var projectTypeAttribute = dataExchangeElement.Attribute("ProjectType");
             if (projectTypeAttribute == null)
             {
                 throw new InvalidDataExchangeFileException("The file is not a valid data exchange file. No project type has been found.");
