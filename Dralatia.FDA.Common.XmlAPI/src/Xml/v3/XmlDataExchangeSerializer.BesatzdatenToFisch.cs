@@ -205,10 +205,10 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
             {
                 if (String.Compare(childNode.Name, "FischSet", true) == 0)
                 {
-                    foreach (XmlElement xmlE in childNode.ChildNodes)
+                    foreach (XmlElement xmlFischElement in childNode.ChildNodes)
                     {
-                        var ety = DeserializeFisch(xmlE);
-                        entity.FischSet.Add(ety);
+                        var fisch = DeserializeFisch(xmlFischElement);
+                        entity.FischSet.Add(fisch);
                     }
                     entity.GetNavigationProperty("FischSet").IsLoaded = true;
                 }
@@ -652,9 +652,9 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v3
             {
                 if (String.Compare(childNode.Name, "FischDetails", true) == 0)
                 {
-                    var xm = (XmlElement)childNode.FirstChild;
-                    var ety = DeserializeFischDetails(xm);
-                    entity.FischDetails = ety;
+                    var xmlFischDetailsElement = (XmlElement)childNode.FirstChild;
+                    var fischDetails = DeserializeFischDetails(xmlFischDetailsElement);
+                    entity.FischDetails = fischDetails;
                 }
             }
 
