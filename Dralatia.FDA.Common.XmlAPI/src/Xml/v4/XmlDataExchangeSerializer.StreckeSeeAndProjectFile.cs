@@ -145,30 +145,30 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v4
                         list.Add(abschnitt.AufnahmePersonen.ProjektBearbeiter);
                     }
                 }
-                int i1 = 0;
-                foreach (Kontakt persion in list)
+                int idKontakt = 0;
+                foreach (Kontakt kontakt in list)
                 {
-                    persion.IdKontakt = i1++;
-                    persion.UniqueID = null;
-                    foreach (AufnahmeInfo doc in ((StreckeInfo)projectInfo.Entity).AufnahmeInfoSet)
+                    kontakt.IdKontakt = idKontakt++;
+                    kontakt.UniqueID = null;
+                    foreach (AufnahmeInfo aufnahmeInfo in ((StreckeInfo)projectInfo.Entity).AufnahmeInfoSet)
                     {
-                        if (persion == doc.Urheber)
-                            doc.IdUrheber = persion.IdKontakt;
-                        if (persion == doc.AufnahmePersonen.Auftraggeber)
-                            doc.AufnahmePersonen.IdAuftraggeber = persion.IdKontakt;
-                        if (persion == doc.AufnahmePersonen.FAusuebungsBerechtigter)
-                            doc.AufnahmePersonen.IdFAusuebungsBer = persion.IdKontakt;
-                        if (persion == doc.AufnahmePersonen.FBerechtigter)
-                            doc.AufnahmePersonen.IdFBerechtigter = persion.IdKontakt;
-                        if (persion == doc.AufnahmePersonen.ProjektBearbeiter)
-                            doc.AufnahmePersonen.IdProjektBearbeiter = persion.IdKontakt;
+                        if (kontakt == aufnahmeInfo.Urheber)
+                            aufnahmeInfo.IdUrheber = kontakt.IdKontakt;
+                        if (kontakt == aufnahmeInfo.AufnahmePersonen.Auftraggeber)
+                            aufnahmeInfo.AufnahmePersonen.IdAuftraggeber = kontakt.IdKontakt;
+                        if (kontakt == aufnahmeInfo.AufnahmePersonen.FAusuebungsBerechtigter)
+                            aufnahmeInfo.AufnahmePersonen.IdFAusuebungsBer = kontakt.IdKontakt;
+                        if (kontakt == aufnahmeInfo.AufnahmePersonen.FBerechtigter)
+                            aufnahmeInfo.AufnahmePersonen.IdFBerechtigter = kontakt.IdKontakt;
+                        if (kontakt == aufnahmeInfo.AufnahmePersonen.ProjektBearbeiter)
+                            aufnahmeInfo.AufnahmePersonen.IdProjektBearbeiter = kontakt.IdKontakt;
                     }
                 }
                 //write information used for export, as write and read will also be used later.
                 SerializeStreckeInfo(xmlDoc, xmlDoc.LastChild, (StreckeInfo)projectInfo.Entity, blobWriter);
-                foreach (Kontakt persion in list)
+                foreach (Kontakt kontakt in list)
                 {
-                    SerializeKontakt(xmlDoc, xmlDoc.LastChild, persion, blobWriter);
+                    SerializeKontakt(xmlDoc, xmlDoc.LastChild, kontakt, blobWriter);
                 }
 
             }
