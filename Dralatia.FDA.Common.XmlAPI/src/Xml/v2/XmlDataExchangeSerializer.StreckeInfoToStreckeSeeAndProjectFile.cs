@@ -619,13 +619,13 @@ namespace Dralatia.FDA.Common.XmlAPI.Xml.v2
         {
             XmlDocument xmlDoc = new XmlDocument();
             XmlDeclaration d = xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null);
-            var de = xmlDoc.CreateElement("DataExchange");
-            de.SetAttribute("Version", "2");
-            de.SetAttribute("ProjectType", projectTypeId.ToString());
+            var dataExchange = xmlDoc.CreateElement("DataExchange");
+            dataExchange.SetAttribute("Version", "2");
+            dataExchange.SetAttribute("ProjectType", projectTypeId.ToString());
 
             xmlDoc.InsertBefore(d, xmlDoc.DocumentElement);
-            xmlDoc.AppendChild(de);
-            de.SetAttribute("xmlns", "http://schemas.fisheries.example/FDA/2011/08/DataExchange");
+            xmlDoc.AppendChild(dataExchange);
+            dataExchange.SetAttribute("xmlns", "http://schemas.fisheries.example/FDA/2011/08/DataExchange");
 
             return xmlDoc;
         }
