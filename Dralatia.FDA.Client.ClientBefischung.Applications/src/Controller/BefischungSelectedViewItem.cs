@@ -189,8 +189,6 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
 
             var fliessgewaesser = Document.StreckeInfo.FliessGewaesser;
 
-            AreStreckenAvailable = false;
-
             foreach (var streckeInfo in fliessgewaesser.StreckeInfoSet)
             {
                 if(streckeInfo.StreckeDetail.ExportXML)
