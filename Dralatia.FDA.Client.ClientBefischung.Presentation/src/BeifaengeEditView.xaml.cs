@@ -21,7 +21,7 @@ public partial class BeifaengeEditView : UserControl, IBeifaengeEditView
 
     public bool UpdateSources()
     {
-        this.m_dgBesatzdaten.CommitEdit();
+        this.m_dgBeifaenge.CommitEdit();
         if (this.BindingGroup == null) return false;
         return this.BindingGroup.UpdateSources();
     }
@@ -55,25 +55,25 @@ public partial class BeifaengeEditView : UserControl, IBeifaengeEditView
         }
     }
 
-    private void m_dgBesatzdaten_PreviewKeyDown(object sender, KeyEventArgs e)
+    private void m_dgBeifaenge_PreviewKeyDown(object sender, KeyEventArgs e)
     {
         if (e.OriginalSource is TextBox)
         {
             switch (e.Key)
             {
                 case Key.Up:
-                    this.m_dgBesatzdaten.CommitEdit();
-                    this.m_dgBesatzdaten.SelectedIndex--;
+                    this.m_dgBeifaenge.CommitEdit();
+                    this.m_dgBeifaenge.SelectedIndex--;
                     break;
                 case Key.Down:
-                    this.m_dgBesatzdaten.CommitEdit();
-                    this.m_dgBesatzdaten.SelectedIndex++;
+                    this.m_dgBeifaenge.CommitEdit();
+                    this.m_dgBeifaenge.SelectedIndex++;
                     break;
                 case Key.Left:
-                    this.m_dgBesatzdaten.CommitEdit();
+                    this.m_dgBeifaenge.CommitEdit();
                     break;
                 case Key.Right:
-                    this.m_dgBesatzdaten.CommitEdit();
+                    this.m_dgBeifaenge.CommitEdit();
                     break;
             }
         }
@@ -82,10 +82,10 @@ public partial class BeifaengeEditView : UserControl, IBeifaengeEditView
             switch (e.Key)
             {
                 case Key.Left:
-                    this.m_dgBesatzdaten.CommitEdit();
+                    this.m_dgBeifaenge.CommitEdit();
                     break;
                 case Key.Right:
-                    this.m_dgBesatzdaten.CommitEdit();
+                    this.m_dgBeifaenge.CommitEdit();
                     break;
             }
         }
