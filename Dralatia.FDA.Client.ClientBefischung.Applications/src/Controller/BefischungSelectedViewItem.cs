@@ -293,8 +293,8 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
             AdaptLeitbildViewItem = new ViewItem<DocumentViewGroup<BefischungDocument>, IAdaptLeitbildEditView>(ViewGroup, adaptLeitbildEditView, m_localizationService.GetString("BefischungController_View_AdaptLeitbildEdit"));
             new AdaptLeitbildEditViewModel(AdaptLeitbildViewItem, m_selectLeitbildViewFactory, m_localizationService, m_messageService, m_shellService, befischungDocument.StreckeInfo.StreckeDetail.Leitbild);
             
-            var attributView = m_aufnahmeAnhaengeViewFactory.CreateExport().Value;
-            AufnahmeAnhaengeViewItem = new ViewItem<DocumentViewGroup<BefischungDocument>, IAufnahmeAnhaengeView>(ViewGroup, attributView, m_localizationService.GetString("BefischungController_View_AufnahmeAnhaenge"));
+            var aufnahmeAnhaengeView = m_aufnahmeAnhaengeViewFactory.CreateExport().Value;
+            AufnahmeAnhaengeViewItem = new ViewItem<DocumentViewGroup<BefischungDocument>, IAufnahmeAnhaengeView>(ViewGroup, aufnahmeAnhaengeView, m_localizationService.GetString("BefischungController_View_AufnahmeAnhaenge"));
             new AufnahmeAnhaengeViewModel(AufnahmeAnhaengeViewItem, m_localizationService, m_fileDialogService, m_messageService, m_shellService, befischungDocument.AufnahmeInfo).PropertyChanged += aufnahmeAnhaengeViewModel_PropertyChanged;
             
             var oekomorphologieEditView = m_oekomorphologieEditViewFactory.CreateExport().Value;
