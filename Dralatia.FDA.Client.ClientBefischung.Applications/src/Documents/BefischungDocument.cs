@@ -67,11 +67,11 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Documents
             m_befischungType = BefischungType.Streifen;
             if (habitat != null && AufnahmeInfo.HabitatSet.Count == 1)
             {
-                if (habitat.Habitattyp.Code == 230)
+                if (habitat.Habitattyp.Code == (byte)HabitatTypeEnum.Fliessgewaesser)
                 {
                     m_befischungType = BefischungType.Gesamt;
                 }
-                else if (habitat.Habitattyp.Code == 240)
+                else if (habitat.Habitattyp.Code == (byte)HabitatTypeEnum.Fischpass)
                 {
                     m_befischungType = BefischungType.Teil;
                 }
@@ -238,7 +238,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Documents
                 var habitat = new Habitat
                 {
                     Gewichtung = 100,
-                    Habitattyp = m_context.HabitattypLookupSet.Single(x => x.Code == 230),
+                    Habitattyp = m_context.HabitattypLookupSet.Single(x => x.Code == (byte)HabitatTypeEnum.Fliessgewaesser),
                     AufnahmeInfo = AufnahmeInfo
                 };
             }
@@ -247,7 +247,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Documents
                 var habitat = new Habitat
                 {
                     Gewichtung = 100,
-                    Habitattyp = m_context.HabitattypLookupSet.Single(x => x.Code == 240),
+                    Habitattyp = m_context.HabitattypLookupSet.Single(x => x.Code == (byte)HabitatTypeEnum.Fischpass),
                     AufnahmeInfo = AufnahmeInfo
                 };
             }

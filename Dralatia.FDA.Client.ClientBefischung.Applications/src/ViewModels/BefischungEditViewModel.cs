@@ -145,7 +145,7 @@ internal sealed class BefischungEditViewModel : ViewModel<DocumentViewGroup<Befi
         if (SelectedHabitat == null)
             return false;
 
-        return SelectedHabitat.Habitattyp.Code != 230;
+        return SelectedHabitat.Habitattyp.Code != (byte)HabitatTypeEnum.Fliessgewaesser;
     }
 
     void OnSortBefischungCommand()
@@ -166,10 +166,10 @@ internal sealed class BefischungEditViewModel : ViewModel<DocumentViewGroup<Befi
         if (SelectedHabitat == null)
             return false;
 
-        if (SelectedHabitat.Habitattyp.Code == 240)
+        if (SelectedHabitat.Habitattyp.Code == (byte)HabitatTypeEnum.Fischpass)
             return true;
 
-        return SelectedHabitat.Habitattyp.Code != 230;
+        return SelectedHabitat.Habitattyp.Code != (byte)HabitatTypeEnum.Fliessgewaesser;
     }
 
     public Habitat SelectedHabitat
@@ -241,7 +241,7 @@ internal sealed class BefischungEditViewModel : ViewModel<DocumentViewGroup<Befi
 
             if (SelectedHabitat != null)
             {
-                if (SelectedHabitat.Habitattyp.Code == 230)
+                if (SelectedHabitat.Habitattyp.Code == (byte)HabitatTypeEnum.Fliessgewaesser)
                 {
                     CanAddOrRemoveRows = false;
                     if (SelectedHabitat.BefischungSet.Count == 0)
@@ -310,7 +310,7 @@ internal sealed class BefischungEditViewModel : ViewModel<DocumentViewGroup<Befi
                         item.Befischung.Streifen = GetNextStreifenNr();
                     }
 
-                    if (SelectedHabitat.Habitattyp.Code == 230)
+                    if (SelectedHabitat.Habitattyp.Code == (byte)HabitatTypeEnum.Fliessgewaesser)
                     {
                         if (AufnahmeInfo.AufnahmeDetails.BenetzteBreite != null)
                         {
