@@ -41,7 +41,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
             Strecke = streckeInfo;
             Aufnahme = streckeInfo.AufnahmeInfoSet.First();
             Hydrografie = streckeInfo.HydrografieAktuell;
-            IsFullKmMitteEnabled = Strecke.Laenge <= 200;
+            IsFlussKmMitteEnabled = Strecke.Laenge <= 200;
 
             Validation = new StreamValidatorStrecke(new LocalizationProvider(localizationService));
 
@@ -178,12 +178,12 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets a value indicating whether full km mitte flag is enabled.
+        /// Gets or sets a value indicating whether Flusskm Mitte is enabled.
         /// </summary>
         /// <value>
-        /// <c>true</c> if full km mitte flag is enabled; otherwise, <c>false</c>.
+        /// <c>true</c> if Flusskm Mitte is enabled; otherwise, <c>false</c>.
         /// </value>
-        public bool IsFullKmMitteEnabled
+        public bool IsFlussKmMitteEnabled
         {
             get
             {
@@ -194,7 +194,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
                 if (m_isFlussKmMitteEnabled != value)
                 {
                     m_isFlussKmMitteEnabled = value;
-                    RaisePropertyChanged(nameof(IsFullKmMitteEnabled));
+                    RaisePropertyChanged(nameof(IsFlussKmMitteEnabled));
                 }
             }
         }
@@ -230,7 +230,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
             switch (e.PropertyName)
             {
                 case "Laenge":
-                    IsFullKmMitteEnabled = Strecke.Laenge <= 200;
+                    IsFlussKmMitteEnabled = Strecke.Laenge <= 200;
                     break;
             }
         }
