@@ -924,56 +924,56 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
     }
     private void Navigate(BefischungSelectedViewItem befischungSelectedViewItem, CheckResult checkResult)
     {
-      bool naviagetSucceeded = false;
+      bool navigationSucceeded = false;
 
       if (checkResult.Table is StreamValidatorStrecke)
       {
         befischungSelectedViewItem.SetView(befischungSelectedViewItem.StreckeEditViewItem);
 
         DispatcherHelper.DoEvents();
-        naviagetSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.StreckeEditViewItem.View, checkResult);
+        navigationSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.StreckeEditViewItem.View, checkResult);
       }
       else if (checkResult.Table is StreamValidatorAufnahme)
       {
         befischungSelectedViewItem.SetView(befischungSelectedViewItem.AufnahmeEditViewItem);
 
         DispatcherHelper.DoEvents();
-        naviagetSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.AufnahmeEditViewItem.View, checkResult);
+        navigationSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.AufnahmeEditViewItem.View, checkResult);
       }
       else if ((checkResult.Table is StreamValidatorHabitattyp) || (checkResult.Table is StreamValidatorHabitattypList))
       {
         befischungSelectedViewItem.SetView(befischungSelectedViewItem.HabitatEditViewItem);
 
         DispatcherHelper.DoEvents();
-        naviagetSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.HabitatEditViewItem.View, checkResult);
+        navigationSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.HabitatEditViewItem.View, checkResult);
       }
       else if (checkResult.Table is StreamValidatorOekomorphologie)
       {
         befischungSelectedViewItem.SetView(befischungSelectedViewItem.OekomorphologieEditViewItem);
 
         DispatcherHelper.DoEvents();
-        naviagetSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.OekomorphologieEditViewItem.View, checkResult);
+        navigationSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.OekomorphologieEditViewItem.View, checkResult);
       }
       else if (checkResult.Table is StreamValidatorLeitbildkatalog)
       {
         befischungSelectedViewItem.SetView(befischungSelectedViewItem.AdaptLeitbildViewItem);
 
         DispatcherHelper.DoEvents();
-        naviagetSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.AdaptLeitbildViewItem.View, checkResult);
+        navigationSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.AdaptLeitbildViewItem.View, checkResult);
       }
       else if ((checkResult.Table is StreamValidatorBewAltersstruktur) || (checkResult.Table is StreamValidatorVorbewertung))
       {
         befischungSelectedViewItem.SetView(befischungSelectedViewItem.VoreinstufungEditViewItem);
 
         DispatcherHelper.DoEvents();
-        naviagetSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.VoreinstufungEditViewItem.View, checkResult);
+        navigationSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.VoreinstufungEditViewItem.View, checkResult);
       }
       else if (checkResult.Table is StreamValidatorBefischung)
       {
         befischungSelectedViewItem.SetView(befischungSelectedViewItem.BefischungEditViewItem);
 
         DispatcherHelper.DoEvents();
-        naviagetSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.BefischungEditViewItem.View, checkResult);
+        navigationSucceeded = VisualTreeNavigator.Navigate((DependencyObject)befischungSelectedViewItem.BefischungEditViewItem.View, checkResult);
       }
       else if (checkResult.Table is StreamValidatorEBefischungDetails)
       {
@@ -983,7 +983,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
 
         DispatcherHelper.DoEvents();
         DialogViewItem dialogViewItem = m_befischungViewManager.DialogViewItemList.First(x => ReferenceEquals(x.ObjectItem, checkResult.Entity));
-        naviagetSucceeded = VisualTreeNavigator.Navigate((DependencyObject)dialogViewItem.ViewItem.View, checkResult);
+        navigationSucceeded = VisualTreeNavigator.Navigate((DependencyObject)dialogViewItem.ViewItem.View, checkResult);
       }
       else if (checkResult.Table is StreamValidatorNetzBefischungDetails)
       {
@@ -992,7 +992,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
         ShowBefischungDetailsEditViewCommand.Execute(netzBefischungDetails.Befischung);
         DispatcherHelper.DoEvents();
         DialogViewItem dialogViewItem = m_befischungViewManager.DialogViewItemList.First(x => ReferenceEquals(x.ObjectItem, checkResult.Entity));
-        naviagetSucceeded = VisualTreeNavigator.Navigate((DependencyObject)dialogViewItem.ViewItem.View, checkResult);
+        navigationSucceeded = VisualTreeNavigator.Navigate((DependencyObject)dialogViewItem.ViewItem.View, checkResult);
       }
       else if (checkResult.Table is StreamValidatorAndereMethodenDetails)
       {
@@ -1001,7 +1001,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
         ShowBefischungDetailsEditViewCommand.Execute(andereMethodenDetails.Befischung);
         DispatcherHelper.DoEvents();
         DialogViewItem dialogViewItem = m_befischungViewManager.DialogViewItemList.First(x => ReferenceEquals(x.ObjectItem, checkResult.Entity));
-        naviagetSucceeded = VisualTreeNavigator.Navigate((DependencyObject)dialogViewItem.ViewItem.View, checkResult);
+        navigationSucceeded = VisualTreeNavigator.Navigate((DependencyObject)dialogViewItem.ViewItem.View, checkResult);
       }
       else if (checkResult.Table is StreamValidatorFische)
       {
@@ -1012,10 +1012,10 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Controller
         DispatcherHelper.DoEvents();
         DialogViewItem dialogViewItem = m_befischungViewManager.DialogViewItemList.First(x => ReferenceEquals(x.ObjectItem, fisch.Befischung) &&
                                                                                               x.ViewItem.View is IFischeEditView);
-        naviagetSucceeded = VisualTreeNavigator.Navigate((DependencyObject)dialogViewItem.ViewItem.View, checkResult);
+        navigationSucceeded = VisualTreeNavigator.Navigate((DependencyObject)dialogViewItem.ViewItem.View, checkResult);
       }
 
-      if (!naviagetSucceeded)
+      if (!navigationSucceeded)
       {
         MessageServiceExtensions.ShowMessage(m_messageService, m_localizationService.GetString("BefischungSelectedViewItem_Msg_NoTargetFound"));
       }
