@@ -24,7 +24,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
         private readonly IShellService m_shellService;
         private readonly ObservableCollection<AufnahmeAnhangViewModel> m_itemList;
         private const int MAX_FILE_SIZE_I = 20971520; // 20MB
-        private AufnahmeAnhangViewModel m_seletedItem;
+        private AufnahmeAnhangViewModel m_selectedItem;
 
         public abstract class AufnahmeAnhangViewModel : DataModel
         {
@@ -119,12 +119,12 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
 
         public AufnahmeAnhangViewModel SelectedItem
         {
-            get => this.m_seletedItem;
+            get => this.m_selectedItem;
             set
             {
-                if (this.m_seletedItem != value)
+                if (this.m_selectedItem != value)
                 {
-                    this.m_seletedItem = value;
+                    this.m_selectedItem = value;
                     this.RaisePropertyChanged("SelectedItem");
                 }
             }
