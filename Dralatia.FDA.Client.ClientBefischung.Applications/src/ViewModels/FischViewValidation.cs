@@ -21,11 +21,11 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.ViewModels
                                                                       CheckBefischungType checkBefischungType)
         {
             var retValue = new List<CheckResult>();
-            var obj = validationObject as FischeEditViewModel;
+            var fischeEditViewModel = validationObject as FischeEditViewModel;
 
-            if (obj.IsMaschenweiteVisible == System.Windows.Visibility.Visible && 
-                obj.Befischung.GetMethode() != Befischungsmethode.MRS && 
-                obj.Maschenweite == 0)
+            if (fischeEditViewModel.IsMaschenweiteVisible == System.Windows.Visibility.Visible && 
+                fischeEditViewModel.Befischung.GetMethode() != Befischungsmethode.MRS && 
+                fischeEditViewModel.Maschenweite == 0)
             {
                 retValue.Add(new CheckResult(this,
                                              CheckLevel.Error,
