@@ -14,12 +14,12 @@ namespace Dralatia.FDA.Client.MainClient.Common;
 
 public static class VisualTreeNavigator
 {
-    private static readonly Dictionary<Type, List<DependencyProperty>> PropertiesReflectionChace = new();
+    private static readonly Dictionary<Type, List<DependencyProperty>> PropertiesReflectionCache = new();
 
     private static List<DependencyProperty> GetDPs(Type t)
     {
-        if (PropertiesReflectionChace.ContainsKey(t))
-            return PropertiesReflectionChace[t];
+        if (PropertiesReflectionCache.ContainsKey(t))
+            return PropertiesReflectionCache[t];
 
         var staticFields = t.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy |
                                        BindingFlags.GetProperty);
@@ -30,7 +30,7 @@ public static class VisualTreeNavigator
             if (item.FieldType == typeof(DependencyProperty))
                 dependencyProperties.Add((DependencyProperty)item.GetValue(null));
 
-        PropertiesReflectionChace.Add(t, dependencyProperties);
+        PropertiesReflectionCache.Add(t, dependencyProperties);
         return dependencyProperties;
     }
 
