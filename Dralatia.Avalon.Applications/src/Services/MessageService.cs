@@ -7,7 +7,7 @@
  * construction, then falls back to the ready text. Start-up errors instead go through a new error
  * window wrapped in an ErrorViewModel.
  */
-using System.Collections.Generic;
+using System.Collections.Concurrent;
 using System.Composition;
 using System.Globalization;
 using System.Threading;
@@ -34,7 +34,7 @@ namespace Dralatia.Avalon.Applications.Services
         /// Messages wait here first in, first out; ShowStatusMessage adds them and only the worker
         /// loop removes them.
         /// </summary>
-        private Queue<string> m_statusMessageList;
+        private ConcurrentQueue<string> m_statusMessageList;
 
         private ILocalizationService m_localizationService;
         /// <summary>
@@ -79,7 +79,7 @@ namespace Dralatia.Avalon.Applications.Services
         {
             m_localizationService = localizationService;
             m_errorWindowFactory = errorWindowFactory;
-            m_statusMessageList = new Queue<string>();
+            m_statusMessageList = new ConcurrentQueue<string>();
 
             // Captures the constructing thread's dispatcher; status updates reach the UI thread
             // only if the service is created there.
@@ -94,10 +94,8 @@ namespace Dralatia.Avalon.Applications.Services
                     // The queue is polled every 300 ms.
                     Thread.Sleep(300);
 
-                    while (m_statusMessageList.Count > 0)
+                    while (m_statusMessageList.TryDequeue(out var message))
                     {
-                        var message = m_statusMessageList.Dequeue();
-
                         // BeginInvoke returns without waiting, and the message is captured per
                         // iteration, so each queued text is posted as it stood.
                         mainThreadDispatcher.BeginInvoke(new System.Action(() => CurrentStatusMessage = message));
