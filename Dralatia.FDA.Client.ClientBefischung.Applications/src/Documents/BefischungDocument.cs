@@ -90,7 +90,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Documents
 
         private void OnStreckeInfoPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == "FliessGewaesser")
+            if (e.PropertyName == "FliessGewaesser" && StreckeInfo.FliessGewaesser != null)
             {
                 string templateName = Statics.FDAT_TEMPLATE_FILENAME;
 
@@ -100,7 +100,7 @@ namespace Dralatia.FDA.Client.ClientBefischung.Applications.Documents
 
         private void OnAufnahmeInfoPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == "Datum")
+            if (e.PropertyName == "Datum" && StreckeInfo.FliessGewaesser != null)
             {
                 string templateName = Statics.FDAT_TEMPLATE_FILENAME;
 
