@@ -44,9 +44,11 @@ public sealed class HabitatEditViewModel : ViewModel<DocumentViewGroup<Befischun
         ViewCore.ValidationRuleProvider.ValidationEntity = m_aufnahmeInfo;
         ViewCore.ValidationRuleProvider.ValidationTable = m_streamValidatorHabitattypList;
         ViewCore.ValidationRuleProvider.CheckMode = ViewItemCore.ViewGroupCore.DocumentCore.CheckMode;
+        ViewCore.ValidationRuleProvider.CheckBefischungType = ViewItemCore.ViewGroupCore.DocumentCore.BefischungType;
 
         ViewCore.ValidationRuleProviderDataGrid.ValidationTable = m_streamValidatorHabitattyp;
         ViewCore.ValidationRuleProviderDataGrid.CheckMode = ViewItemCore.ViewGroupCore.DocumentCore.CheckMode;
+        ViewCore.ValidationRuleProviderDataGrid.CheckBefischungType = ViewItemCore.ViewGroupCore.DocumentCore.BefischungType;
 
         var sumGewichtung = 0f;
 
