@@ -262,6 +262,8 @@ internal sealed class BefischungEditViewModel : ViewModel<DocumentViewGroup<Befi
                                              
                 return;
             }
+
+            CanAddOrRemoveRows = false;
         }
         finally
         {
