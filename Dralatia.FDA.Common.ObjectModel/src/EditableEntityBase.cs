@@ -124,10 +124,10 @@ namespace Dralatia.FDA.Common.ObjectModel
                         foreach (EntityBase children in nvPropCollection)
                         {
                             EditableEntityBase childrenEditable = children as EditableEntityBase;
-                            // A child in state Added is treated as created during the edit and is
-                            // deleted after the loop, which keeps the collection unchanged while
-                            // it is enumerated.
-                            if (children.State == ObjectState.Added)
+                            // A child in state Added that was not a member at BeginEdit is treated
+                            // as created during the edit and is deleted after the loop, which keeps
+                            // the collection unchanged while it is enumerated.
+                            if (children.State == ObjectState.Added && !addList.Contains(children))
                             {
                                 deleteList.Add(children);
                             }
@@ -139,13 +139,13 @@ namespace Dralatia.FDA.Common.ObjectModel
                         }
 
                         // Removed children are attached to the provider again if they are
-                        // detached, put back in the collection, and their own open edit level is
-                        // cancelled.
+                        // detached and this entity has one, put back in the collection, and their
+                        // own open edit level is cancelled.
                         foreach (EditableEntityBase child in addList)
                         {
                             if (child.State == ObjectState.Detached)
                             {
-                                m_dataProvider.AddEntity(child);
+                                m_dataProvider?.AddEntity(child);
                             }
                             nvPropCollection.Add(child);
                             if (child.IsInEditMode)
@@ -166,9 +166,9 @@ namespace Dralatia.FDA.Common.ObjectModel
                         EntityBase valuePreEdit = item.GetNavigationProperty(navigationProperty.PropertyName);
 
                         // If the related entity is the same as before, its edit is undone. If it
-                        // was replaced, the new entity is deleted and the old reference restored.
-                        // If the current value is null or not editable, the relation is left as it
-                        // is.
+                        // was replaced, the new entity is deleted, the old reference restored and
+                        // the old entity's own open edit level cancelled. If the current value is
+                        // null or not editable, the relation is left as it is.
                         if (valuePreEdit == value)
                         {
                             valueEditable?.CancelEdit();
@@ -179,6 +179,7 @@ namespace Dralatia.FDA.Common.ObjectModel
                             {
                                 valueEditable.Delete();
                                 navigationProperty.Value = valuePreEdit;
+                                (valuePreEdit as EditableEntityBase)?.CancelEdit();
                             }
                         }
                    }
@@ -198,8 +199,9 @@ namespace Dralatia.FDA.Common.ObjectModel
                 return;
             }
 
-            // The snapshot is discarded; values stay as edited and the object state is not reset.
-            m_editOrginalValues.Pop();
+            // Values stay as edited and the object state is not reset. The snapshot only names the
+            // related entities removed or replaced during the edit, whose level is ended as well.
+            EditModeItem item = m_editOrginalValues.Pop();
         
             foreach (NavigationPropertyItemBase navigationProperty in m_navProperties.Values)
             {
@@ -207,14 +209,22 @@ namespace Dralatia.FDA.Common.ObjectModel
                 {
                     if (navigationProperty is NavigationPropertyItemCollection)
                     {
+                        List<EntityBase> removedList = new List<EntityBase>(item.GetNavigationPropertyList(navigationProperty.PropertyName));
                         foreach (EntityBase children in (ILimitedAccessCollection)navigationProperty.Value)
                         {
                             ((EditableEntityBase)children).EndEdit();
+                            removedList.Remove(children);
                         }
+                        removedList.ForEach(x => (x as EditableEntityBase)?.EndEdit());
                     }
                     else
                     {
                         (navigationProperty.Value as EditableEntityBase)?.EndEdit();
+                        EntityBase valuePreEdit = item.GetNavigationProperty(navigationProperty.PropertyName);
+                        if (valuePreEdit != navigationProperty.Value)
+                        {
+                            (valuePreEdit as EditableEntityBase)?.EndEdit();
+                        }
                     }
                 }
             }

@@ -49,21 +49,39 @@ public class ObjectModelTests
     }
 
     // CancelEdit restores the entity and its identifying children, EndEdit keeps the edits; levels nest.
+    // The entities are unsaved (Added): a child there before BeginEdit is kept, a replaced or removed one closes its level.
+    // Without a context, a child deleted during the edit comes back on CancelEdit.
     [Fact]
     public void CancelEditRestoresAndEndEditKeepsNestedEdits()
     {
-        var aufnahme = new AufnahmeInfo { IdAufnahme = 1, Probennummer = "P1" };
-        var habitat = new Habitat { ErgaenzendeBez = "Kolk" };
+        var removed = new List<EntityBase>();
+        var provider = RecordingProvider.Create(removed);
+        var aufnahme = new AufnahmeInfo { DataProvider = provider, IdAufnahme = 1, Probennummer = "P1" };
+        var habitat = new Habitat { DataProvider = provider, ErgaenzendeBez = "Kolk" };
+        var oekomorphologie = new Oekomporphologie { DataProvider = provider, Bemerkung = "alt" };
         aufnahme.HabitatSet.Add(habitat);
+        aufnahme.Oekomporphologie = oekomorphologie;
 
         aufnahme.BeginEdit();
         aufnahme.Probennummer = "P2";
         habitat.ErgaenzendeBez = "Furt";
         aufnahme.CancelEdit();
         Assert.Equal("P1", aufnahme.Probennummer);
+        Assert.Contains(habitat, aufnahme.HabitatSet);
         Assert.Equal("Kolk", habitat.ErgaenzendeBez);
         Assert.False(aufnahme.IsInEditMode);
         Assert.False(habitat.IsInEditMode);
+        Assert.Empty(removed);
+
+        aufnahme.BeginEdit();
+        oekomorphologie.Bemerkung = "neu";
+        var replacement = new Oekomporphologie { DataProvider = provider };
+        aufnahme.Oekomporphologie = replacement;
+        aufnahme.CancelEdit();
+        Assert.Same(oekomorphologie, aufnahme.Oekomporphologie);
+        Assert.Equal("alt", oekomorphologie.Bemerkung);
+        Assert.False(oekomorphologie.IsInEditMode);
+        Assert.Single(removed, replacement);
 
         aufnahme.BeginEdit();
         aufnahme.Probennummer = "P3";
@@ -77,6 +95,21 @@ public class ObjectModelTests
         Assert.False(aufnahme.IsInEditMode);
         Assert.False(habitat.IsInEditMode);
         Assert.Equal("P3", aufnahme.Probennummer);
+
+        aufnahme.BeginEdit();
+        aufnahme.Oekomporphologie = new Oekomporphologie { DataProvider = provider };
+        aufnahme.HabitatSet.Remove(habitat);
+        aufnahme.EndEdit();
+        Assert.False(oekomorphologie.IsInEditMode);
+        Assert.False(habitat.IsInEditMode);
+
+        var detached = new AufnahmeInfo();
+        var detachedHabitat = new Habitat();
+        detached.HabitatSet.Add(detachedHabitat);
+        detached.BeginEdit();
+        detachedHabitat.Delete();
+        detached.CancelEdit();
+        Assert.Contains(detachedHabitat, detached.HabitatSet);
     }
 
     // The tracer reports a value change below the root, an added child, then follows that child, until stopped.
